@@ -1,0 +1,143 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Runtime.CompilerServices;
+using System.Runtime.Serialization;
+using Normevex.Core.Interfaces;
+
+namespace Normevex.Core.Model
+{
+    /// <summary>
+    /// The base of every record that a store keeps and the repository service exchanges. A record
+    /// is known by its Id; TemplateId names the template it was made from.
+    /// </summary>
+    [DataContract]
+    public class Record : INotifyPropertyChanged
+    {
+        private static List<Type> knownTypes;
+
+        private Guid id = Guid.NewGuid();
+        private Guid templateId;
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        [DataMember]
+        public Guid Id
+        {
+            get { return id; }
+            set { id = value; OnPropertyChanged(); }
+        }
+
+        [DataMember]
+        public Guid TemplateId
+        {
+            get { return templateId; }
+            set { templateId = value; OnPropertyChanged(); }
+        }
+
+        /// <summary>
+        /// True while the record stands for one that is already in its store; a record made by the
+        /// user and not yet added has it false.
+        /// </summary>
+        public bool UseActiveRecord { get; set; }
+
+        /// <summary>
+        /// The store that holds this record, set when the store adds or loads it.
+        /// </summary>
+        [IgnoreDataMember]
+        public IStore Store { get; set; }
+
+        /// <summary>
+        /// Every record type of the library, for the serializers that exchange records.
+        /// </summary>
+        public static IEnumerable<Type> KnownTypes
+        {
+            get
+            {
+                if (knownTypes == null)
+                {
+                    PrepareRecords();
+                }
+                return knownTypes;
+            }
+        }
+
+        /// <summary>
+        /// Finds the record types once at start, so that the first exchange with the repository
+        /// does not pay for the reflection.
+        /// </summary>
+        public static void PrepareRecords()
+        {
+            knownTypes = typeof(Record).Assembly.GetTypes()
+                .Where(t => typeof(Record).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition && t.GetConstructor(Type.EmptyTypes) != null)
+                .ToList();
+        }
+
+        /// <summary>
+        /// Used by the data contract serializer to find the record types.
+        /// </summary>
+        public static IEnumerable<Type> GetKnownTypes(ICustomAttributeProvider provider)
+        {
+            return KnownTypes;
+        }
+
+        /// <summary>
+        /// A deep copy made through the data contract serializer, with the same Id.
+        /// </summary>
+        public T Clone<T>() where T : Record
+        {
+            var serializer = new DataContractSerializer(typeof(Record), KnownTypes);
+            using (var stream = new MemoryStream())
+            {
+                serializer.WriteObject(stream, this);
+                stream.Position = 0;
+                var copy = (T)serializer.ReadObject(stream);
+                copy.Store = Store;
+                copy.UseActiveRecord = UseActiveRecord;
+                return copy;
+            }
+        }
+
+        /// <summary>
+        /// Gives each record a new Id and points every Guid property that named an old Id at the
+        /// new one, so that the records keep their links to each other. With keepTemplateIds false
+        /// the TemplateId is remapped as well.
+        /// </summary>
+        public static List<Record> ReassignIds(IEnumerable<Record> records, bool keepTemplateIds = true)
+        {
+            var list = records.ToList();
+            var map = list.GroupBy(r => r.Id).ToDictionary(g => g.Key, g => Guid.NewGuid());
+            foreach (var record in list)
+            {
+                foreach (var property in record.GetType().GetProperties().Where(p => p.PropertyType == typeof(Guid) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+                {
+                    if (keepTemplateIds && property.Name == "TemplateId") continue;
+                    var value = (Guid)property.GetValue(record);
+                    Guid replacement;
+                    if (map.TryGetValue(value, out replacement))
+                    {
+                        property.SetValue(record, replacement);
+                    }
+                }
+            }
+            return list;
+        }
+
+        protected void OnPropertyChanged([CallerMemberName] string propertyName = null)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+
+        /// <summary>
+        /// Sets a backing field and raises PropertyChanged when the value changes.
+        /// </summary>
+        protected void Set<T>(ref T field, T value, [CallerMemberName] string propertyName = null)
+        {
+            if (EqualityComparer<T>.Default.Equals(field, value)) return;
+            field = value;
+            OnPropertyChanged(propertyName);
+        }
+    }
+}
