@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.IO;
 using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
@@ -70,34 +69,28 @@ namespace Normevex.Core.Model
         /// </summary>
         public static void PrepareRecords()
         {
-            knownTypes = typeof(Record).Assembly.GetTypes()
-                .Where(t => typeof(Record).IsAssignableFrom(t) && !t.IsAbstract && !t.IsGenericTypeDefinition && t.GetConstructor(Type.EmptyTypes) != null)
-                .ToList();
+            lock (typeof(Record))
+            {
+                if (knownTypes != null) return;
+                var types = typeof(Record).Assembly.GetTypes()
+                    .Where(t => typeof(Record).IsAssignableFrom(t) && !t.IsGenericTypeDefinition)
+                    .OrderBy(t => t.FullName, StringComparer.Ordinal)
+                    .ToList();
+                RecordSerializer.Prepare(types);
+                knownTypes = types.Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null).ToList();
+            }
         }
 
         /// <summary>
-        /// Used by the data contract serializer to find the record types.
-        /// </summary>
-        public static IEnumerable<Type> GetKnownTypes(ICustomAttributeProvider provider)
-        {
-            return KnownTypes;
-        }
-
-        /// <summary>
-        /// A deep copy made through the data contract serializer, with the same Id.
+        /// A deep copy with the same Id, in the same store.
         /// </summary>
         public T Clone<T>() where T : Record
         {
-            var serializer = new DataContractSerializer(typeof(Record), KnownTypes);
-            using (var stream = new MemoryStream())
-            {
-                serializer.WriteObject(stream, this);
-                stream.Position = 0;
-                var copy = (T)serializer.ReadObject(stream);
-                copy.Store = Store;
-                copy.UseActiveRecord = UseActiveRecord;
-                return copy;
-            }
+            PrepareRecords();
+            var copy = (T)RecordSerializer.Model.DeepClone(this);
+            copy.Store = Store;
+            copy.UseActiveRecord = UseActiveRecord;
+            return copy;
         }
 
         /// <summary>

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A bearing of a machine train.
+    /// </summary>
+    public class Bearing : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A contact input.
+    /// </summary>
+    public class Contact : Record
+    {
+    }
+}

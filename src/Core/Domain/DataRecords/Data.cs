@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain.DataRecords
+{
+    /// <summary>
+    /// A data value read from the rack.
+    /// </summary>
+    public class Data : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A line of a display group.
+    /// </summary>
+    public class GroupLine : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// An asset of a hydro unit.
+    /// </summary>
+    public class HydroAsset : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A channel of a hydro unit.
+    /// </summary>
+    public class HydroChannel : Record
+    {
+    }
+}

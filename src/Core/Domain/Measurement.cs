@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A value that a channel measures.
+    /// </summary>
+    public class Measurement : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// The kind of a relationship between two records.
+    /// </summary>
+    public class RelationshipType : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A scale (unit set) preference.
+    /// </summary>
+    public class ScaleType : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A speed measurement source.
+    /// </summary>
+    public class Speed : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// The rack-wide system settings.
+    /// </summary>
+    public class SystemRecord : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A manufacturing test run.
+    /// </summary>
+    public class TestRun : Record
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A unit of measure.
+    /// </summary>
+    public class Unit : Record
+    {
+    }
+}

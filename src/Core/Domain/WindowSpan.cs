@@ -1,0 +1,11 @@
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Domain
+{
+    /// <summary>
+    /// A spectrum window span.
+    /// </summary>
+    public class WindowSpan : Record
+    {
+    }
+}

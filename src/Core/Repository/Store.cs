@@ -1,0 +1,227 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.ServiceModel;
+using System.Threading.Tasks;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+using Normevex.Core.Model.Templates;
+using Normevex.Core.Wcf;
+
+namespace Normevex.Core.Repository
+{
+    /// <summary>
+    /// Keeps the records of one named store in memory, retrieves them from the repository service
+    /// and sends every change back to it. Only the record types it was made with are kept.
+    /// </summary>
+    public class Store : IStore
+    {
+        private readonly ChannelWrapper<IRepositoryService> channel;
+        private readonly Dictionary<Guid, Record> records = new Dictionary<Guid, Record>();
+        private readonly List<Type> supportedTypes;
+        private readonly object locker = new object();
+        private Task transactions = Task.FromResult(0);
+
+        public Store(ChannelWrapper<IRepositoryService> channel, IRepositoryServiceEvents events, string name, string path, List<Record> supportedRecordTypes,
+                     string fileName = "", bool readOnly = false, List<ITemplateStrategy> templateStrategies = null)
+        {
+            this.channel = channel;
+            Name = name;
+            Path = path;
+            FileName = fileName;
+            IsReadOnly = readOnly;
+            TemplateStrategies = templateStrategies ?? new List<ITemplateStrategy>();
+            supportedTypes = supportedRecordTypes.Select(r => r.GetType()).Distinct().ToList();
+            var repositoryEvents = events as RepositoryServiceEvents;
+            if (repositoryEvents != null)
+            {
+                repositoryEvents.StoreChanged += store =>
+                {
+                    if (store == Name) Retrieve();
+                };
+            }
+        }
+
+        public event Action<IEnumerable<Record>> Added;
+
+        public event Action<IEnumerable<Record>> Updated;
+
+        public event Action<IEnumerable<Record>> Deleted;
+
+        public event Action NewDatabase;
+
+        public string Name { get; private set; }
+
+        public string Path { get; private set; }
+
+        public string FileName { get; private set; }
+
+        /// <summary>
+        /// A read-only store keeps changes in memory and sends none to the repository.
+        /// </summary>
+        public bool IsReadOnly { get; set; }
+
+        public bool UseWorkQueueTransactions { get; set; }
+
+        public bool MigrateConfig { get; set; }
+
+        public bool GetDiagnosticInfo { get; set; }
+
+        public List<ITemplateStrategy> TemplateStrategies { get; private set; }
+
+        public IEnumerable<T> All<T>(T prototype) where T : Record
+        {
+            var type = prototype.GetType();
+            lock (locker)
+            {
+                return records.Values.Where(r => type.IsInstanceOfType(r)).Cast<T>().ToList();
+            }
+        }
+
+        public T Single<T>(Guid id) where T : Record
+        {
+            Record record;
+            lock (locker)
+            {
+                records.TryGetValue(id, out record);
+            }
+            return record as T;
+        }
+
+        public void Add(Record record)
+        {
+            AddMany(new[] { record });
+        }
+
+        public void AddMany(IEnumerable<Record> added)
+        {
+            var list = Keep(added);
+            Changed(Added, list);
+        }
+
+        public void Update(Record record)
+        {
+            UpdateMany(new[] { record });
+        }
+
+        public void UpdateMany(IEnumerable<Record> updated)
+        {
+            var list = Keep(updated);
+            Changed(Updated, list);
+        }
+
+        public void Delete(Record record)
+        {
+            DeleteMany(new[] { record });
+        }
+
+        public void DeleteMany(IEnumerable<Record> deleted)
+        {
+            var list = new List<Record>();
+            lock (locker)
+            {
+                foreach (var record in deleted)
+                {
+                    Record kept;
+                    if (records.TryGetValue(record.Id, out kept))
+                    {
+                        records.Remove(record.Id);
+                        list.Add(kept);
+                    }
+                }
+            }
+            Changed(Deleted, list);
+        }
+
+        public void Send(Stream stream)
+        {
+            Replace(RecordSerializer.Read(stream));
+            SendToRepository();
+        }
+
+        /// <summary>
+        /// Replaces the records with those that the repository holds for this store.
+        /// </summary>
+        public void Retrieve()
+        {
+            if (channel == null) return;
+            try
+            {
+                channel.Get().Subscribe(Name);
+                Replace(RecordSerializer.FromBytes(channel.Get().Retrieve(Name)));
+            }
+            catch (CommunicationException ex)
+            {
+                Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
+            }
+            catch (TimeoutException ex)
+            {
+                Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
+            }
+        }
+
+        public Task BeginTransaction(Action<IStore> action)
+        {
+            lock (locker)
+            {
+                transactions = transactions.ContinueWith(t => action(this), TaskScheduler.Default);
+                return transactions;
+            }
+        }
+
+        private List<Record> Keep(IEnumerable<Record> kept)
+        {
+            var list = kept.Where(r => supportedTypes.Any(t => t.IsInstanceOfType(r))).ToList();
+            lock (locker)
+            {
+                foreach (var record in list)
+                {
+                    record.Store = this;
+                    record.UseActiveRecord = true;
+                    records[record.Id] = record;
+                }
+            }
+            return list;
+        }
+
+        private void Replace(IEnumerable<Record> replacement)
+        {
+            lock (locker)
+            {
+                records.Clear();
+            }
+            Keep(replacement);
+            NewDatabase?.Invoke();
+        }
+
+        private void Changed(Action<IEnumerable<Record>> handler, List<Record> list)
+        {
+            if (list.Count == 0) return;
+            handler?.Invoke(list);
+            SendToRepository();
+        }
+
+        private void SendToRepository()
+        {
+            if (channel == null || IsReadOnly) return;
+            List<Record> all;
+            lock (locker)
+            {
+                all = records.Values.ToList();
+            }
+            try
+            {
+                channel.Get().Send(Name, RecordSerializer.ToBytes(all));
+            }
+            catch (CommunicationException ex)
+            {
+                Log.AtError("Store " + Name + " not sent: " + ex.Message);
+            }
+            catch (TimeoutException ex)
+            {
+                Log.AtError("Store " + Name + " not sent: " + ex.Message);
+            }
+        }
+    }
+}
