@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Linq;
+using System.Reflection;
 using System.Runtime.CompilerServices;
 using System.Runtime.Serialization;
 using Normevex.Core.Interfaces;
@@ -72,12 +73,27 @@ namespace Normevex.Core.Model
             lock (typeof(Record))
             {
                 if (knownTypes != null) return;
-                var types = typeof(Record).Assembly.GetTypes()
+                var types = LoadableTypes()
                     .Where(t => typeof(Record).IsAssignableFrom(t) && !t.IsGenericTypeDefinition)
                     .OrderBy(t => t.FullName, StringComparer.Ordinal)
                     .ToList();
                 RecordSerializer.Prepare(types);
                 knownTypes = types.Where(t => !t.IsAbstract && t.GetConstructor(Type.EmptyTypes) != null).ToList();
+            }
+        }
+
+        /// <summary>
+        /// The types of this library that load; where WPF is missing (under Mono) the windows do not.
+        /// </summary>
+        private static IEnumerable<Type> LoadableTypes()
+        {
+            try
+            {
+                return typeof(Record).Assembly.GetTypes();
+            }
+            catch (ReflectionTypeLoadException ex)
+            {
+                return ex.Types.Where(t => t != null);
             }
         }
 
