@@ -1,0 +1,111 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows;
+using System.Windows.Controls;
+using System.Windows.Controls.Primitives;
+using System.Windows.Input;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Client
+{
+    /// <summary>
+    /// Deletes the records selected in a data grid from the stores that hold them, rather than
+    /// only from the grid's rows. Once started it takes over the Delete key of every data grid
+    /// whose selection is all stored records, and DeleteButton, the command of the views' delete
+    /// buttons, deletes the selection of the data grid that last had the focus or changed its
+    /// selection.
+    /// </summary>
+    public class DataGridDeleter : IClientService, ICommand
+    {
+        private static readonly DataGridDeleter deleteButton = new DataGridDeleter();
+        private static readonly object locker = new object();
+        private static WeakReference lastGrid = new WeakReference(null);
+        private static bool started;
+
+        public static ICommand DeleteButton
+        {
+            get { return deleteButton; }
+        }
+
+        public event EventHandler CanExecuteChanged
+        {
+            add { CommandManager.RequerySuggested += value; }
+            remove { CommandManager.RequerySuggested -= value; }
+        }
+
+        /// <summary>
+        /// Hooks the data grids; runs on the UI thread, once however many deleters start.
+        /// </summary>
+        public void Start()
+        {
+            lock (locker)
+            {
+                if (started) return;
+                started = true;
+            }
+            // Named methods rather than lambdas: the compiler keeps a lambda's delegate in a static
+            // field of its own class, and a field of a WPF type stops the assembly's types from
+            // loading under Mono.
+            EventManager.RegisterClassHandler(typeof(DataGrid), UIElement.GotKeyboardFocusEvent, new KeyboardFocusChangedEventHandler(OnGridFocus));
+            EventManager.RegisterClassHandler(typeof(DataGrid), Selector.SelectionChangedEvent, new SelectionChangedEventHandler(OnGridSelection));
+            var binding = new CommandBinding(DataGrid.DeleteCommand);
+            binding.PreviewExecuted += OnGridDelete;
+            CommandManager.RegisterClassCommandBinding(typeof(DataGrid), binding);
+        }
+
+        public bool CanExecute(object parameter)
+        {
+            return Selection(lastGrid.Target as DataGrid).Any();
+        }
+
+        public void Execute(object parameter)
+        {
+            Delete(Selection(lastGrid.Target as DataGrid));
+        }
+
+        private static void OnGridFocus(object sender, KeyboardFocusChangedEventArgs e)
+        {
+            lastGrid = new WeakReference(sender);
+        }
+
+        private static void OnGridSelection(object sender, SelectionChangedEventArgs e)
+        {
+            lastGrid = new WeakReference(sender);
+        }
+
+        /// <summary>
+        /// The grid's Delete key, which reaches here only when the grid allows deleting rows.
+        /// </summary>
+        private static void OnGridDelete(object sender, ExecutedRoutedEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            var selection = Selection(grid);
+            if (selection.Count > 0 && selection.Count == grid.SelectedItems.Count)
+            {
+                Delete(selection);
+                e.Handled = true;
+            }
+        }
+
+        /// <summary>
+        /// The stored records selected in the grid; none when it is read-only.
+        /// </summary>
+        private static List<Record> Selection(DataGrid grid)
+        {
+            if (grid == null || grid.IsReadOnly) return new List<Record>();
+            return grid.SelectedItems.OfType<Record>().Where(r => r.Store != null).ToList();
+        }
+
+        private static void Delete(List<Record> records)
+        {
+            foreach (var group in records.GroupBy(r => r.Store))
+            {
+                var deleted = group.ToList();
+                Log.AtInfo("Deleting " + deleted.Count + " records from " + group.Key.Name, "DataGridDeleter");
+                group.Key.BeginTransaction(s => s.DeleteMany(deleted));
+            }
+        }
+    }
+}
