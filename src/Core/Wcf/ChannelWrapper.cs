@@ -1,0 +1,242 @@
+using System;
+using System.IO;
+using System.Net.Sockets;
+using System.ServiceModel;
+using Normevex.Core.Interfaces;
+
+namespace Normevex.Core.Wcf
+{
+    /// <summary>
+    /// Holds one channel of contract T to the server program. Get hands out the open channel,
+    /// making it when there is none and making a new one when the old one faulted; on each pass of
+    /// the poller the wrapper checks the channel (IsAlive, when T derives from IService) and
+    /// reconnects when the server went away. A duplex factory's channels are all made with the
+    /// same callback object, the events object given here.
+    /// </summary>
+    public class ChannelWrapper<T> : IFactory<T>, IChannelWrapper, IDisposable where T : class
+    {
+        private readonly object locker = new object();
+        private readonly object events;
+        private readonly string name;
+        private ChannelFactory<T> factory;
+        private volatile T channel;
+        private bool? reachable;
+        private volatile bool closed;
+
+        public ChannelWrapper(ChannelFactory<T> factory, object events, IPoller poller)
+        {
+            if (factory == null) throw new ArgumentNullException("factory");
+            if (factory is DuplexChannelFactory<T> && events == null)
+            {
+                throw new ArgumentException("A duplex channel needs its callback object.", "events");
+            }
+            this.factory = factory;
+            this.events = events;
+            name = typeof(T).Name + " (" + factory.Endpoint.Address + ")";
+            poller.Loop(Check);
+        }
+
+        /// <summary>
+        /// Raised with the new channel each time one is opened, first time and after a reconnect,
+        /// so that a user can subscribe again to the server's callbacks.
+        /// </summary>
+        public event Action<T> Connected;
+
+        public bool IsConnected
+        {
+            get
+            {
+                var current = channel as ICommunicationObject;
+                return current != null && current.State == CommunicationState.Opened;
+            }
+        }
+
+        /// <summary>
+        /// The open channel. Throws a CommunicationException or TimeoutException (under Mono also a
+        /// SocketException) when the server cannot be reached, and InvalidOperationException
+        /// after Close.
+        /// </summary>
+        public T Get()
+        {
+            var current = channel;
+            if (current != null && ((ICommunicationObject)current).State == CommunicationState.Opened)
+            {
+                return current;
+            }
+            lock (locker)
+            {
+                if (closed) throw new InvalidOperationException(name + " is closed.");
+                return IsConnected ? channel : Connect();
+            }
+        }
+
+        public void Close()
+        {
+            lock (locker)
+            {
+                closed = true;
+                Shut(channel as ICommunicationObject);
+                Shut(factory);
+                channel = null;
+            }
+        }
+
+        public void Dispose()
+        {
+            Close();
+        }
+
+        /// <summary>
+        /// One pass of the poller: checks the open channel, or connects when there is none.
+        /// </summary>
+        private void Check()
+        {
+            if (closed) return;
+            var current = channel;
+            try
+            {
+                if (current != null && ((ICommunicationObject)current).State == CommunicationState.Opened)
+                {
+                    Probe(current);
+                }
+                else
+                {
+                    lock (locker)
+                    {
+                        if (closed) return;
+                        current = IsConnected ? channel : Connect();
+                    }
+                }
+                Report(true, null);
+            }
+            catch (Exception ex) when (IsConnectionFailure(ex) || closed)
+            {
+                if (closed) return;
+                lock (locker)
+                {
+                    if (ReferenceEquals(channel, current))
+                    {
+                        Shut(current as ICommunicationObject);
+                        channel = null;
+                    }
+                }
+                Report(false, ex.Message);
+            }
+        }
+
+        /// <summary>
+        /// Makes, opens and checks a new channel; called under the lock.
+        /// </summary>
+        private T Connect()
+        {
+            Shut(channel as ICommunicationObject);
+            channel = null;
+            if (factory.State == CommunicationState.Faulted || factory.State == CommunicationState.Closed)
+            {
+                Renew();
+            }
+            T created;
+            try
+            {
+                created = Open();
+            }
+            catch (ObjectDisposedException)
+            {
+                // Mono's factory breaks with the first channel that fails, while its state says
+                // Opened: a new factory on the same endpoint serves instead.
+                Renew();
+                created = Open();
+            }
+            channel = created;
+            Log.AtDebug(name + " opened");
+            var connected = Connected;
+            if (connected != null)
+            {
+                connected(created);
+            }
+            return created;
+        }
+
+        private T Open()
+        {
+            // A duplex channel gets an InstanceContext of its own: a faulted channel takes its
+            // context down with it, but the callback object stays the same.
+            var duplex = factory as DuplexChannelFactory<T>;
+            var created = duplex != null ? duplex.CreateChannel(new InstanceContext(events)) : factory.CreateChannel();
+            var communication = (ICommunicationObject)created;
+            try
+            {
+                communication.Open();
+                Probe(created);
+            }
+            catch
+            {
+                communication.Abort();
+                throw;
+            }
+            return created;
+        }
+
+        private void Renew()
+        {
+            var endpoint = factory.Endpoint;
+            factory.Abort();
+            factory = factory is DuplexChannelFactory<T> ? new DuplexChannelFactory<T>(new InstanceContext(events), endpoint) : new ChannelFactory<T>(endpoint);
+        }
+
+        private static void Probe(T current)
+        {
+            var service = current as IService;
+            if (service != null && !service.IsAlive())
+            {
+                throw new CommunicationException("The server answered that it is not alive.");
+            }
+        }
+
+        /// <summary>
+        /// Logs only the changes, so that a server that is away does not fill the log.
+        /// </summary>
+        private void Report(bool now, string reason)
+        {
+            if (reachable == now) return;
+            reachable = now;
+            if (now)
+            {
+                Log.AtInfo(name + " connected");
+            }
+            else
+            {
+                Log.AtError(name + " not reachable: " + reason);
+            }
+        }
+
+        /// <summary>
+        /// The failures of a server that is away or hangs. Mono's WCF lets a refused connection
+        /// out as a bare SocketException.
+        /// </summary>
+        private static bool IsConnectionFailure(Exception ex)
+        {
+            return ex is CommunicationException || ex is TimeoutException || ex is SocketException || ex is IOException;
+        }
+
+        private static void Shut(ICommunicationObject communication)
+        {
+            if (communication == null) return;
+            try
+            {
+                if (communication.State == CommunicationState.Opened)
+                {
+                    communication.Close(TimeSpan.FromSeconds(2));
+                }
+                else
+                {
+                    communication.Abort();
+                }
+            }
+            catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
+            {
+                communication.Abort();
+            }
+        }
+    }
+}
