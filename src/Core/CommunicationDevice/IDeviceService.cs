@@ -1,0 +1,34 @@
+using System.ServiceModel;
+using Normevex.Core.Wcf;
+
+namespace Normevex.Core.CommunicationDevice
+{
+    /// <summary>
+    /// The server program's device side as the client uses it: starting and stopping the
+    /// simulated device, and reading its records. Progress of an activation comes back through
+    /// IDeviceServiceEvents.
+    /// </summary>
+    [ServiceContract(CallbackContract = typeof(IDeviceServiceEvents))]
+    public interface IDeviceService : IService
+    {
+        /// <summary>
+        /// Starts simulating the device of the given simulator file (a path on the server's
+        /// machine), stopping any simulator that ran; true when it runs.
+        /// </summary>
+        [OperationContract]
+        bool ActivateSimulator(string file);
+
+        /// <summary>
+        /// Stops the simulator, if one runs.
+        /// </summary>
+        [OperationContract]
+        void DeactivateSimulator();
+
+        /// <summary>
+        /// The current device and data records of the simulated device, as protobuf bytes; empty
+        /// while no simulator runs.
+        /// </summary>
+        [OperationContract]
+        byte[] GetData();
+    }
+}
