@@ -1,0 +1,62 @@
+// Stand-in for the server program that commands the racks: not the real server.
+using System.Collections.Generic;
+using System.ServiceModel;
+using Normevex.Core;
+using Normevex.Core.Repository;
+
+namespace Normevex.StandIn
+{
+    /// <summary>
+    /// The repository ("Repository" endpoint): each store's records kept in memory as the
+    /// protobuf bytes the client sent, nothing written to disk.
+    /// </summary>
+    [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
+    public class RepositoryService : IRepositoryService
+    {
+        private readonly Dictionary<string, byte[]> stores = new Dictionary<string, byte[]>();
+        private readonly Dictionary<string, Subscribers<IRepositoryServiceEvents>> subscribers = new Dictionary<string, Subscribers<IRepositoryServiceEvents>>();
+
+        public bool IsAlive()
+        {
+            return true;
+        }
+
+        public byte[] Retrieve(string store)
+        {
+            lock (stores)
+            {
+                byte[] records;
+                return stores.TryGetValue(store, out records) ? records : new byte[0];
+            }
+        }
+
+        public void Send(string store, byte[] records)
+        {
+            lock (stores)
+            {
+                stores[store] = records ?? new byte[0];
+            }
+            Log.AtInfo(GetType().Name + ": store " + store + " now " + (records ?? new byte[0]).Length + " bytes");
+            SubscribersOf(store).Notify(callback => callback.RecordsChanged(store));
+        }
+
+        public void Subscribe(string store)
+        {
+            SubscribersOf(store).AddCaller();
+        }
+
+        private Subscribers<IRepositoryServiceEvents> SubscribersOf(string store)
+        {
+            lock (subscribers)
+            {
+                Subscribers<IRepositoryServiceEvents> ofStore;
+                if (!subscribers.TryGetValue(store, out ofStore))
+                {
+                    ofStore = new Subscribers<IRepositoryServiceEvents>();
+                    subscribers.Add(store, ofStore);
+                }
+                return ofStore;
+            }
+        }
+    }
+}
