@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using System.ServiceModel;
 using System.Threading.Tasks;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
@@ -33,6 +32,12 @@ namespace Normevex.Core.Repository
             IsReadOnly = readOnly;
             TemplateStrategies = templateStrategies ?? new List<ITemplateStrategy>();
             supportedTypes = supportedRecordTypes.Select(r => r.GetType()).Distinct().ToList();
+            if (channel != null)
+            {
+                // Subscriptions end with the channel, so each new channel subscribes and
+                // retrieves again, off the wrapper's lock.
+                channel.Connected += c => Task.Run(() => Retrieve());
+            }
             var repositoryEvents = events as RepositoryServiceEvents;
             if (repositoryEvents != null)
             {
@@ -151,11 +156,7 @@ namespace Normevex.Core.Repository
                 channel.Get().Subscribe(Name);
                 Replace(RecordSerializer.FromBytes(channel.Get().Retrieve(Name)));
             }
-            catch (CommunicationException ex)
-            {
-                Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
-            }
-            catch (TimeoutException ex)
+            catch (Exception ex) when (ChannelWrapper<IRepositoryService>.IsConnectionFailure(ex))
             {
                 Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
             }
@@ -214,11 +215,7 @@ namespace Normevex.Core.Repository
             {
                 channel.Get().Send(Name, RecordSerializer.ToBytes(all));
             }
-            catch (CommunicationException ex)
-            {
-                Log.AtError("Store " + Name + " not sent: " + ex.Message);
-            }
-            catch (TimeoutException ex)
+            catch (Exception ex) when (ChannelWrapper<IRepositoryService>.IsConnectionFailure(ex))
             {
                 Log.AtError("Store " + Name + " not sent: " + ex.Message);
             }

@@ -214,7 +214,7 @@ namespace Normevex.Core.Wcf
         /// The failures of a server that is away or hangs. Mono's WCF lets a refused connection
         /// out as a bare SocketException.
         /// </summary>
-        private static bool IsConnectionFailure(Exception ex)
+        public static bool IsConnectionFailure(Exception ex)
         {
             return ex is CommunicationException || ex is TimeoutException || ex is SocketException || ex is IOException;
         }
