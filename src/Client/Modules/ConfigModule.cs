@@ -10,6 +10,7 @@ using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
+using Setpoint.Core.Interfaces;
 
 namespace Normevex.Client.Modules
 {

@@ -3,6 +3,7 @@ using System.Linq;
 using System.Net.Sockets;
 using System.ServiceModel;
 using Normevex.Core.Interfaces;
+using Setpoint.Core.Interfaces;
 
 namespace Normevex.Core.Wcf
 {

@@ -1,6 +1,6 @@
 using Normevex.Core.Model;
 
-namespace Normevex.Core.Domain
+namespace Normevex.Core.Domain.CMS
 {
     /// <summary>
     /// The geometry of a rolling-element bearing.

@@ -1,6 +1,6 @@
 using Normevex.Core.Model;
 
-namespace Normevex.Core.Domain
+namespace Normevex.Core.Domain.CMS
 {
     /// <summary>
     /// A channel of a hydro unit.

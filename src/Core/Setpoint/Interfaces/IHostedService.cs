@@ -1,4 +1,4 @@
-namespace Normevex.Core.Interfaces
+namespace Setpoint.Core.Interfaces
 {
     /// <summary>
     /// A service that the client hosts for others to call; the program opens it at start.
