@@ -104,13 +104,12 @@ namespace Normevex.Core.Client
         /// </summary>
         public static void Update(Action action, string name = "", DispatcherPriority system = DispatcherPriority.Normal)
         {
-            var dispatcher = UIDispatcher();
-            if (dispatcher == null || dispatcher.CheckAccess())
+            if (!HasUI() || OnUIThread())
             {
                 Run(action, name);
                 return;
             }
-            dispatcher.Invoke(new Action(() => Run(action, name)), system);
+            Invoke(() => Run(action, name), system);
         }
 
         /// <summary>
@@ -119,13 +118,12 @@ namespace Normevex.Core.Client
         /// </summary>
         public static void BeginUpdate(Action action, DispatcherPriority system = DispatcherPriority.Normal)
         {
-            var dispatcher = UIDispatcher();
-            if (dispatcher == null)
+            if (!HasUI())
             {
                 RunLogged(action, "BeginUpdate");
                 return;
             }
-            dispatcher.BeginInvoke(new Action(() => RunLogged(action, "BeginUpdate")), system);
+            BeginInvoke(() => RunLogged(action, "BeginUpdate"), system);
         }
 
         /// <summary>
@@ -212,7 +210,7 @@ namespace Normevex.Core.Client
                 busyCount++;
                 if (waitCursor) waitCursorCount++;
             }
-            if (UIDispatcher() != null)
+            if (HasUI())
             {
                 BeginUpdate(ShowBusy);
             }
@@ -256,7 +254,7 @@ namespace Normevex.Core.Client
                 if (token.WaitCursor) waitCursorCount = Math.Max(0, waitCursorCount - 1);
                 last = busyCount == 0;
             }
-            if (UIDispatcher() != null)
+            if (HasUI())
             {
                 BeginUpdate(() => HideBusy(last));
             }
@@ -289,7 +287,13 @@ namespace Normevex.Core.Client
                 windows = busyWindows.ToList();
                 busyWindows.Clear();
             }
-            windows.OfType<Window>().Each(w => w.Close());
+            // A loop, not a lambda: a lambda that captures nothing would be cached in a field of
+            // the compiler's closure class shared by all of UI, and a WPF-typed field there stops
+            // UI from loading under Mono.
+            foreach (var window in windows.OfType<Window>())
+            {
+                window.Close();
+            }
         }
 
         /// <summary>
@@ -336,7 +340,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public static bool? ShowDialog<I>(object dataContext = null, bool showAndContinue = false, bool ownedByMainWindow = true)
         {
-            if (UIDispatcher() == null)
+            if (!HasUI())
             {
                 Log.AtWarning("No UI to show " + typeof(I).Name);
                 return null;
@@ -370,7 +374,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public static void CloseDialog<I>(bool? result = null)
         {
-            if (UIDispatcher() == null) return;
+            if (!HasUI()) return;
             Update(() =>
             {
                 foreach (var window in Windows().Where(w => w is I || w.GetType() == RegisteredType(typeof(I))).ToList())
@@ -386,7 +390,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public static T GetWindow<T>(object dataContext = null) where T : class
         {
-            if (UIDispatcher() == null) return null;
+            if (!HasUI()) return null;
             T found = null;
             Update(() =>
             {
@@ -407,7 +411,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public static string ShowOpenDialog(string filter, string title, bool restoreDirectory = false)
         {
-            if (UIDispatcher() == null) return string.Empty;
+            if (!HasUI()) return string.Empty;
             var file = string.Empty;
             Update(() =>
             {
@@ -430,7 +434,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public static string ShowSaveDialog(string title, string filter, bool restoreDirectory = false, string fileName = "")
         {
-            if (UIDispatcher() == null) return string.Empty;
+            if (!HasUI()) return string.Empty;
             var file = string.Empty;
             Update(() =>
             {
@@ -455,7 +459,7 @@ namespace Normevex.Core.Client
         {
             var text = message.Translate();
             Log.AtInfo("Message: " + text);
-            if (UIDispatcher() == null) return;
+            if (!HasUI()) return;
             Update(() =>
             {
                 var owner = MainWindow();
@@ -489,7 +493,7 @@ namespace Normevex.Core.Client
             var text = message.Translate();
             var caption = title.IsNullOrEmpty() ? string.Empty : title.Translate();
             Log.AtInfo("Message: " + caption.AppendAfter(caption.IsNullOrEmpty() ? "" : " ") + text);
-            if (UIDispatcher() == null) return;
+            if (!HasUI()) return;
             BeginUpdate(() => ShowTimedMessage(milliseconds, caption, text));
         }
         #endregion
@@ -699,20 +703,43 @@ namespace Normevex.Core.Client
 
         #region Helpers
         /// <summary>
-        /// The dispatcher of the running WPF application, or null when there is none. WPF is
-        /// looked at only once its assembly is loaded, so that no WPF type is touched where there
-        /// is no WPF (under Mono).
+        /// True when a WPF application runs whose dispatcher takes work. WPF is looked at only
+        /// once its assembly is loaded, and only from methods of their own, so that no WPF member
+        /// is compiled where there is no WPF (under Mono, whose WindowsBase lacks most of it).
         /// </summary>
-        private static Dispatcher UIDispatcher()
+        private static bool HasUI()
         {
             if (!wpfLoaded)
             {
                 wpfLoaded = AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationFramework");
-                if (!wpfLoaded) return null;
+                if (!wpfLoaded) return false;
             }
+            return DispatcherRuns();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool DispatcherRuns()
+        {
             var dispatcher = ApplicationDispatcher();
-            if (dispatcher == null || dispatcher.HasShutdownStarted) return null;
-            return dispatcher;
+            return dispatcher != null && !dispatcher.HasShutdownStarted;
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static bool OnUIThread()
+        {
+            return ApplicationDispatcher().CheckAccess();
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Invoke(Action action, DispatcherPriority priority)
+        {
+            ApplicationDispatcher().Invoke(action, priority);
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void BeginInvoke(Action action, DispatcherPriority priority)
+        {
+            ApplicationDispatcher().BeginInvoke(action, priority);
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -1,0 +1,259 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
+using System.IO;
+using System.Linq;
+using System.Threading;
+using System.Threading.Tasks;
+using Normevex.Core.Client;
+using Normevex.Core.Domain;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+using Xunit;
+using Record = Normevex.Core.Model.Record;
+
+namespace Normevex.Tests
+{
+    public class ViewModelTests
+    {
+        [Fact]
+        public void ActiveViewModelShowsOnlyTheRecordsItsFilterPasses()
+        {
+            var store = new MemoryStore();
+            store.AddMany(new Record[]
+            {
+                new Sensor { Name = "A", Slot = 1 },
+                new Sensor { Name = "B", Slot = 2 },
+                new Sensor { Name = "C", Slot = 3 },
+                new PlaceHolder()
+            });
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => s.Slot > 1);
+
+            Assert.Empty(viewModel.Items);
+            viewModel.Active = true;
+
+            WaitFor(() => viewModel.Items.Count == 2);
+            Assert.Equal(new[] { "B", "C" }, viewModel.Items.Cast<Sensor>().Select(s => s.Name).OrderBy(n => n));
+        }
+
+        [Fact]
+        public void ActiveViewModelFollowsTheRecordsAddedToItsStore()
+        {
+            var store = new MemoryStore();
+            store.Add(new Sensor { Name = "A", Slot = 2 });
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => s.Slot > 1) { UseAsyncQuery = false };
+            viewModel.Active = true;
+            Assert.Single(viewModel.Items);
+
+            var added = new Sensor { Name = "B", Slot = 5 };
+            store.Add(added);
+            store.Add(new Sensor { Name = "Filtered out", Slot = 0 });
+            store.Add(new PlaceHolder());
+
+            WaitFor(() => viewModel.Items.Count == 2);
+            Assert.Same(added, viewModel.Items.Last());
+
+            store.Delete(added);
+            WaitFor(() => viewModel.Items.Count == 1);
+
+            viewModel.Active = false;
+            store.Add(new Sensor { Name = "After", Slot = 9 });
+            Assert.Empty(viewModel.Items);
+        }
+
+        [Fact]
+        public void RegisteredChangeHandlerRunsWhenAPropertyOfAShownRecordChanges()
+        {
+            var store = new MemoryStore();
+            var sensor = new Sensor { Name = "A", Slot = 2 };
+            store.Add(sensor);
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => true) { UseAsyncQuery = false };
+            var changes = new List<string>();
+            viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) =>
+            {
+                Assert.Same(sensor, record);
+                changes.Add(args.PropertyName);
+                return true;
+            });
+            viewModel.Active = true;
+
+            sensor.Name = "Renamed";
+
+            Assert.Equal(new[] { "Name" }, changes);
+            // The handler handled the change, so the record was not written back.
+            Assert.Equal(0, store.UpdateCount);
+
+            viewModel.NotifyOnlyChange(sensor, () => sensor.Slot = 4);
+            Assert.Equal(new[] { "Name" }, changes);
+
+            viewModel.Active = false;
+            sensor.Name = "Not followed";
+            Assert.Equal(new[] { "Name" }, changes);
+        }
+
+        [Fact]
+        public void AChangeThatNoHandlerHandlesIsWrittenBackToTheStore()
+        {
+            var store = new MemoryStore();
+            var sensor = new Sensor { Name = "A", Slot = 2 };
+            store.Add(sensor);
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => true) { UseAsyncQuery = false };
+            var handled = 0;
+            viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) => { handled++; return false; });
+            viewModel.Active = true;
+
+            sensor.Slot = 7;
+
+            WaitFor(() => store.UpdateCount == 1);
+            Assert.Equal(1, handled);
+        }
+
+        private static void WaitFor(Func<bool> condition)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!condition())
+            {
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting for the view model.");
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>
+        /// A record with two properties that raise PropertyChanged.
+        /// </summary>
+        public class Sensor : Record
+        {
+            private string name;
+            private int slot;
+
+            public string Name
+            {
+                get { return name; }
+                set { Set(ref name, value); }
+            }
+
+            public int Slot
+            {
+                get { return slot; }
+                set { Set(ref slot, value); }
+            }
+        }
+
+        /// <summary>
+        /// A store that keeps its records in memory and raises its events at once, for tests that
+        /// cannot build the repository's Store.
+        /// </summary>
+        private class MemoryStore : IStore
+        {
+            private readonly Dictionary<Guid, Record> records = new Dictionary<Guid, Record>();
+            private readonly object locker = new object();
+
+            public string Name
+            {
+                get { return "Memory"; }
+            }
+
+            public int UpdateCount { get; private set; }
+
+            public event Action<IEnumerable<Record>> Added;
+
+            public event Action<IEnumerable<Record>> Updated;
+
+            public event Action<IEnumerable<Record>> Deleted;
+
+            public event Action NewDatabase;
+
+            public IEnumerable<T> All<T>(T prototype) where T : Record
+            {
+                lock (locker)
+                {
+                    return records.Values.Where(r => prototype.GetType().IsInstanceOfType(r)).Cast<T>().ToList();
+                }
+            }
+
+            public T Single<T>(Guid id) where T : Record
+            {
+                lock (locker)
+                {
+                    Record record;
+                    records.TryGetValue(id, out record);
+                    return record as T;
+                }
+            }
+
+            public void Add(Record record)
+            {
+                AddMany(new[] { record });
+            }
+
+            public void AddMany(IEnumerable<Record> added)
+            {
+                var list = Keep(added);
+                Added?.Invoke(list);
+            }
+
+            public void Update(Record record)
+            {
+                UpdateMany(new[] { record });
+            }
+
+            public void UpdateMany(IEnumerable<Record> updated)
+            {
+                var list = Keep(updated);
+                UpdateCount += list.Count;
+                Updated?.Invoke(list);
+            }
+
+            public void Delete(Record record)
+            {
+                DeleteMany(new[] { record });
+            }
+
+            public void DeleteMany(IEnumerable<Record> deleted)
+            {
+                var list = deleted.ToList();
+                lock (locker)
+                {
+                    list.ForEach(r => records.Remove(r.Id));
+                }
+                Deleted?.Invoke(list);
+            }
+
+            public void Send(Stream stream)
+            {
+                lock (locker)
+                {
+                    records.Clear();
+                }
+                NewDatabase?.Invoke();
+            }
+
+            public Task BeginTransaction(Action<IStore> action)
+            {
+                return Task.Factory.StartNew(() =>
+                {
+                    lock (this)
+                    {
+                        action(this);
+                    }
+                });
+            }
+
+            private List<Record> Keep(IEnumerable<Record> kept)
+            {
+                var list = kept.ToList();
+                lock (locker)
+                {
+                    foreach (var record in list)
+                    {
+                        record.Store = this;
+                        record.UseActiveRecord = true;
+                        records[record.Id] = record;
+                    }
+                }
+                return list;
+            }
+        }
+    }
+}
