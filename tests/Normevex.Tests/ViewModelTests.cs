@@ -28,7 +28,7 @@ namespace Normevex.Tests
                 new Sensor { Name = "C", Slot = 3 },
                 new PlaceHolder()
             });
-            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => s.Slot > 1);
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => s.Slot > 1);
 
             Assert.Empty(viewModel.Items);
             viewModel.Active = true;
@@ -42,7 +42,7 @@ namespace Normevex.Tests
         {
             var store = new MemoryStore();
             store.Add(new Sensor { Name = "A", Slot = 2 });
-            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => s.Slot > 1) { UseAsyncQuery = false };
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => s.Slot > 1) { UseAsyncQuery = false };
             viewModel.Active = true;
             Assert.Single(viewModel.Items);
 
@@ -68,7 +68,7 @@ namespace Normevex.Tests
             var store = new MemoryStore();
             var sensor = new Sensor { Name = "A", Slot = 2 };
             store.Add(sensor);
-            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => true) { UseAsyncQuery = false };
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => true) { UseAsyncQuery = false };
             var changes = new List<string>();
             viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) =>
             {
@@ -98,7 +98,7 @@ namespace Normevex.Tests
             var store = new MemoryStore();
             var sensor = new Sensor { Name = "A", Slot = 2 };
             store.Add(sensor);
-            var viewModel = new ViewModel<Sensor>("Sensors", store, false, s => true) { UseAsyncQuery = false };
+            var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => true) { UseAsyncQuery = false };
             var handled = 0;
             viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) => { handled++; return false; });
             viewModel.Active = true;

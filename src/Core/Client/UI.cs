@@ -168,15 +168,6 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Starts the action on a background task; an exception is logged under the name and
-        /// leaves the task failed.
-        /// </summary>
-        public static Task StartAction(this TaskFactory factory, Action action, string name = "")
-        {
-            return factory.StartNew(() => Run(action, name));
-        }
-
-        /// <summary>
         /// Starts the function on a background task whose result is the function's result; an
         /// exception is logged under the name and leaves the task failed.
         /// </summary>
@@ -194,6 +185,15 @@ namespace Normevex.Core.Client
                     throw;
                 }
             });
+        }
+
+        /// <summary>
+        /// Starts the action on a thread of its own, for work that runs as long as the program
+        /// does; an exception is logged and leaves the task failed.
+        /// </summary>
+        public static Task StartLongRunning(this TaskFactory factory, Action action, string name = "")
+        {
+            return factory.StartNew(() => Run(action, name), TaskCreationOptions.LongRunning);
         }
         #endregion
 
@@ -224,17 +224,17 @@ namespace Normevex.Core.Client
         public static Task Busy(Action action, bool waitCursor = false)
         {
             var busy = Busy(waitCursor);
-            return Task.Factory.StartAction(() =>
+            return Task.Factory.StartNew(() =>
             {
                 try
                 {
-                    action();
+                    Run(action, "Busy");
                 }
                 finally
                 {
                     NotBusy(busy, waitCursor);
                 }
-            }, "Busy");
+            });
         }
 
         /// <summary>

@@ -12,7 +12,7 @@ namespace Normevex.Core.Client
     /// made Active and lets it go when it is made inactive again; its Name is the display string
     /// of its NameId. It keeps no WPF-typed fields, so that view models load under Mono.
     /// </summary>
-    public abstract class ViewModel : INotifyPropertyChanged, IFilterable
+    public class ViewModel : INotifyPropertyChanged, IFilterable
     {
         #region Fields
         private readonly object activeLock = new object();
@@ -213,14 +213,18 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Loads the data to show; called when the view model becomes active.
+        /// Loads the data to show; called when the view model becomes active. Nothing here.
         /// </summary>
-        protected abstract void LoadData();
+        protected virtual void LoadData()
+        {
+        }
 
         /// <summary>
-        /// Lets the data go; called when the view model becomes inactive.
+        /// Lets the data go; called when the view model becomes inactive. Nothing here.
         /// </summary>
-        protected abstract void ClearData();
+        protected virtual void ClearData()
+        {
+        }
         #endregion
     }
 }

@@ -28,6 +28,11 @@ namespace Normevex.Core.Client
         /// </summary>
         protected IStore store;
 
+        /// <summary>
+        /// The engine that checks the records the user edits, or null.
+        /// </summary>
+        protected IValidationEngine engine;
+
         private readonly object locker = new object();
         private readonly T defaultRecord;
         private readonly Func<T, bool> where;
@@ -50,10 +55,11 @@ namespace Normevex.Core.Client
         #region Constructors
         /// <summary>
         /// A view model of the records of T in the store that pass the filter (all of them when the
-        /// filter is null). With showBusyOnLoad the busy indicator shows while it loads.
+        /// filter is null). With showBusyOnLoad the busy indicator shows while it loads; the
+        /// validation engine, when given, checks the records the user edits.
         /// </summary>
-        public ViewModel(string name, IStore store, bool showBusyOnLoad = false, Func<T, bool> where = null)
-            : this(name, null, store, showBusyOnLoad, where)
+        public ViewModel(string name, IStore store, bool showBusyOnLoad = false, IValidationEngine validationEngine = null, Func<T, bool> where = null)
+            : this(name, null, store, showBusyOnLoad, validationEngine, where)
         {
         }
 
@@ -61,13 +67,22 @@ namespace Normevex.Core.Client
         /// As the other constructor, with the record that new records of this view model are made
         /// from.
         /// </summary>
-        public ViewModel(string name, T record, IStore store, bool showBusyOnLoad, Func<T, bool> where)
+        public ViewModel(string name, T record, IStore store, bool showBusyOnLoad, IValidationEngine validationEngine, Func<T, bool> where = null)
         {
             NameId = name;
             this.store = store;
+            this.engine = validationEngine;
             this.defaultRecord = record;
             this.showBusyOnLoad = showBusyOnLoad;
             this.where = where ?? (r => true);
+        }
+
+        /// <summary>
+        /// For a derived view model that sets its store itself.
+        /// </summary>
+        protected ViewModel()
+            : this(null, null, null, false, null, null)
+        {
         }
         #endregion
 
@@ -282,13 +297,64 @@ namespace Normevex.Core.Client
             if (target == null) return;
             if (record.UseActiveRecord)
             {
-                target.BeginTransaction(s => s.Update(record));
+                target.BeginTransaction(s => s.Update(record)).ContinueWith(t => Validate(record), TaskScheduler.Default);
             }
             else if (EnableAdds && IsShown(record))
             {
                 record.UseActiveRecord = true;
-                target.BeginTransaction(s => s.Add(record));
+                target.BeginTransaction(s => s.Add(record)).ContinueWith(t => Validate(record), TaskScheduler.Default);
             }
+        }
+
+        /// <summary>
+        /// Checks the record with the validation engine, when there is one, and shows the result.
+        /// </summary>
+        private void Validate(Record record)
+        {
+            if (engine == null) return;
+            try
+            {
+                engine.Validate(record);
+                OnValidationChanges(new[] { record.Id });
+            }
+            catch (Exception ex)
+            {
+                ex.Log(NameId + ": " + record.GetType().Name + " not validated:");
+            }
+        }
+        #endregion
+
+        #region Validation
+        /// <summary>
+        /// Called with the ids of the records whose validation results changed: shows the new
+        /// results of those among the Items.
+        /// </summary>
+        protected virtual void OnValidationChanges(IEnumerable<Guid> errors)
+        {
+            OnValidationChanges(errors, Items);
+        }
+
+        /// <summary>
+        /// Shows the new validation results of the records of the list whose ids are given: each
+        /// is put back in its place, so that the views draw its row again.
+        /// </summary>
+        protected void OnValidationChanges(IEnumerable<Guid> errors, IEnumerable<Record> records)
+        {
+            var list = records as IList<Record>;
+            if (errors == null || list == null || list.IsReadOnly) return;
+            var ids = new HashSet<Guid>(errors);
+            if (ids.Count == 0) return;
+            UI.Update(() =>
+            {
+                for (var index = 0; index < list.Count; index++)
+                {
+                    var record = list[index];
+                    if (record != null && ids.Contains(record.Id))
+                    {
+                        list[index] = record;
+                    }
+                }
+            }, NameId);
         }
         #endregion
 
