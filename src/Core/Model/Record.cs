@@ -74,7 +74,7 @@ namespace Normevex.Core.Model
             {
                 if (knownTypes != null) return;
                 var types = LoadableTypes()
-                    .Where(t => typeof(Record).IsAssignableFrom(t) && !t.IsGenericTypeDefinition)
+                    .Where(IsRecordType)
                     .OrderBy(t => t.FullName, StringComparer.Ordinal)
                     .ToList();
                 RecordSerializer.Prepare(types);
@@ -94,6 +94,21 @@ namespace Normevex.Core.Model
             catch (ReflectionTypeLoadException ex)
             {
                 return ex.Types.Where(t => t != null);
+            }
+        }
+
+        /// <summary>
+        /// Under Mono a type whose fields are WPF types fails to load when it is tested.
+        /// </summary>
+        private static bool IsRecordType(Type type)
+        {
+            try
+            {
+                return typeof(Record).IsAssignableFrom(type) && !type.IsGenericTypeDefinition;
+            }
+            catch (TypeLoadException)
+            {
+                return false;
             }
         }
 
