@@ -11,6 +11,7 @@ using Normevex.Core.Client.Helpers;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Updates;
+using EloTouchLibrary;
 
 namespace Normevex.Client.Client
 {
