@@ -1,0 +1,12 @@
+// Namespaces that the client's files import and that hold no type that this program uses. The
+// using directives must resolve, so each is declared here. Normevex.Core.Data and
+// Normevex.Core.CommunicationDevice.DeviceSelector are declared in the client rather than in
+// Setpoint.Core, where they would hide the Data record and the DeviceSelector class.
+namespace Normevex.Client.Windows.Server { }
+namespace Normevex.Client.Windows.ViewModel { }
+namespace Normevex.Core.CommunicationDevice.DeviceSelector { }
+namespace Normevex.Core.Data { }
+namespace Normevex.Core.FrontPanel { }
+namespace Normevex.Core.FrontPanel.DataItems { }
+namespace Normevex.Core.Ribbon { }
+namespace Normevex.Core.TransducerModel { }
