@@ -1,0 +1,419 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.IO;
+using System.Linq;
+using System.Threading.Tasks;
+using System.Windows;
+using System.Windows.Input;
+using Normevex.Core.CommunicationDevice;
+using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Client
+{
+    /// <summary>
+    /// The application of the Setup, simulator and debug programs, and the base of the front
+    /// panel and template editor applications. It merges the resource dictionaries it is given,
+    /// holds the screens (ViewModels) that its window shows, is the window's data context, and
+    /// keeps the configuration of its store in .met files of its FileType: New empties the
+    /// store, Open reads a file into it and Save writes it to a file.
+    /// </summary>
+    public class NormevexApplication : Application, INotifyPropertyChanged
+    {
+        #region Fields
+        protected IDeviceSelector deviceSelector;
+        protected IStore store;
+        protected IStore templateStore;
+        protected IValidationEngine validationEngine;
+        protected SecurityManager securityManager;
+
+        private Notifier notifier;
+        private string fileName = string.Empty;
+        private string filterText = string.Empty;
+        private bool connected;
+        #endregion
+
+        public event PropertyChangedEventHandler PropertyChanged;
+
+        #region Constructor
+        /// <summary>
+        /// Every argument after the view models may be null where the program has no use for it:
+        /// without a store there is nothing to open or save.
+        /// </summary>
+        public NormevexApplication(string[] resources, IDeviceSelector deviceSelector, IEnumerable<ViewModel> viewModels,
+            IEnumerable<IFilterable> filterables, IStore store, IStore templateStore, PaneLayoutViewModel paneLayout,
+            IValidationEngine validationEngine, SecurityManager securityManager)
+        {
+            this.deviceSelector = deviceSelector;
+            this.store = store;
+            this.templateStore = templateStore;
+            this.validationEngine = validationEngine;
+            this.securityManager = securityManager;
+
+            ViewModels = new BindingList<ViewModel>((viewModels ?? Enumerable.Empty<ViewModel>()).ToList());
+            Filterables = (filterables ?? Enumerable.Empty<IFilterable>()).ToList();
+            PaneLayout = paneLayout;
+            Menus = new List<ViewModel>();
+            Statuses = new List<object>();
+            FileType = MetFileType.MetFile;
+            FileExtension = ".met";
+            SaveAsTitle = "SaveConfiguration";
+            SingleSelect = true;
+
+            // Empty entries are skipped; every other entry is a relative URI of a resource
+            // dictionary merged into the application resources.
+            foreach (var resource in resources ?? new string[0])
+            {
+                if (resource != string.Empty)
+                {
+                    Resources.MergedDictionaries.Add((ResourceDictionary)LoadComponent(new Uri(resource, UriKind.Relative)));
+                }
+            }
+
+            New = new DelegateCommand<string>(HasStore, ExecuteNew);
+            Open = new DelegateCommand<string>(HasStore, ExecuteOpen);
+            Save = new DelegateCommand<string>(CanSave, ExecuteSave);
+
+            var selector = deviceSelector as INotifyPropertyChanged;
+            if (selector != null)
+            {
+                connected = deviceSelector.IsConnected;
+                selector.PropertyChanged += DeviceSelectorPropertyChanged;
+            }
+        }
+        #endregion
+
+        #region Properties
+        /// <summary>
+        /// The screens of the application, in the order the container gave them.
+        /// </summary>
+        public BindingList<ViewModel> ViewModels { get; set; }
+
+        /// <summary>
+        /// The view models that the filter text narrows.
+        /// </summary>
+        public List<IFilterable> Filterables { get; private set; }
+
+        /// <summary>
+        /// The side panes (associations, properties) shown beside the selected screen.
+        /// </summary>
+        public PaneLayoutViewModel PaneLayout { get; private set; }
+
+        /// <summary>
+        /// The view models offered in the application's menu.
+        /// </summary>
+        public List<ViewModel> Menus { get; set; }
+
+        /// <summary>
+        /// The objects shown in the status bar.
+        /// </summary>
+        public List<object> Statuses { get; set; }
+
+        /// <summary>
+        /// The view model that connects to a remote rack.
+        /// </summary>
+        public ViewModel RemoteConnection { get; set; }
+
+        public IDeviceSelector DeviceSelector
+        {
+            get { return deviceSelector; }
+        }
+
+        /// <summary>
+        /// The notice line of the window; setting it makes it UI.Notifier, the one that every
+        /// service and view model writes to.
+        /// </summary>
+        public Notifier Notifier
+        {
+            get { return notifier; }
+            set
+            {
+                notifier = value;
+                if (value != null)
+                {
+                    UI.Notifier = value;
+                }
+                Change("Notifier");
+            }
+        }
+
+        /// <summary>
+        /// The kind of .met file that Open reads and Save writes.
+        /// </summary>
+        public MetFileType FileType { get; set; }
+
+        /// <summary>
+        /// The extension of the application's files, with its dot.
+        /// </summary>
+        public string FileExtension { get; set; }
+
+        /// <summary>
+        /// The file last opened or saved; empty when the configuration has none.
+        /// </summary>
+        public string FileName
+        {
+            get { return fileName; }
+            set
+            {
+                fileName = value ?? string.Empty;
+                Change("FileName");
+            }
+        }
+
+        /// <summary>
+        /// When true, the name that Save proposes ends with the date and time of the save.
+        /// </summary>
+        public bool UseFileNameDateTime { get; set; }
+
+        /// <summary>
+        /// The title (a string-table key or display string) of the save dialog.
+        /// </summary>
+        public string SaveAsTitle { get; set; }
+
+        /// <summary>
+        /// Whether the debug screens and menus are shown.
+        /// </summary>
+        public bool ShowDebug { get; set; }
+
+        /// <summary>
+        /// Whether the grids select one row at a time.
+        /// </summary>
+        public bool SingleSelect { get; set; }
+
+        /// <summary>
+        /// The most Modbus register records that a configuration may hold to be saved.
+        /// </summary>
+        public int MaximumModbusRecords { get; set; }
+
+        /// <summary>
+        /// The text that narrows every filterable view model that has filtering on to the records
+        /// with a property value containing it; empty shows all.
+        /// </summary>
+        public string FilterText
+        {
+            get { return filterText; }
+            set
+            {
+                filterText = value ?? string.Empty;
+                ApplyFilter(filterText);
+                Change("FilterText");
+            }
+        }
+
+        public ICommand New { get; set; }
+
+        public ICommand Open { get; set; }
+
+        public ICommand Save { get; set; }
+        #endregion
+
+        #region Connection
+        /// <summary>
+        /// True while the device selector has a connected rack; the parameter is the command's and
+        /// is not used.
+        /// </summary>
+        public bool IsConnected(string nothing)
+        {
+            return deviceSelector != null && deviceSelector.IsConnected;
+        }
+
+        /// <summary>
+        /// Runs when the rack connection is made or lost: tells the window that IsConnected
+        /// changed. Subclasses refresh their commands' state.
+        /// </summary>
+        protected virtual void OnConnectionChange()
+        {
+            Change("Connected");
+        }
+
+        /// <summary>
+        /// Whether a rack is connected, for the window's bindings.
+        /// </summary>
+        public bool Connected
+        {
+            get { return IsConnected(null); }
+        }
+
+        private void DeviceSelectorPropertyChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName != "IsConnected")
+            {
+                return;
+            }
+            var now = deviceSelector.IsConnected;
+            if (now != connected)
+            {
+                connected = now;
+                OnConnectionChange();
+            }
+        }
+        #endregion
+
+        #region Startup
+        /// <summary>
+        /// Makes the application the data context of its main window.
+        /// </summary>
+        protected override void OnStartup(StartupEventArgs e)
+        {
+            base.OnStartup(e);
+            if (MainWindow != null && MainWindow.DataContext == null)
+            {
+                MainWindow.DataContext = this;
+            }
+            if (ViewModels.Count > 0 && !ViewModels.Any(v => v.Active))
+            {
+                var first = ViewModels.FirstOrDefault(v => !v.Hide);
+                if (first != null)
+                {
+                    first.Active = true;
+                }
+            }
+        }
+        #endregion
+
+        #region File commands
+        private bool HasStore(string nothing)
+        {
+            return store != null;
+        }
+
+        /// <summary>
+        /// Saving needs a store to save.
+        /// </summary>
+        protected virtual bool CanSave(string nothing)
+        {
+            return store != null;
+        }
+
+        /// <summary>
+        /// Empties the configuration after the user confirms; the file name is cleared.
+        /// </summary>
+        public virtual void ExecuteNew(string nothing)
+        {
+            var result = MessageBox.Show("NewConfigurationPrompt".Translate(), "NewConfiguration".Translate(), MessageBoxButton.OKCancel, MessageBoxImage.Question);
+            if (result != MessageBoxResult.OK)
+            {
+                return;
+            }
+            RunFileTask(() =>
+            {
+                store.Send(new List<Record>().ToStream());
+                UI.Update(() => FileName = string.Empty);
+                UI.Notifier.Notify = "NewConfigurationCreated".Translate();
+            }, "Failed to create a new configuration");
+        }
+
+        /// <summary>
+        /// Asks for a file and replaces the configuration with its records. A file that is not a
+        /// .met file of the application's FileType leaves the configuration as it was.
+        /// </summary>
+        public virtual void ExecuteOpen(string nothing)
+        {
+            var file = UI.ShowOpenDialog("NormevexFileFormat", "OpenSetpointNormevexFile");
+            if (file == string.Empty)
+            {
+                return;
+            }
+            RunFileTask(() =>
+            {
+                using (var stream = File.Open(file, FileMode.Open, FileAccess.Read))
+                {
+                    new MetFile(FileType).Validate(stream);
+                    store.Send(stream);
+                }
+                UI.Update(() => FileName = file);
+                UI.Notifier.Notify = "Configuration Opened";
+            }, "Failed to open file");
+        }
+
+        /// <summary>
+        /// Asks for a file, proposing the current one, and writes the configuration to it as a
+        /// .met file of the application's FileType. A configuration with more Modbus registers
+        /// than MaximumModbusRecords allows is not saved.
+        /// </summary>
+        public virtual void ExecuteSave(string nothing)
+        {
+            var proposed = Path.GetFileNameWithoutExtension(FileName);
+            if (UseFileNameDateTime)
+            {
+                proposed = (proposed.Length > 0 ? proposed + " " : string.Empty) + DateTime.Now.ToString("yyyy-MM-dd HHmmss");
+            }
+            var file = UI.ShowSaveDialog(SaveAsTitle, "NormevexFileFormat", true, proposed + FileExtension);
+            if (file == string.Empty)
+            {
+                return;
+            }
+            RunFileTask(() =>
+            {
+                var records = store.All(new Record()).ToList();
+                var modbusRecords = records.OfType<ModbusRegister>().Count();
+                if (MaximumModbusRecords > 0 && modbusRecords > MaximumModbusRecords)
+                {
+                    UI.Notifier.Notify = "Save Failed: " + modbusRecords + " Modbus registers, at most " + MaximumModbusRecords;
+                    return;
+                }
+                using (var stream = File.Create(file))
+                {
+                    new MetFile(FileType).ToStream(stream, records.ToStream(), true);
+                }
+                UI.Update(() => FileName = file);
+                UI.Notifier.Notify = "Configuration Saved";
+            }, "Save Failed");
+        }
+
+        /// <summary>
+        /// Runs the file work on a background task behind the busy indicator; a failure is logged
+        /// and shown as the notice.
+        /// </summary>
+        private void RunFileTask(Action action, string failure)
+        {
+            var busy = UI.Busy(true);
+            Task.Factory.StartNew(() =>
+            {
+                try
+                {
+                    action();
+                }
+                catch (Exception e)
+                {
+                    e.Log(failure);
+                    UI.Notifier.Notify = failure;
+                }
+            }).UIUpdate(() => UI.NotBusy(busy, true));
+        }
+        #endregion
+
+        #region Filtering
+        private void ApplyFilter(string text)
+        {
+            foreach (var filterable in Filterables.Where(f => f.FilteringActive))
+            {
+                if (text.Length == 0)
+                {
+                    filterable.SetWhere(r => true);
+                }
+                else
+                {
+                    filterable.SetWhere(r => Matches(r, text));
+                }
+            }
+        }
+
+        private static bool Matches(Record record, string text)
+        {
+            return record.GetType().GetProperties()
+                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType == typeof(string) || p.PropertyType.IsPrimitive || p.PropertyType.IsEnum))
+                .Select(p => p.GetValue(record))
+                .Any(v => v != null && v.ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+        }
+        #endregion
+
+        protected void Change(string propertyName)
+        {
+            PropertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+        }
+    }
+}
