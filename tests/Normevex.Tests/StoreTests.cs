@@ -3,7 +3,6 @@ using System.IO;
 using System.Linq;
 using Normevex.Core.Domain;
 using Normevex.Core.Model;
-using Normevex.Core.Repository;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
 

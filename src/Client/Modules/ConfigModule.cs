@@ -9,7 +9,7 @@ using Normevex.Client.Windows;
 using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Interfaces;
-using Normevex.Core.Repository;
+using Normevex.Core.Model;
 using Setpoint.Core.Interfaces;
 
 namespace Normevex.Client.Modules

@@ -4,11 +4,11 @@ using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using Normevex.Core.Interfaces;
-using Normevex.Core.Model;
+using Normevex.Core.Repository;
 using Normevex.Core.Model.Templates;
 using Normevex.Core.Wcf;
 
-namespace Normevex.Core.Repository
+namespace Normevex.Core.Model
 {
     /// <summary>
     /// Keeps the records of one named store in memory, retrieves them from the repository service
@@ -32,6 +32,7 @@ namespace Normevex.Core.Repository
             IsReadOnly = readOnly;
             TemplateStrategies = templateStrategies ?? new List<ITemplateStrategy>();
             supportedTypes = supportedRecordTypes.Select(r => r.GetType()).Distinct().ToList();
+            Client.Helpers.All.AllStores[name] = this;
             if (channel != null)
             {
                 // Subscriptions end with the channel, so each new channel subscribes and
