@@ -109,6 +109,25 @@ namespace Normevex.Tests
             Assert.Equal(1, handled);
         }
 
+        [Fact]
+        public void ChangeHandlerOfAHeldRecordTypeRunsOnceForAChangeOfThatRecord()
+        {
+            var store = new MemoryStore();
+            var shared = new Sensor { Name = "Shared", Slot = 1 };
+            store.AddMany(new Record[] { new SensorView { Sensor = shared }, new SensorView { Sensor = shared } });
+            var viewModel = new ViewModel<SensorView>("Views", store, false, null, null) { UseAsyncQuery = false };
+            var changes = 0;
+            viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) => { changes++; return true; });
+            viewModel.Active = true;
+            Assert.Equal(2, viewModel.Items.Count);
+
+            shared.Slot = 3;
+            Assert.Equal(1, changes);
+
+            viewModel.NotifyOnlyChange(viewModel.Items[0], () => shared.Slot = 4);
+            Assert.Equal(1, changes);
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
@@ -138,6 +157,14 @@ namespace Normevex.Tests
                 get { return slot; }
                 set { Set(ref slot, value); }
             }
+        }
+
+        /// <summary>
+        /// A record that shows another record, as a record view shows the records of a row.
+        /// </summary>
+        public class SensorView : Record
+        {
+            public Sensor Sensor { get; set; }
         }
 
         /// <summary>

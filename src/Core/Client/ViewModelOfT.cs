@@ -39,6 +39,7 @@ namespace Normevex.Core.Client
         private readonly bool showBusyOnLoad;
         private readonly Dictionary<Type, List<Func<Record, PropertyChangedEventArgs, bool>>> changeHandlers = new Dictionary<Type, List<Func<Record, PropertyChangedEventArgs, bool>>>();
         private readonly Dictionary<Record, List<Record>> attached = new Dictionary<Record, List<Record>>(ReferenceComparer.Instance);
+        private readonly Dictionary<Record, int> followed = new Dictionary<Record, int>(ReferenceComparer.Instance);
         private readonly HashSet<Record> notifyOnly = new HashSet<Record>(ReferenceComparer.Instance);
         private Func<Record, bool> extraWhere = r => true;
         private bool subscribed;
@@ -228,8 +229,8 @@ namespace Normevex.Core.Client
                 if (attached.ContainsKey(record)) return;
                 attached[record] = parts;
             }
-            record.PropertyChanged += OnRecordPropertyChanged;
-            parts.Each(p => p.PropertyChanged += OnRecordPropertyChanged);
+            Follow(record);
+            parts.Each(Follow);
         }
 
         /// <summary>
@@ -244,8 +245,40 @@ namespace Normevex.Core.Client
                 if (!attached.TryGetValue(record, out parts)) return;
                 attached.Remove(record);
             }
+            Unfollow(record);
+            parts.Each(Unfollow);
+        }
+
+        /// <summary>
+        /// Subscribes once to a record, however many shown records hold it (a type record is
+        /// held by many), so that its handlers run once a change.
+        /// </summary>
+        private void Follow(Record record)
+        {
+            lock (locker)
+            {
+                int count;
+                followed.TryGetValue(record, out count);
+                followed[record] = count + 1;
+                if (count > 0) return;
+            }
+            record.PropertyChanged += OnRecordPropertyChanged;
+        }
+
+        private void Unfollow(Record record)
+        {
+            lock (locker)
+            {
+                int count;
+                if (!followed.TryGetValue(record, out count)) return;
+                if (count > 1)
+                {
+                    followed[record] = count - 1;
+                    return;
+                }
+                followed.Remove(record);
+            }
             record.PropertyChanged -= OnRecordPropertyChanged;
-            parts.Each(p => p.PropertyChanged -= OnRecordPropertyChanged);
         }
 
         /// <summary>
@@ -267,7 +300,9 @@ namespace Normevex.Core.Client
             List<Func<Record, PropertyChangedEventArgs, bool>> handlers;
             lock (locker)
             {
+                // Changed inside NotifyOnlyChange, itself or as a part of the record given there.
                 if (notifyOnly.Contains(record)) return;
+                if (notifyOnly.Any(r => { List<Record> parts; return attached.TryGetValue(r, out parts) && parts.Contains(record); })) return;
                 handlers = changeHandlers.Where(h => h.Key.IsInstanceOfType(record)).SelectMany(h => h.Value).ToList();
             }
             foreach (var handler in handlers)
