@@ -8,6 +8,7 @@ using System.Threading;
 using System.Threading.Tasks;
 using Normevex.Core.Client;
 using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 using Xunit;
@@ -126,6 +127,62 @@ namespace Normevex.Tests
 
             viewModel.NotifyOnlyChange(viewModel.Items[0], () => shared.Slot = 4);
             Assert.Equal(1, changes);
+        }
+
+        [Fact]
+        public void WithoutAnApplicationUIRunsItsWorkInlineAndShowsNothing()
+        {
+            var ran = 0;
+            UI.Update(() => ran++);
+            UI.BeginUpdate(() => ran++);
+            Assert.Equal(2, ran);
+
+            var busy = UI.Busy(true);
+            Assert.True(UI.IsBusy);
+            UI.NotBusy(busy, true);
+            Assert.False(UI.IsBusy);
+
+            Assert.Null(UI.ShowDialog<IStore>(new object()));
+            Assert.Equal(string.Empty, UI.ShowOpenDialog("Filter", "Title"));
+            Assert.Null(UI.GetWindow<IStore>());
+
+            var failed = false;
+            var after = false;
+            Task.Factory.StartService<int>(() => { throw new InvalidOperationException("test"); })
+                .UIUpdate(value => after = true)
+                .OnException(() => failed = true)
+                .Wait();
+            Assert.True(failed);
+            Assert.False(after);
+
+            var result = 0;
+            Task.Factory.StartService(() => 42).UIUpdate(value => result = value).Wait();
+            Assert.Equal(42, result);
+        }
+
+        [Fact]
+        public void NotifierAndStringTableWorkWithoutAnApplication()
+        {
+            var notifier = new Notifier();
+            Assert.NotNull(UI.Notifier);
+            var raised = new List<string>();
+            notifier.PropertyChanged += (s, e) => raised.Add(e.PropertyName);
+            notifier.NotifyUI("Saved");
+            Assert.Equal("Saved", notifier.Notify);
+            Assert.Contains("Notify", raised);
+
+            Assert.Equal("NoSuchKey", "NoSuchKey".Translate());
+            var resolver = StringTable.Resolver;
+            try
+            {
+                StringTable.Resolver = key => key == "Close" ? "Schliessen" : null;
+                Assert.Equal("Schliessen", StringTable.Get("Close"));
+                Assert.Equal("Other", "Other".Translate());
+            }
+            finally
+            {
+                StringTable.Resolver = resolver;
+            }
         }
 
         private static void WaitFor(Func<bool> condition)
