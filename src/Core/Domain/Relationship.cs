@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,39 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class Relationship : Record
     {
+        private Guid parentId;
+        private Guid childId;
+        private RelationshipTypes relationshipType;
+        private Guid typeId;
+
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
+        }
+
+        public Guid ChildId
+        {
+            get { return childId; }
+            set { Set(ref childId, value); }
+        }
+
+        /// <summary>
+        /// What the link means.
+        /// </summary>
+        public RelationshipTypes RelationshipType
+        {
+            get { return relationshipType; }
+            set { Set(ref relationshipType, value); }
+        }
+
+        /// <summary>
+        /// The Id of the RelationshipType record that describes the link.
+        /// </summary>
+        public Guid TypeId
+        {
+            get { return typeId; }
+            set { Set(ref typeId, value); }
+        }
     }
 }

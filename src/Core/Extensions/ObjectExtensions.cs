@@ -17,6 +17,11 @@ namespace Normevex.Core.Extensions
             return value != null;
         }
 
+        public static bool Not(this bool value)
+        {
+            return !value;
+        }
+
         /// <summary>
         /// Runs the action when the condition holds, and hands the condition on.
         /// </summary>
