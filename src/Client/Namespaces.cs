@@ -9,4 +9,7 @@ namespace Normevex.Core.Data { }
 namespace Normevex.Core.FrontPanel { }
 namespace Normevex.Core.FrontPanel.DataItems { }
 namespace Normevex.Core.Ribbon { }
+namespace Normevex.Core.Services { }
+namespace Normevex.Core.TimeZone { }
 namespace Normevex.Core.TransducerModel { }
+namespace Normevex.Core.Validation { }

@@ -17,7 +17,7 @@ namespace Normevex.Client.Modules
     /// Autofac module for the simulator tool: registers the application object, its two view models
     /// and the simulator window. The debug flag is fixed when the module is built.
     /// </summary>
-    public class SimulatorModule : Module
+    public class SimulatorModule : Autofac.Module
     {
         public bool IsDebug { get; set; }
 

@@ -102,14 +102,14 @@ namespace Normevex.Core.Client
         /// or when there is no UI. An exception of the action is logged under the name and handed
         /// on to the caller.
         /// </summary>
-        public static void Update(Action action, string name = "", DispatcherPriority system = DispatcherPriority.Normal)
+        public static void Update(Action action, string name = "", DispatcherPriority priority = DispatcherPriority.Normal)
         {
             if (!HasUI() || OnUIThread())
             {
                 Run(action, name);
                 return;
             }
-            Invoke(() => Run(action, name), system);
+            Invoke(() => Run(action, name), priority);
         }
 
         /// <summary>

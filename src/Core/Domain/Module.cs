@@ -7,5 +7,14 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class Module : Record
     {
+        private int slotNumber;
+        /// <summary>
+        /// The slot of the rack that the module is configured for.
+        /// </summary>
+        public int SlotNumber
+        {
+            get { return slotNumber; }
+            set { Set(ref slotNumber, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,32 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class ModuleInformation : Record
     {
+        private int number;
+        /// <summary>
+        /// The slot the module sits in; slot 0 stands for the rack itself.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { Set(ref number, value); }
+        }
+        private Guid typeId;
+        /// <summary>
+        /// The kind of module (a ConfigurationRetrieve type id).
+        /// </summary>
+        public Guid TypeId
+        {
+            get { return typeId; }
+            set { Set(ref typeId, value); }
+        }
+        private bool bncSupported;
+        /// <summary>
+        /// True when the module has BNC buffered outputs.
+        /// </summary>
+        public bool BNCSupported
+        {
+            get { return bncSupported; }
+            set { Set(ref bncSupported, value); }
+        }
     }
 }

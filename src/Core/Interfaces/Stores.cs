@@ -13,5 +13,26 @@ namespace Normevex.Core.Interfaces
         public const string Simulator = "Simulator";
         public const string MemorySimulator = "MemorySimulator";
         public const string SimulatorDefaults = "SimulatorDefaults";
+
+        /// <summary>
+        /// The store that the simulator application edits: the simulator measurements and the
+        /// virtual rack's module information with the modules, channels and measurements of its
+        /// slots. It is the SimulatorDefaults store that ClientModule registers.
+        /// </summary>
+        public const string SimulatorMeasurement = SimulatorDefaults;
+
+        /// <summary>
+        /// The store of the rack's live conditions that the debug and maintenance applications
+        /// show.
+        /// </summary>
+        public const string Conditions = "Conditions";
+
+        /// <summary>
+        /// The store of the device this client is connected to, and the device's configuration
+        /// stores that a send to the device is made from.
+        /// </summary>
+        public const string ThisDevice = "ThisDevice";
+        public const string DeviceConfig = "DeviceConfig";
+        public const string Config = "Config";
     }
 }

@@ -12,12 +12,14 @@ namespace Normevex.Core.Model
 {
     /// <summary>
     /// Keeps the records of one named store in memory, retrieves them from the repository service
-    /// and sends every change back to it. Only the record types it was made with are kept.
+    /// and sends every change back to it. Only the record types it was made with are kept. A record
+    /// is known by its type and Id, as the repository keeps a table for each type: records of two
+    /// types may share an Id (a simulator measurement has the Id of the measurement it plays).
     /// </summary>
     public class Store : IStore
     {
         private readonly ChannelWrapper<IRepositoryService> channel;
-        private readonly Dictionary<Guid, Record> records = new Dictionary<Guid, Record>();
+        private readonly Dictionary<Tuple<Type, Guid>, Record> records = new Dictionary<Tuple<Type, Guid>, Record>();
         private readonly List<Type> supportedTypes;
         private readonly object locker = new object();
         private Task transactions = Task.FromResult(0);
@@ -90,7 +92,10 @@ namespace Normevex.Core.Model
             Record record;
             lock (locker)
             {
-                records.TryGetValue(id, out record);
+                if (!records.TryGetValue(Key(typeof(T), id), out record))
+                {
+                    record = records.Values.FirstOrDefault(r => r.Id == id && r is T);
+                }
             }
             return record as T;
         }
@@ -129,11 +134,20 @@ namespace Normevex.Core.Model
             {
                 foreach (var record in deleted)
                 {
+                    // A record of the exact type goes; a prototype of a base type (a plain Record
+                    // with the Id) takes the records of its subtypes that have the Id.
                     Record kept;
-                    if (records.TryGetValue(record.Id, out kept))
+                    if (records.TryGetValue(Key(record.GetType(), record.Id), out kept))
                     {
-                        records.Remove(record.Id);
+                        records.Remove(Key(kept.GetType(), kept.Id));
                         list.Add(kept);
+                        continue;
+                    }
+                    var type = record.GetType();
+                    foreach (var match in records.Values.Where(r => r.Id == record.Id && type.IsInstanceOfType(r)).ToList())
+                    {
+                        records.Remove(Key(match.GetType(), match.Id));
+                        list.Add(match);
                     }
                 }
             }
@@ -181,10 +195,15 @@ namespace Normevex.Core.Model
                 {
                     record.Store = this;
                     record.UseActiveRecord = true;
-                    records[record.Id] = record;
+                    records[Key(record.GetType(), record.Id)] = record;
                 }
             }
             return list;
+        }
+
+        private static Tuple<Type, Guid> Key(Type type, Guid id)
+        {
+            return Tuple.Create(type, id);
         }
 
         private void Replace(IEnumerable<Record> replacement)
