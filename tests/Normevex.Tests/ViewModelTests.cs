@@ -11,6 +11,7 @@ using Normevex.Core.Domain;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Repository;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
 
@@ -21,7 +22,7 @@ namespace Normevex.Tests
         [Fact]
         public void ActiveViewModelShowsOnlyTheRecordsItsFilterPasses()
         {
-            var store = new MemoryStore();
+            var store = NewStore();
             store.AddMany(new Record[]
             {
                 new Sensor { Name = "A", Slot = 1 },
@@ -41,7 +42,7 @@ namespace Normevex.Tests
         [Fact]
         public void ActiveViewModelFollowsTheRecordsAddedToItsStore()
         {
-            var store = new MemoryStore();
+            var store = NewStore();
             store.Add(new Sensor { Name = "A", Slot = 2 });
             var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => s.Slot > 1) { UseAsyncQuery = false };
             viewModel.Active = true;
@@ -66,9 +67,10 @@ namespace Normevex.Tests
         [Fact]
         public void RegisteredChangeHandlerRunsWhenAPropertyOfAShownRecordChanges()
         {
-            var store = new MemoryStore();
+            var store = NewStore();
             var sensor = new Sensor { Name = "A", Slot = 2 };
             store.Add(sensor);
+            var updates = CountUpdates(store);
             var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => true) { UseAsyncQuery = false };
             var changes = new List<string>();
             viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) =>
@@ -83,7 +85,8 @@ namespace Normevex.Tests
 
             Assert.Equal(new[] { "Name" }, changes);
             // The handler handled the change, so the record was not written back.
-            Assert.Equal(0, store.UpdateCount);
+            Thread.Sleep(100);
+            Assert.Equal(0, updates());
 
             viewModel.NotifyOnlyChange(sensor, () => sensor.Slot = 4);
             Assert.Equal(new[] { "Name" }, changes);
@@ -96,9 +99,10 @@ namespace Normevex.Tests
         [Fact]
         public void AChangeThatNoHandlerHandlesIsWrittenBackToTheStore()
         {
-            var store = new MemoryStore();
+            var store = NewStore();
             var sensor = new Sensor { Name = "A", Slot = 2 };
             store.Add(sensor);
+            var updates = CountUpdates(store);
             var viewModel = new ViewModel<Sensor>("Sensors", store, false, null, s => true) { UseAsyncQuery = false };
             var handled = 0;
             viewModel.RegisterChangeHandler(typeof(Sensor), (record, args) => { handled++; return false; });
@@ -106,14 +110,15 @@ namespace Normevex.Tests
 
             sensor.Slot = 7;
 
-            WaitFor(() => store.UpdateCount == 1);
+            WaitFor(() => updates() == 1);
+            Assert.Same(sensor, store.Single<Sensor>(sensor.Id));
             Assert.Equal(1, handled);
         }
 
         [Fact]
         public void ChangeHandlerOfAHeldRecordTypeRunsOnceForAChangeOfThatRecord()
         {
-            var store = new MemoryStore();
+            var store = NewStore();
             var shared = new Sensor { Name = "Shared", Slot = 1 };
             store.AddMany(new Record[] { new SensorView { Sensor = shared }, new SensorView { Sensor = shared } });
             var viewModel = new ViewModel<SensorView>("Views", store, false, null, null) { UseAsyncQuery = false };
@@ -185,6 +190,25 @@ namespace Normevex.Tests
             }
         }
 
+        /// <summary>
+        /// The repository's store with no channel: it keeps the records in memory and raises its
+        /// events at once.
+        /// </summary>
+        private static Store NewStore()
+        {
+            return new Store(null, null, "Test", Path.GetTempPath(), new List<Record> { new Sensor(), new SensorView(), new PlaceHolder() });
+        }
+
+        /// <summary>
+        /// Counts the records the store reports updated.
+        /// </summary>
+        private static Func<int> CountUpdates(IStore store)
+        {
+            var count = 0;
+            store.Updated += records => Interlocked.Add(ref count, records.Count());
+            return () => count;
+        }
+
         private static void WaitFor(Func<bool> condition)
         {
             var watch = Stopwatch.StartNew();
@@ -222,122 +246,6 @@ namespace Normevex.Tests
         public class SensorView : Record
         {
             public Sensor Sensor { get; set; }
-        }
-
-        /// <summary>
-        /// A store that keeps its records in memory and raises its events at once, for tests that
-        /// cannot build the repository's Store.
-        /// </summary>
-        private class MemoryStore : IStore
-        {
-            private readonly Dictionary<Guid, Record> records = new Dictionary<Guid, Record>();
-            private readonly object locker = new object();
-
-            public string Name
-            {
-                get { return "Memory"; }
-            }
-
-            public int UpdateCount { get; private set; }
-
-            public event Action<IEnumerable<Record>> Added;
-
-            public event Action<IEnumerable<Record>> Updated;
-
-            public event Action<IEnumerable<Record>> Deleted;
-
-            public event Action NewDatabase;
-
-            public IEnumerable<T> All<T>(T prototype) where T : Record
-            {
-                lock (locker)
-                {
-                    return records.Values.Where(r => prototype.GetType().IsInstanceOfType(r)).Cast<T>().ToList();
-                }
-            }
-
-            public T Single<T>(Guid id) where T : Record
-            {
-                lock (locker)
-                {
-                    Record record;
-                    records.TryGetValue(id, out record);
-                    return record as T;
-                }
-            }
-
-            public void Add(Record record)
-            {
-                AddMany(new[] { record });
-            }
-
-            public void AddMany(IEnumerable<Record> added)
-            {
-                var list = Keep(added);
-                Added?.Invoke(list);
-            }
-
-            public void Update(Record record)
-            {
-                UpdateMany(new[] { record });
-            }
-
-            public void UpdateMany(IEnumerable<Record> updated)
-            {
-                var list = Keep(updated);
-                UpdateCount += list.Count;
-                Updated?.Invoke(list);
-            }
-
-            public void Delete(Record record)
-            {
-                DeleteMany(new[] { record });
-            }
-
-            public void DeleteMany(IEnumerable<Record> deleted)
-            {
-                var list = deleted.ToList();
-                lock (locker)
-                {
-                    list.ForEach(r => records.Remove(r.Id));
-                }
-                Deleted?.Invoke(list);
-            }
-
-            public void Send(Stream stream)
-            {
-                lock (locker)
-                {
-                    records.Clear();
-                }
-                NewDatabase?.Invoke();
-            }
-
-            public Task BeginTransaction(Action<IStore> action)
-            {
-                return Task.Factory.StartNew(() =>
-                {
-                    lock (this)
-                    {
-                        action(this);
-                    }
-                });
-            }
-
-            private List<Record> Keep(IEnumerable<Record> kept)
-            {
-                var list = kept.ToList();
-                lock (locker)
-                {
-                    foreach (var record in list)
-                    {
-                        record.Store = this;
-                        record.UseActiveRecord = true;
-                        records[record.Id] = record;
-                    }
-                }
-                return list;
-            }
         }
     }
 }
