@@ -333,39 +333,41 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Shows the dialog registered for I (or I itself when it is a window type) with the data
-        /// context. By default the call waits until the dialog closes and returns its result; with
-        /// showAndContinue the dialog is queued modally and the call returns null at once. An owned
-        /// dialog is owned by the main window. Without a UI nothing is shown and the result is null.
+        /// Whether a window type was registered for the dialog type I.
         /// </summary>
-        public static bool? ShowDialog<I>(object dataContext = null, bool showAndContinue = false, bool ownedByMainWindow = true)
+        public static bool IsRegistered<I>()
+        {
+            lock (locker)
+            {
+                return dialogs.ContainsKey(typeof(I));
+            }
+        }
+
+        /// <summary>
+        /// Shows the dialog registered for I (or I itself when it is a window type) modally, with
+        /// the data context, and returns the window (its DialogResult holds the result). By
+        /// default the call waits until the dialog closes; with showAndContinue the dialog is
+        /// queued and the call returns at once. An owned dialog is owned by the main window.
+        /// Without a UI nothing is shown and the result is null.
+        /// </summary>
+        public static object ShowDialog<I>(object dataContext = null, bool showAndContinue = false, bool ownedByMainWindow = true)
         {
             if (!HasUI())
             {
                 Log.AtWarning("No UI to show " + typeof(I).Name);
                 return null;
             }
-            bool? result = null;
-            Action show = () =>
-            {
-                var window = MakeWindow(typeof(I), dataContext);
-                if (ownedByMainWindow)
-                {
-                    var owner = MainWindow();
-                    if (owner != null && owner != window && owner.IsLoaded)
-                    {
-                        window.Owner = owner;
-                    }
-                }
-                result = window.ShowDialog();
-            };
+            object shown = null;
+            Update(() => shown = MakeDialog(typeof(I), dataContext, ownedByMainWindow), "ShowDialog " + typeof(I).Name);
             if (showAndContinue)
             {
-                BeginUpdate(show);
-                return null;
+                BeginUpdate(() => ShowModal(shown));
             }
-            Update(show, "ShowDialog " + typeof(I).Name);
-            return result;
+            else
+            {
+                Update(() => ShowModal(shown), "ShowDialog " + typeof(I).Name);
+            }
+            return shown;
         }
 
         /// <summary>
@@ -800,6 +802,25 @@ namespace Normevex.Core.Client
                 window.DataContext = dataContext;
             }
             return window;
+        }
+
+        private static object MakeDialog(Type type, object dataContext, bool ownedByMainWindow)
+        {
+            var window = MakeWindow(type, dataContext);
+            if (ownedByMainWindow)
+            {
+                var owner = MainWindow();
+                if (owner != null && owner != window && owner.IsLoaded)
+                {
+                    window.Owner = owner;
+                }
+            }
+            return window;
+        }
+
+        private static void ShowModal(object window)
+        {
+            ((Window)window).ShowDialog();
         }
 
         private static void CloseWindow(Window window, bool? result)
