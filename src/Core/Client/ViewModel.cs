@@ -83,7 +83,7 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Whether the user may add records through this view model.
+        /// Whether the user may add records through this view model (true unless turned off).
         /// </summary>
         public bool EnableAdds
         {
@@ -92,7 +92,8 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Whether the user's edits of a shown record are written back to the store.
+        /// Whether the views let the user edit the shown records. (A change that no change
+        /// handler takes is written back to the store whatever the flags say.)
         /// </summary>
         public bool EnableEditsAndUpdates
         {
@@ -110,8 +111,8 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Whether edits of a shown record are written back to the store, like
-        /// EnableEditsAndUpdates, for view models that offer no other editing.
+        /// Whether the views let the user change values of the shown records (a choice in a
+        /// list, an acknowledgement) where they offer no other editing.
         /// </summary>
         public bool EnableUpdates
         {
