@@ -4,6 +4,7 @@ using System.Windows.Controls;
 using Normevex.Core.Domain;
 using System.Windows.Automation;
 using Normevex.Core.Extensions;
+using Normevex.Common;
 using Normevex.Core.Interfaces;
 using System.ComponentModel;
 using System.Windows.Threading;
