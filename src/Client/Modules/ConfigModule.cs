@@ -193,12 +193,16 @@ namespace Normevex.Client.Modules
                 MessageBox.Show(Error + Environment.NewLine + Usage, "Normevex");
                 return;
             }
+            StringTable.Resolver = key => Strings.ResourceManager.GetString(key, Strings.Culture);
+            UI.RegisterDialog<IProgressViewer, ProgressViewer>();
+            UI.RegisterDialog<ISetPasswordsViewer, SetPasswordsViewer>();
             using (var container = BuildContainer())
             {
                 Window splash = null;
                 if (UI.IsRegistered<Splash>())
                 {
-                    splash = UI.ShowDialog<Splash>() as Window;
+                    splash = UI.GetWindow<Splash>();
+                    splash.Show();
                 }
                 StartServices(container);
                 if (Application == "RunOnce")
