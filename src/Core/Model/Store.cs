@@ -174,7 +174,12 @@ namespace Normevex.Core.Model
 
         private List<Record> Keep(IEnumerable<Record> kept)
         {
-            var list = kept.Where(r => supportedTypes.Any(t => t.IsInstanceOfType(r))).ToList();
+            var all = kept.ToList();
+            var list = all.Where(r => supportedTypes.Any(t => t.IsInstanceOfType(r))).ToList();
+            foreach (var type in all.Except(list).Select(r => r.GetType().Name).Distinct())
+            {
+                Log.AtWarning("Store " + Name + " keeps no " + type + " records");
+            }
             lock (locker)
             {
                 foreach (var record in list)
