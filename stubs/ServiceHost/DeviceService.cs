@@ -1,8 +1,14 @@
 // Stand-in for the server program that commands the racks: not the real server.
+using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.ServiceModel;
 using System.Threading;
 using Normevex.Core.CommunicationDevice;
+using Normevex.Core.Domain;
+using Normevex.Core.Domain.DataRecords;
+using Normevex.Core.Model;
 
 namespace Normevex.StandIn
 {
@@ -60,6 +66,73 @@ namespace Normevex.StandIn
         public byte[] GetData()
         {
             return simulator == null ? new byte[0] : memory.Retrieve(DataStore);
+        }
+
+        /// <summary>
+        /// Reads answer from the device's records: Data its values, Clock the time now, Events
+        /// its events. Writes change them: Data values by Id, UnlatchStatus clears the statuses,
+        /// the acknowledgements clear the event counts; any other request's records are kept
+        /// among the device's records (by Id).
+        /// </summary>
+        public byte[] Send(Resource resource, int slot, byte[] request)
+        {
+            if (simulator == null)
+            {
+                throw new FaultException("No simulator runs");
+            }
+            var sent = request == null || request.Length == 0 ? new List<Record>() : RecordSerializer.FromBytes(request);
+            lock (memory)
+            {
+                var records = RecordSerializer.FromBytes(memory.Retrieve(DataStore));
+                var answer = new List<Record>();
+                switch (resource)
+                {
+                    case Resource.Data:
+                        if (sent.Count == 0)
+                        {
+                            answer.AddRange(records.OfType<Data>());
+                        }
+                        foreach (var value in sent.OfType<Data>())
+                        {
+                            var held = records.OfType<Data>().FirstOrDefault(d => d.Id == value.Id);
+                            if (held == null)
+                            {
+                                records.Add(value);
+                            }
+                            else
+                            {
+                                held.Value = value.Value;
+                                held.Status = value.Status;
+                                held.TimeStamp = DateTime.Now;
+                            }
+                        }
+                        break;
+                    case Resource.Clock:
+                        answer.Add(new Data { TimeStamp = DateTime.Now });
+                        break;
+                    case Resource.Events:
+                        answer.AddRange(records.OfType<EventView>());
+                        break;
+                    case Resource.UnlatchStatus:
+                        records.OfType<Data>().ToList().ForEach(d => d.Status = 0);
+                        break;
+                    case Resource.AcknowlegeEventAlarms:
+                        events.AcknowledgeAlarms();
+                        break;
+                    case Resource.AcknowlegeEventLogRetrieve:
+                        events.AcknowledgeSystemEvents();
+                        break;
+                    default:
+                        records.RemoveAll(r => sent.Any(s => s.Id == r.Id));
+                        records.AddRange(sent);
+                        break;
+                }
+                if (sent.Count > 0 || resource == Resource.UnlatchStatus)
+                {
+                    memory.Send(DataStore, RecordSerializer.ToBytes(records));
+                }
+                return RecordSerializer.ToBytes(answer);
+            }
         }
     }
 }

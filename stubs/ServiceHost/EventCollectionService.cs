@@ -40,5 +40,22 @@ namespace Normevex.StandIn
             cache.Set(SystemCountId, Interlocked.Increment(ref systemEvents));
             subscribers.Notify(callback => callback.EventsCollected(1));
         }
+
+        /// <summary>
+        /// The operator acknowledged the alarms: none is left unacknowledged.
+        /// </summary>
+        public void AcknowledgeAlarms()
+        {
+            cache.Set(AlarmCountId, 0);
+        }
+
+        /// <summary>
+        /// The operator acknowledged the system events: none is left unacknowledged.
+        /// </summary>
+        public void AcknowledgeSystemEvents()
+        {
+            Interlocked.Exchange(ref systemEvents, 0);
+            cache.Set(SystemCountId, 0);
+        }
     }
 }

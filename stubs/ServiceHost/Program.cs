@@ -11,6 +11,7 @@ using Normevex.Core.Events;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
 using Normevex.Core.Wcf;
+using Setpoint.Core.Interfaces;
 
 namespace Normevex.StandIn
 {

@@ -13,6 +13,7 @@ namespace Normevex.Core.CommunicationDevice
     public class DeviceSelector : ViewModel<Device>, IDeviceSelector
     {
         private readonly ChannelWrapper<IDeviceService> channel;
+        private readonly DeviceConnection connection;
         private Device activeDevice;
         private bool isConnected;
 
@@ -20,6 +21,7 @@ namespace Normevex.Core.CommunicationDevice
             : base("DeviceSelector", store)
         {
             this.channel = channel;
+            connection = new DeviceConnection(channel, this);
             SecurityManager = securityManager;
             Selector = this;
             channel.Connected += c => UpdateConnection();
@@ -33,11 +35,24 @@ namespace Normevex.Core.CommunicationDevice
 
         public SecurityManager SecurityManager { get; private set; }
 
+        /// <summary>
+        /// The device the client works with. The device chosen gets the device service's
+        /// connection and this selector's security manager.
+        /// </summary>
         public Device ActiveDevice
         {
             get { return activeDevice; }
-            private set
+            set
             {
+                if (activeDevice != null && activeDevice != value)
+                {
+                    activeDevice.Status = CommunicationStatus.Disconnected;
+                }
+                if (value != null)
+                {
+                    value.Service = connection;
+                    value.SecurityManager = SecurityManager;
+                }
                 activeDevice = value;
                 Change("ActiveDevice");
                 UpdateConnection();
@@ -60,7 +75,12 @@ namespace Normevex.Core.CommunicationDevice
         /// </summary>
         public void UpdateConnection()
         {
-            IsConnected = channel.IsConnected && activeDevice != null;
+            var device = activeDevice;
+            IsConnected = channel.IsConnected && device != null;
+            if (device != null)
+            {
+                device.Status = IsConnected ? CommunicationStatus.Connected : CommunicationStatus.Disconnected;
+            }
         }
 
         protected override void OnItemsLoaded()

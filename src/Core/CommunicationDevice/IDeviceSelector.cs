@@ -8,7 +8,10 @@ namespace Normevex.Core.CommunicationDevice
     /// </summary>
     public interface IDeviceSelector
     {
-        Device ActiveDevice { get; }
+        /// <summary>
+        /// The device the client works with; setting it connects the client to that device.
+        /// </summary>
+        Device ActiveDevice { get; set; }
 
         bool IsConnected { get; }
 

@@ -30,5 +30,13 @@ namespace Normevex.Core.CommunicationDevice
         /// </summary>
         [OperationContract]
         byte[] GetData();
+
+        /// <summary>
+        /// Sends a request with its records (protobuf bytes) to the module in the slot of the
+        /// simulated device: values to write, commands, or a read's arguments; returns the records
+        /// the device answers with, as protobuf bytes.
+        /// </summary>
+        [OperationContract]
+        byte[] Send(Resource resource, int slot, byte[] records);
     }
 }
