@@ -302,6 +302,13 @@ namespace Normevex.Client
             // Registered as IHostedService so whatever starts hosted services opens the watchdog
             // endpoint; without this registration the client never reports that it is alive.
             builder.RegisterType<SelfHostingWcfService<IService, ClientWatchDog>>().As<IHostedService>().As<SelfHostingWcfService<IService, ClientWatchDog>>().SingleInstance();
+
+            // The user's preferences (remote rack connections, scale type), which the Lookup key
+            // names too.
+            builder.Register(c => new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
+                                            c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Preferences, RepositoryService.ApplicationDataPath,
+                                            PreferenceModule.SupportedPreferenceRecordTypes) { GetDiagnosticInfo = UseDiagnosticInfo })
+                .Keyed<IStore>(Stores.Preferences).SingleInstance().As<IStore>();
         }
 
         private void LoadPollers(ContainerBuilder builder)

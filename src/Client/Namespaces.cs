@@ -2,11 +2,20 @@
 // using directives must resolve, so each is declared here. Normevex.Core.Data and
 // Normevex.Core.CommunicationDevice.DeviceSelector are declared in the client rather than in
 // Setpoint.Core, where they would hide the Data record and the DeviceSelector class.
+namespace Normevex.Client.Layout { }
 namespace Normevex.Client.Windows.Server { }
 namespace Normevex.Client.Windows.ViewModel { }
+namespace Normevex.Common { }
+namespace Normevex.Core.BSSP { }
+namespace Normevex.Core.Communication { }
 namespace Normevex.Core.CommunicationDevice.DeviceSelector { }
+namespace Normevex.Core.CommunicationDevice.Enumerations { }
 namespace Normevex.Core.Data { }
 namespace Normevex.Core.FrontPanel { }
 namespace Normevex.Core.FrontPanel.DataItems { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
+namespace Normevex.Shared.Channel { }
+namespace Normevex.Shared.Extensions { }
+namespace Setpoint.Core.Domain { }
+namespace Setpoint.Core.UI { }

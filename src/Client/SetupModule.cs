@@ -21,7 +21,7 @@ namespace Normevex.Client
     /// <summary>
     /// The setup module configures all view models for NormeVex.client
     /// </summary>
-    public class SetupModule : Module
+    public class SetupModule : Autofac.Module
     {
         #region constants
         /// <summary>

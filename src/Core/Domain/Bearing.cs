@@ -1,3 +1,6 @@
+using Normevex.Core.Interfaces;
+using System.Runtime.Serialization;
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +10,48 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class Bearing : Record
     {
+        private string name;
+        private Guid firstChannelId;
+        private Guid secondChannelId;
+        private Guid moduleId;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
+
+        /// <summary>
+        /// The channel that measures the bearing first; empty when unlinked.
+        /// </summary>
+        public Guid FirstChannelId
+        {
+            get { return firstChannelId; }
+            set { Set(ref firstChannelId, value); }
+        }
+
+        /// <summary>
+        /// The channel that measures the bearing second; empty when unlinked.
+        /// </summary>
+        public Guid SecondChannelId
+        {
+            get { return secondChannelId; }
+            set { Set(ref secondChannelId, value); }
+        }
+
+        /// <summary>
+        /// The module (the primary SAM) that evaluates the bearing.
+        /// </summary>
+        public Guid ModuleId
+        {
+            get { return moduleId; }
+            set { Set(ref moduleId, value); }
+        }
+
+        /// <summary>
+        /// The validation engine that checks the bearing; not stored.
+        /// </summary>
+        [IgnoreDataMember]
+        public IValidationEngine Engine { get; set; }
     }
 }

@@ -45,5 +45,14 @@ namespace Normevex.Core.Extensions
                 action(item);
             }
         }
+
+        /// <summary>
+        /// Adds the item to the list and returns the same list, so that calls can be chained.
+        /// </summary>
+        public static IList<T> Append<T>(this IList<T> list, T item)
+        {
+            list.Add(item);
+            return list;
+        }
     }
 }

@@ -33,5 +33,22 @@ namespace Normevex.Core.Extensions
             }
             return condition;
         }
+
+        /// <summary>
+        /// Copies the values of the source's public read-write properties that the target's type
+        /// also has (the Id included) into the target, raising its change notifications.
+        /// </summary>
+        public static void UpdateProperties(this Normevex.Core.Model.Record target, Normevex.Core.Model.Record source)
+        {
+            if (target == null || source == null) return;
+            foreach (var property in source.GetType().GetProperties())
+            {
+                if (!property.CanRead || property.GetIndexParameters().Length > 0) continue;
+                var targetProperty = target.GetType().GetProperty(property.Name);
+                if (targetProperty == null || !targetProperty.CanWrite || targetProperty.GetIndexParameters().Length > 0
+                    || !targetProperty.PropertyType.IsAssignableFrom(property.PropertyType)) continue;
+                targetProperty.SetValue(target, property.GetValue(source));
+            }
+        }
     }
 }

@@ -13,5 +13,28 @@ namespace Normevex.Core.Interfaces
         public const string Simulator = "Simulator";
         public const string MemorySimulator = "MemorySimulator";
         public const string SimulatorDefaults = "SimulatorDefaults";
+
+        /// <summary>
+        /// The configuration that the Setup application edits: the Configuration store under the
+        /// name its view models read it by.
+        /// </summary>
+        public const string Read = Configuration;
+
+        /// <summary>
+        /// The templates from which the Setup and template editor applications make records: the
+        /// Setpoint store.
+        /// </summary>
+        public const string Post = Setpoint;
+
+        /// <summary>
+        /// The user's preferences (PreferenceModule's record types: remote rack connections and
+        /// the scale type).
+        /// </summary>
+        public const string Preferences = "Preferences";
+
+        /// <summary>
+        /// The store the scale-type menu reads its choices from: the preferences.
+        /// </summary>
+        public const string Lookup = Preferences;
     }
 }

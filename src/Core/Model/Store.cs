@@ -78,6 +78,12 @@ namespace Normevex.Core.Model
 
         public IEnumerable<T> All<T>(T prototype) where T : Record
         {
+            // A view is not stored: the store answers with the views built over its records.
+            var view = prototype as Normevex.Core.Domain.RecordView;
+            if (view != null)
+            {
+                return view.Build(this).OfType<T>().ToList();
+            }
             var type = prototype.GetType();
             lock (locker)
             {
