@@ -19,7 +19,7 @@ namespace Normevex.Core.Client
     /// </summary>
     public class DataGridDeleter : IClientService, ICommand
     {
-        private static readonly DataGridDeleter deleteButton = new DataGridDeleter();
+        private static readonly DelegateCommand<string> deleteButton = new DelegateCommand<string>(CanDeleteSelection, DeleteSelection);
         private static readonly object locker = new object();
         private static WeakReference lastGrid = new WeakReference(null);
         private static bool started;
@@ -73,6 +73,20 @@ namespace Normevex.Core.Client
         private static void OnGridSelection(object sender, SelectionChangedEventArgs e)
         {
             lastGrid = new WeakReference(sender);
+            deleteButton.Changed();
+        }
+
+        /// <summary>
+        /// DeleteButton's test: the view models refresh it (IChange.Changed) after they load.
+        /// </summary>
+        private static bool CanDeleteSelection(string nothing)
+        {
+            return Selection(lastGrid.Target as DataGrid).Any();
+        }
+
+        private static void DeleteSelection(string nothing)
+        {
+            Delete(Selection(lastGrid.Target as DataGrid));
         }
 
         /// <summary>
