@@ -47,6 +47,51 @@ namespace Normevex.Client.ViewModels
 
         #endregion
 
+        #region Constructor
+
+        /// <summary>
+        /// The relays screen over the modules of the store. With editable, the logic can be added
+        /// to (through Addable), deleted and saved as a template in the templates store; block
+        /// moves are written to the store half a second after the last one.
+        /// </summary>
+        public RelayViewModel(string name, IStore store, IStore templates, IValidationEngine engine, bool editable)
+            : base(name, store, false, engine, null)
+        {
+            this.templates = templates;
+            truthTableModel = new TruthTableViewModel();
+            blockUpdate = new DeferredExecute(WriteBlocks, 500);
+            base.EnableAdds = editable;
+            EnableEditsAndUpdates = editable;
+            EnableDeletes = editable;
+            if (editable)
+            {
+                Addable = new RelayAddViewModel(store, EnableAdds, SelectedRecord, engine);
+                DeleteButton = DataGridDeleter.DeleteButton;
+                AddTemplate = new DelegateCommand<string>(HasModules, OnAdd);
+            }
+            RegisterChangeHandler(typeof(InputBlock), BlockChangeHandler);
+            RegisterChangeHandler(typeof(OperatorBlock), BlockChangeHandler);
+            PropertyChanged += OnChange;
+        }
+
+        private Record SelectedRecord()
+        {
+            return Selected;
+        }
+
+        private bool HasModules(string templateName)
+        {
+            return Items.Count > 0;
+        }
+
+        private void WriteBlocks(IEnumerable<Record> blocks)
+        {
+            var list = blocks.ToList();
+            store.BeginTransaction(s => s.UpdateMany(list));
+        }
+
+        #endregion
+
         #region Properties
 
         public Record Selected

@@ -139,6 +139,12 @@ namespace Normevex.Core.Client
                     failures.Remove(record.Id);
                 }
             }
+            // The record carries its own results too, for the views that show them.
+            lock (record.ValidationErrors)
+            {
+                record.ValidationErrors.Clear();
+                record.ValidationErrors.AddRange(found);
+            }
             var name = record.GetType().Name + " " + record.Id;
             foreach (var failure in found.Except(before ?? new List<string>()))
             {

@@ -1,5 +1,3 @@
-using Normevex.Core.Interfaces;
-using System.Runtime.Serialization;
 using System;
 using Normevex.Core.Model;
 
@@ -47,11 +45,5 @@ namespace Normevex.Core.Domain
             get { return moduleId; }
             set { Set(ref moduleId, value); }
         }
-
-        /// <summary>
-        /// The validation engine that checks the bearing; not stored.
-        /// </summary>
-        [IgnoreDataMember]
-        public IValidationEngine Engine { get; set; }
     }
 }

@@ -31,6 +31,11 @@ namespace Normevex.Core.Domain
         }
 
         /// <summary>
+        /// The hint shown over the row.
+        /// </summary>
+        public string ToolTip { get; set; }
+
+        /// <summary>
         /// Adds what the row offers; its parameter is the row.
         /// </summary>
         public ICommand SelectAddableMeasurement { get; set; }

@@ -7,5 +7,12 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class RelationshipType : Record
     {
+        private string name;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,9 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class Tag : Record
     {
+        /// <summary>
+        /// The id of the tag that stands for the whole rack, the default source of an input block.
+        /// </summary>
+        public static readonly Guid TheRack = new Guid("3f1c9a70-52d4-4e8b-9d61-0c7a2e5b8f10");
     }
 }

@@ -7,5 +7,19 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class Template : Record
     {
+        private string name;
+        private TemplateCategory category;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
+
+        public TemplateCategory Category
+        {
+            get { return category; }
+            set { Set(ref category, value); }
+        }
     }
 }

@@ -50,5 +50,25 @@ namespace Normevex.Core.Extensions
                 targetProperty.SetValue(target, property.GetValue(source));
             }
         }
+
+        /// <summary>
+        /// The name an enum value goes by: the text of its Description attribute, else its own
+        /// name.
+        /// </summary>
+        public static string Name(this Enum value)
+        {
+            var field = value.GetType().GetField(value.ToString());
+            var description = field == null ? null
+                : (System.ComponentModel.DescriptionAttribute)Attribute.GetCustomAttribute(field, typeof(System.ComponentModel.DescriptionAttribute));
+            return description != null ? description.Description : value.ToString();
+        }
+
+        /// <summary>
+        /// The condition and the other, which is asked only when the condition holds.
+        /// </summary>
+        public static bool And(this bool condition, Func<bool> other)
+        {
+            return condition && other();
+        }
     }
 }

@@ -36,5 +36,10 @@ namespace Normevex.Core.Interfaces
         /// The store the scale-type menu reads its choices from: the preferences.
         /// </summary>
         public const string Lookup = Preferences;
+
+        /// <summary>
+        /// The templates that records are made from (AddFrom's source): the Setpoint store.
+        /// </summary>
+        public const string FileStore = Setpoint;
     }
 }

@@ -163,5 +163,33 @@ namespace Normevex.Core.Model
             field = value;
             OnPropertyChanged(propertyName);
         }
+
+        /// <summary>
+        /// The validation engine that checks the record as it is edited; not stored.
+        /// </summary>
+        [IgnoreDataMember]
+        public IValidationEngine Engine { get; set; }
+
+        /// <summary>
+        /// What the last validation found wrong with the record; empty when nothing.
+        /// </summary>
+        [IgnoreDataMember]
+        public List<string> ValidationErrors
+        {
+            get { return validationErrors; }
+        }
+
+        private readonly List<string> validationErrors = new List<string>();
+
+        /// <summary>
+        /// Forgets the results of the last validation, before the record is validated again.
+        /// </summary>
+        public void Clear()
+        {
+            lock (validationErrors)
+            {
+                validationErrors.Clear();
+            }
+        }
     }
 }

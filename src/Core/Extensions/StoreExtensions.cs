@@ -1,0 +1,109 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using Normevex.Core.Domain;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+
+namespace Normevex.Core.Extensions
+{
+    /// <summary>
+    /// Record trees of a store. A record's children are the records that name it in their
+    /// ParentId or in the link named after its type (a channel's ModuleId names its module), and
+    /// the children that a HasChild or other relationship with it as parent names, together with
+    /// that relationship.
+    /// </summary>
+    public static class StoreExtensions
+    {
+        /// <summary>
+        /// The record and every record beneath it, each once, the record first.
+        /// </summary>
+        public static List<Record> RetrieveBranch(this IStore store, Record root)
+        {
+            var branch = new List<Record>();
+            if (root == null)
+            {
+                return branch;
+            }
+            var all = store.All(new Record()).ToList();
+            var seen = new HashSet<Guid>();
+            var queue = new Queue<Record>();
+            queue.Enqueue(root);
+            seen.Add(root.Id);
+            while (queue.Count > 0)
+            {
+                var parent = queue.Dequeue();
+                branch.Add(parent);
+                foreach (var child in Children(all, parent))
+                {
+                    if (seen.Add(child.Id))
+                    {
+                        queue.Enqueue(child);
+                    }
+                }
+            }
+            return branch;
+        }
+
+        /// <summary>
+        /// Adds the record together with a copy of the branch beneath its template in the source
+        /// store (the record whose Id is the record's TemplateId): the copies get new ids, and
+        /// their links to the template name the record instead. The record keeps its own values.
+        /// With no source, or no such template there, the record is added alone.
+        /// </summary>
+        public static void AddFrom(this IStore store, Record record, IStore source)
+        {
+            var added = new List<Record> { record };
+            var template = source == null || record.TemplateId == Guid.Empty ? null
+                : source.All(new Record()).FirstOrDefault(r => r.Id == record.TemplateId);
+            if (template != null)
+            {
+                var copies = source.RetrieveBranch(template).Where(r => r.Id != template.Id).Select(r => r.Clone<Record>()).ToList();
+                foreach (var copy in copies)
+                {
+                    foreach (var property in GuidProperties(copy).Where(p => p.Name != "TemplateId" && (Guid)p.GetValue(copy) == template.Id))
+                    {
+                        property.SetValue(copy, record.Id);
+                    }
+                }
+                added.AddRange(Record.ReassignIds(copies));
+            }
+            store.AddMany(added);
+        }
+
+        private static IEnumerable<Record> Children(List<Record> all, Record parent)
+        {
+            var link = parent.GetType().Name + "Id";
+            foreach (var record in all)
+            {
+                if (record.Id == parent.Id)
+                {
+                    continue;
+                }
+                var relationship = record as Relationship;
+                if (relationship != null)
+                {
+                    if (relationship.ParentId == parent.Id)
+                    {
+                        yield return relationship;
+                        var child = all.FirstOrDefault(r => r.Id == relationship.ChildId);
+                        if (child != null)
+                        {
+                            yield return child;
+                        }
+                    }
+                    continue;
+                }
+                if (GuidProperties(record).Any(p => (p.Name == "ParentId" || p.Name == link) && (Guid)p.GetValue(record) == parent.Id))
+                {
+                    yield return record;
+                }
+            }
+        }
+
+        private static IEnumerable<System.Reflection.PropertyInfo> GuidProperties(Record record)
+        {
+            return record.GetType().GetProperties().Where(p => p.PropertyType == typeof(Guid) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0);
+        }
+    }
+}
