@@ -81,9 +81,54 @@ namespace Normevex.Tests
             Assert.Equal(StringTable.Get(BearingAddViewModel.BearingNameId), bearing.Name);
         }
 
+        [Fact]
+        public void AddRelayBlocksAreLinkedToTheSelectedModule()
+        {
+            var store = ReadStore();
+            var module = new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 2 };
+            store.Add(module);
+            var add = new RelayAddViewModel(store, r => true, () => module, new ValidationService(store, ValidationIn.ConfigStore));
+
+            add.ForAnyXYPairDependentInputBlock.Execute(null);
+            add.AllBlock.Execute(null);
+
+            WaitFor(() => store.All(new InputBlock()).Any() && store.All(new OperatorBlock()).Any());
+            var input = store.All(new InputBlock()).Single();
+            Assert.Equal(module.Id, input.ModuleId);
+            Assert.Equal(BlockInput.Source, input.InputType);
+            Assert.Equal(Tag.TheRack, input.Source);
+            Assert.Equal(InputOperator.ForAnyXY, input.Operation);
+            Assert.True(input.Dependent);
+            var and = store.All(new OperatorBlock()).Single();
+            Assert.Equal(module.Id, and.ModuleId);
+            Assert.Equal(BlockOperator.And, and.Operator);
+        }
+
+        [Fact]
+        public void SimulatedPhaseTriggerAddTakesTheFirstFreeNumberUnderTheSam()
+        {
+            var store = ReadStore();
+            new Store(null, null, Stores.FileStore, Path.GetTempPath(), new List<Record> { new Channel() });
+            var sam = new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 2 };
+            store.Add(sam);
+            foreach (var number in new[] { 1, 2, 4 })
+            {
+                store.Add(new Channel { TemplateId = SimulatedPhaseTriggerAddViewModel.SimulatedPhaseTriggerTemplateId, Number = number, ModuleId = sam.Id });
+            }
+            var add = new SimulatedPhaseTriggerAddViewModel(store, null);
+            var row = (HierarchicalRecordView)add.Items.Single();
+
+            row.SelectAddableMeasurement.Execute(row);
+
+            var added = store.All(new Channel()).Single(c => c.Number == 3);
+            Assert.Equal(sam.Id, added.ParentId);
+            Assert.Equal(Channel.SimulatedPhaseTriggerChannelType, added.TypeId);
+            Assert.Equal(SimulatedPhaseTriggerAddViewModel.SimulatedPhaseTriggerTemplateId, added.TemplateId);
+        }
+
         private static Store ReadStore()
         {
-            return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing() });
+            return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
         }
 
         private static void WaitFor(Func<bool> condition)
