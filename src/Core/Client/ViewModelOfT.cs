@@ -619,11 +619,64 @@ namespace Normevex.Core.Client
                 if (subscribed || store == null) return;
                 subscribed = true;
             }
-            store.Added += OnAdded;
-            store.Updated += OnUpdated;
-            store.Deleted += OnDeleted;
+            store.Added += StoreAdded;
+            store.Updated += StoreUpdated;
+            store.Deleted += StoreDeleted;
             store.NewDatabase += OnNewDatabase;
         }
+
+        #region Record views
+        // A view model of record views (T a RecordView) is told of the store's changes as the
+        // views that hold the changed records, built again over the store.
+
+        private void StoreAdded(IEnumerable<Record> added)
+        {
+            var views = ViewsHolding(added);
+            OnAdded(views ?? added);
+        }
+
+        private void StoreUpdated(IEnumerable<Record> updated)
+        {
+            var views = ViewsHolding(updated);
+            OnUpdated(views ?? updated);
+        }
+
+        private void StoreDeleted(IEnumerable<Record> deleted)
+        {
+            OnDeleted(deleted);
+            var views = ViewsHolding(deleted);
+            if (views != null && views.Count > 0)
+            {
+                OnUpdated(views);
+            }
+        }
+
+        /// <summary>
+        /// Null when T is not a record view; else the views of the store that are, or hold, one of
+        /// the records, or whose row shown now held one.
+        /// </summary>
+        private List<Record> ViewsHolding(IEnumerable<Record> records)
+        {
+            var view = Prototype() as Normevex.Core.Domain.RecordView;
+            if (view == null) return null;
+            var ids = new HashSet<Guid>(records.Select(r => r.Id));
+            var shownIds = new HashSet<Guid>();
+            lock (locker)
+            {
+                foreach (var shown in attached)
+                {
+                    if (ids.Contains(shown.Key.Id) || shown.Value.Any(p => ids.Contains(p.Id)))
+                    {
+                        shownIds.Add(shown.Key.Id);
+                    }
+                }
+            }
+            return view.Build(store)
+                .Where(v => ids.Contains(v.Id) || shownIds.Contains(v.Id) || Parts(v).Any(p => ids.Contains(p.Id)))
+                .Cast<Record>()
+                .ToList();
+        }
+        #endregion
 
         private void Unsubscribe()
         {
@@ -632,9 +685,9 @@ namespace Normevex.Core.Client
                 if (!subscribed) return;
                 subscribed = false;
             }
-            store.Added -= OnAdded;
-            store.Updated -= OnUpdated;
-            store.Deleted -= OnDeleted;
+            store.Added -= StoreAdded;
+            store.Updated -= StoreUpdated;
+            store.Deleted -= StoreDeleted;
             store.NewDatabase -= OnNewDatabase;
         }
 

@@ -89,22 +89,23 @@ namespace Normevex.Core.Domain
         }
 
         /// <summary>
-        /// The ChannelType record that TypeId names, from the channel's store or else from the
-        /// templates (the Post store); null when neither holds it.
+        /// The ChannelType record that TypeId names (MetaLookup); null when no store holds it.
         /// </summary>
         [IgnoreDataMember]
         public Record Meta
         {
-            get
-            {
-                var meta = Store == null ? null : Store.Single<Record>(TypeId);
-                IStore templates;
-                if (meta == null && Normevex.Core.Client.Helpers.All.AllStores.TryGetValue(Stores.Post, out templates) && templates != Store)
-                {
-                    meta = templates.Single<Record>(TypeId);
-                }
-                return meta;
-            }
+            get { return MetaLookup.Find(this, TypeId); }
+        }
+
+        private bool isActive;
+
+        /// <summary>
+        /// Whether the channel is in use.
+        /// </summary>
+        public bool IsActive
+        {
+            get { return isActive; }
+            set { Set(ref isActive, value); }
         }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class NX : Record
     {
+        private Guid measurementId;
+
+        /// <summary>
+        /// The measurement the vector (nX) belongs to.
+        /// </summary>
+        public Guid MeasurementId
+        {
+            get { return measurementId; }
+            set { Set(ref measurementId, value); }
+        }
     }
 }

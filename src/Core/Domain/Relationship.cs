@@ -42,5 +42,16 @@ namespace Normevex.Core.Domain
             get { return typeId; }
             set { Set(ref typeId, value); }
         }
+
+        private int order;
+
+        /// <summary>
+        /// The place of the child among the parent's inputs, from 0.
+        /// </summary>
+        public int Order
+        {
+            get { return order; }
+            set { Set(ref order, value); }
+        }
     }
 }

@@ -54,5 +54,20 @@ namespace Normevex.Core.Extensions
             list.Add(item);
             return list;
         }
+
+        /// <summary>
+        /// Adds the items (none when null) to the list and returns the same list.
+        /// </summary>
+        public static IList<T> Append<T>(this IList<T> list, IEnumerable<T> items)
+        {
+            if (items != null)
+            {
+                foreach (var item in items.ToList())
+                {
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
     }
 }

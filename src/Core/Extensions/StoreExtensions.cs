@@ -71,6 +71,60 @@ namespace Normevex.Core.Extensions
             store.AddMany(added);
         }
 
+        /// <summary>
+        /// The stored record with the record's Id, or null.
+        /// </summary>
+        public static Record Single(this IStore store, Record record)
+        {
+            return record == null ? null : store.Single<Record>(record.Id);
+        }
+
+        /// <summary>
+        /// Makes the record again from the template with the id, in the template store: the
+        /// records beneath the record are deleted, the record takes the template's values (its
+        /// Id, its links and the TemplateId stay), and a copy of the template's branch is added
+        /// beneath it. Returns the record and the records added. Nothing changes when the
+        /// template store does not hold the template.
+        /// </summary>
+        public static List<Record> ReplaceBranchFromTemplate(this IStore store, Guid templateId, Record record, IStore templateStore)
+        {
+            var template = templateStore == null ? null : templateStore.Single<Record>(templateId);
+            if (template == null || record == null)
+            {
+                return new List<Record>();
+            }
+            var old = store.RetrieveBranch(record).Where(r => r.Id != record.Id).ToList();
+            if (old.Count > 0)
+            {
+                store.DeleteMany(old);
+            }
+            var kept = GuidProperties(record).Where(p => p.Name != "TemplateId" && p.Name != "TypeId").ToDictionary(p => p, p => p.GetValue(record));
+            if (template.GetType() == record.GetType())
+            {
+                record.UpdateProperties(template);
+                foreach (var link in kept)
+                {
+                    link.Key.SetValue(record, link.Value);
+                }
+            }
+            record.TemplateId = templateId;
+            var copies = templateStore.RetrieveBranch(template).Where(r => r.Id != template.Id).Select(r => r.Clone<Record>()).ToList();
+            foreach (var copy in copies)
+            {
+                foreach (var property in GuidProperties(copy).Where(p => p.Name != "TemplateId" && (Guid)p.GetValue(copy) == template.Id))
+                {
+                    property.SetValue(copy, record.Id);
+                }
+            }
+            var added = Record.ReassignIds(copies);
+            store.Update(record);
+            if (added.Count > 0)
+            {
+                store.AddMany(added);
+            }
+            return new List<Record> { record }.Concat(added).ToList();
+        }
+
         private static IEnumerable<Record> Children(List<Record> all, Record parent)
         {
             var link = parent.GetType().Name + "Id";

@@ -191,5 +191,14 @@ namespace Normevex.Core.Model
                 validationErrors.Clear();
             }
         }
+
+        /// <summary>
+        /// Tells the views that the property changed (a computed one, such as a list of choices
+        /// that depends on other values).
+        /// </summary>
+        public void Notify(string propertyName)
+        {
+            OnPropertyChanged(propertyName);
+        }
     }
 }
