@@ -8,5 +8,6 @@ namespace Normevex.Core.CommunicationDevice.DeviceSelector { }
 namespace Normevex.Core.Data { }
 namespace Normevex.Core.FrontPanel { }
 namespace Normevex.Core.FrontPanel.DataItems { }
+namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
