@@ -13,9 +13,9 @@ namespace Normevex.Core.CommunicationDevice
     public class DeviceConnection
     {
         private readonly IFactory<IDeviceService> channel;
-        private readonly DeviceSelector selector;
+        private readonly IDeviceSelector selector;
 
-        public DeviceConnection(IFactory<IDeviceService> channel, DeviceSelector selector)
+        public DeviceConnection(IFactory<IDeviceService> channel, IDeviceSelector selector)
         {
             this.channel = channel;
             this.selector = selector;

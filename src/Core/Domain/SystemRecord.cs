@@ -7,5 +7,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class SystemRecord : Record
     {
+        private bool simulatorEnabled;
+
+        /// <summary>
+        /// True when the front panel may run the simulator (set up in the showroom configuration).
+        /// </summary>
+        public bool SimulatorEnabled
+        {
+            get { return simulatorEnabled; }
+            set { Set(ref simulatorEnabled, value); }
+        }
     }
 }
