@@ -54,6 +54,16 @@ namespace Normevex.StandIn
             return true;
         }
 
+        /// <summary>
+        /// Runs the simulated device of the records already in its store, without a simulator
+        /// file: the rack that exists from start.
+        /// </summary>
+        public void Run(string name)
+        {
+            simulator = name;
+            events.CollectSystemEvent("Simulator " + name + " started");
+        }
+
         public void DeactivateSimulator()
         {
             var stopped = Interlocked.Exchange(ref simulator, null);

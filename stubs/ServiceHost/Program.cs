@@ -22,20 +22,29 @@ namespace Normevex.StandIn
     /// </summary>
     public static class Program
     {
+        /// <summary>
+        /// The name under which the simulated rack of SimulatedRack runs from start.
+        /// </summary>
+        public const string SimulatedRackName = "Simulated rack";
+
         public static void Main()
         {
             Trace.Listeners.Add(new ConsoleTraceListener());
             Trace.AutoFlush = true;
 
+            var repository = new RepositoryService();
             var memory = new MemoryRepositoryService();
             var cache = new CacheService();
             var events = new EventCollectionService(cache);
+            var device = new DeviceService(memory, events);
+            SimulatedRack.Seed(repository, memory);
+            device.Run(SimulatedRackName);
             var watchDogPoller = new Poller(500, "Watchdog poller");
             var hosts = new List<IHostedService>
             {
-                new SelfHostingWcfService<IRepositoryService, RepositoryService>(new RepositoryService()),
+                new SelfHostingWcfService<IRepositoryService, RepositoryService>(repository),
                 new SelfHostingWcfService<IRepositoryService, MemoryRepositoryService>(memory),
-                new SelfHostingWcfService<IDeviceService, DeviceService>(new DeviceService(memory, events)),
+                new SelfHostingWcfService<IDeviceService, DeviceService>(device),
                 new SelfHostingWcfService<IEventCollectionService, EventCollectionService>(events),
                 new SelfHostingWcfService<ICacheService, CacheService>(cache),
                 new SelfHostingWcfService<IService, ClientWatchDog>(new ClientWatchDog(2000, watchDogPoller)),

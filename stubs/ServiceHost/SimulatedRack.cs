@@ -1,0 +1,45 @@
+// Stand-in for the server program that commands the racks: not the real server.
+using System;
+using System.Collections.Generic;
+using Normevex.Core.CommunicationDevice;
+using Normevex.Core.Domain;
+using Normevex.Core.Domain.DataRecords;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Model;
+
+namespace Normevex.StandIn
+{
+    /// <summary>
+    /// The one simulated rack that exists from start: its device and modules in the memory
+    /// repository's "Csv" store (where the client's device selector looks), two machine trains and
+    /// the rack's system record in the repository's "Diagnostics" store (what the at-a-glance
+    /// screens show), and a value for each of them in the device's own store.
+    /// </summary>
+    public static class SimulatedRack
+    {
+        public const int Modules = 3;
+
+        public static void Seed(RepositoryService repository, RepositoryService memory)
+        {
+            var device = new Device { ConnectionType = ConnectionType.SimulatorPort, SlotNumber = 1 };
+            var devices = new List<Record> { device };
+            for (var slot = 1; slot <= Modules; slot++)
+            {
+                devices.Add(new ModuleInformation { Number = slot, ParentId = device.Id });
+            }
+            memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
+
+            var display = new List<Record> { new Tag(), new Tag(), new SystemRecord { SimulatorEnabled = true } };
+            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(display));
+
+            var values = new List<Record>();
+            var value = 12.5f;
+            foreach (var record in display)
+            {
+                values.Add(new Data { Id = record.Id, Value = value, TimeStamp = DateTime.Now });
+                value *= 2;
+            }
+            memory.Send(DeviceService.DataStore, RecordSerializer.ToBytes(values));
+        }
+    }
+}
