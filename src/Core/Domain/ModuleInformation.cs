@@ -9,13 +9,24 @@ namespace Normevex.Core.Domain
     public class ModuleInformation : Record
     {
         private int number;
+        private Guid parentId;
+
         /// <summary>
-        /// The slot the module sits in; slot 0 stands for the rack itself.
+        /// The slot number of the module in its rack.
         /// </summary>
         public int Number
         {
             get { return number; }
             set { Set(ref number, value); }
+        }
+
+        /// <summary>
+        /// The device the module belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
         }
         private Guid typeId;
         /// <summary>
