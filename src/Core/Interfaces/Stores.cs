@@ -22,18 +22,29 @@ namespace Normevex.Core.Interfaces
         public const string SimulatorMeasurement = SimulatorDefaults;
 
         /// <summary>
-        /// The store of the rack's live conditions that the debug and maintenance applications
-        /// show.
+        /// The store that the debug and maintenance applications open and save, and that the
+        /// maintenance relay details take their templates from: the Diagnostics store, the part
+        /// the front panel's Application key plays in the front panel application.
         /// </summary>
-        public const string Conditions = "Conditions";
+        public const string Conditions = Diagnostics;
 
         /// <summary>
-        /// The store of the device this client is connected to, and the device's configuration
-        /// stores that a send to the device is made from.
+        /// The devices and their modules' information, from which a send to the rack learns which
+        /// slots hold which modules: the Csv store.
         /// </summary>
-        public const string ThisDevice = "ThisDevice";
-        public const string DeviceConfig = "DeviceConfig";
-        public const string Config = "Config";
+        public const string ThisDevice = Csv;
+
+        /// <summary>
+        /// The configuration the client holds of the rack, read only, which a send of changes only
+        /// compares against: the Diagnostics store.
+        /// </summary>
+        public const string DeviceConfig = Diagnostics;
+
+        /// <summary>
+        /// The configuration the Setup application edits and sends to the rack: the
+        /// Configuration store.
+        /// </summary>
+        public const string Config = Configuration;
 
         /// <summary>
         /// The configuration that the Setup application edits: the Configuration store under the
