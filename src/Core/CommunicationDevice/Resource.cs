@@ -51,6 +51,12 @@ namespace Normevex.Core.CommunicationDevice
         BORD,
 
         /// <summary>Setting the server's passwords.</summary>
-        ServerPasswordsSet
+        ServerPasswordsSet,
+
+        /// <summary>A firmware image (a FirmwareImage record) for the module in a slot.</summary>
+        Firmware,
+
+        /// <summary>Makes the device collect its waveforms now.</summary>
+        CollectWaveforms
     }
 }

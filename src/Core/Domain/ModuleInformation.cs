@@ -47,5 +47,85 @@ namespace Normevex.Core.Domain
             get { return remoteConfigLicense; }
             set { Set(ref remoteConfigLicense, value); }
         }
+
+        private int number;
+        private System.Guid typeId;
+        private string serialNumber;
+        private string firmwarePartNumber;
+        private int firmwareMajorRevision;
+        private int firmwareMinorRevision;
+        private int firmwareBuildNumber;
+
+        /// <summary>
+        /// The slot the module sits in; slot 0 stands for the rack itself.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { Set(ref number, value); }
+        }
+
+        /// <summary>
+        /// The slot number as shown to the user.
+        /// </summary>
+        public string NumberUI
+        {
+            get { return Number.ToString(System.Globalization.CultureInfo.CurrentCulture); }
+        }
+
+        /// <summary>
+        /// The kind of module (a ConfigurationRetrieve type id).
+        /// </summary>
+        public System.Guid TypeId
+        {
+            get { return typeId; }
+            set { Set(ref typeId, value); }
+        }
+
+        /// <summary>
+        /// The serial number of the module's hardware.
+        /// </summary>
+        public string SerialNumber
+        {
+            get { return serialNumber; }
+            set { Set(ref serialNumber, value); }
+        }
+
+        /// <summary>
+        /// The part number of the firmware the module runs; firmware images are matched to the
+        /// module by it.
+        /// </summary>
+        public string FirmwarePartNumber
+        {
+            get { return firmwarePartNumber; }
+            set { Set(ref firmwarePartNumber, value); }
+        }
+
+        /// <summary>
+        /// The major number of the firmware revision the module runs.
+        /// </summary>
+        public int FirmwareMajorRevision
+        {
+            get { return firmwareMajorRevision; }
+            set { Set(ref firmwareMajorRevision, value); }
+        }
+
+        /// <summary>
+        /// The minor number of the firmware revision the module runs.
+        /// </summary>
+        public int FirmwareMinorRevision
+        {
+            get { return firmwareMinorRevision; }
+            set { Set(ref firmwareMinorRevision, value); }
+        }
+
+        /// <summary>
+        /// The build number of the firmware revision the module runs.
+        /// </summary>
+        public int FirmwareBuildNumber
+        {
+            get { return firmwareBuildNumber; }
+            set { Set(ref firmwareBuildNumber, value); }
+        }
     }
 }

@@ -8,15 +8,6 @@ namespace Normevex.Core.Domain.DataRecords
     /// </summary>
     public class Data : Record
     {
-        private System.DateTime timeStamp;
-
-        /// <summary>
-        /// When the rack took the value; for the Clock resource, the rack's own clock.
-        /// </summary>
-        public System.DateTime TimeStamp
-        {
-            get { return timeStamp; }
-            set { Set(ref timeStamp, value); }
         private float value;
         private uint status;
         private DateTime timeStamp;
