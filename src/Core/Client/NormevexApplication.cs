@@ -117,9 +117,14 @@ namespace Normevex.Core.Client
         /// </summary>
         public ViewModel RemoteConnection { get; set; }
 
-        public IDeviceSelector DeviceSelector
+        /// <summary>
+        /// The device selector the application was given. Typed as the DeviceSelector class, so
+        /// that in the applications' static methods DeviceSelector.Selector still names the class's
+        /// static selector; null when the given selector is another IDeviceSelector.
+        /// </summary>
+        public DeviceSelector DeviceSelector
         {
-            get { return deviceSelector; }
+            get { return deviceSelector as DeviceSelector; }
         }
 
         /// <summary>

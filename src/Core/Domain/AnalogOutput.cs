@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,35 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class AnalogOutput : Record
     {
+        private int number;
+        private bool two_mAClamp;
+        private Guid measurementId;
+
+        /// <summary>
+        /// The number of the output on its module; 0 in a template.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { Set(ref number, value); }
+        }
+
+        /// <summary>
+        /// True when the output is clamped at 2 mA.
+        /// </summary>
+        public bool Two_mAClamp
+        {
+            get { return two_mAClamp; }
+            set { Set(ref two_mAClamp, value); }
+        }
+
+        /// <summary>
+        /// The measurement the output follows.
+        /// </summary>
+        public Guid MeasurementId
+        {
+            get { return measurementId; }
+            set { Set(ref measurementId, value); }
+        }
     }
 }

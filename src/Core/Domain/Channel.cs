@@ -106,5 +106,11 @@ namespace Normevex.Core.Domain
                 return meta;
             }
         }
+
+        /// <summary>
+        /// True when the transducers offered for a channel include the choice of no transducer.
+        /// Process-wide: the template editor sets it, because a channel template may have none.
+        /// </summary>
+        public static bool IncludeNoTransducerOption { get; set; }
     }
 }

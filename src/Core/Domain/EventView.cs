@@ -7,5 +7,45 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class EventView : Record
     {
+        private uint sequenceNumber;
+        private System.Guid eventTypeId;
+        private string slot;
+        private string assetPath;
+
+        /// <summary>
+        /// The position of the event in its module's list.
+        /// </summary>
+        public uint SequenceNumber
+        {
+            get { return sequenceNumber; }
+            set { Set(ref sequenceNumber, value); }
+        }
+
+        /// <summary>
+        /// What happened.
+        /// </summary>
+        public System.Guid EventTypeId
+        {
+            get { return eventTypeId; }
+            set { Set(ref eventTypeId, value); }
+        }
+
+        /// <summary>
+        /// The slot of the module that reported it, as shown (from 1).
+        /// </summary>
+        public string Slot
+        {
+            get { return slot; }
+            set { Set(ref slot, value); }
+        }
+
+        /// <summary>
+        /// Where in the machine it happened.
+        /// </summary>
+        public string AssetPath
+        {
+            get { return assetPath; }
+            set { Set(ref assetPath, value); }
+        }
     }
 }

@@ -7,5 +7,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class NX : Record
     {
+        private float n;
+
+        /// <summary>
+        /// The multiple of the running speed that the measurement follows.
+        /// </summary>
+        public float N
+        {
+            get { return n; }
+            set { Set(ref n, value); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class PhaseTrigger : Record
     {
+        private Guid channelId;
+
+        /// <summary>
+        /// The channel that carries the trigger.
+        /// </summary>
+        public Guid ChannelId
+        {
+            get { return channelId; }
+            set { Set(ref channelId, value); }
+        }
     }
 }

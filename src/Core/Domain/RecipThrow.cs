@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class RecipThrow : Record
     {
+        private Guid parentId;
+
+        /// <summary>
+        /// The record the throw belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
+        }
     }
 }

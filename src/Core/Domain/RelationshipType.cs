@@ -14,5 +14,16 @@ namespace Normevex.Core.Domain
             get { return name; }
             set { Set(ref name, value); }
         }
+
+        private bool canHaveRelationshipAssociation;
+
+        /// <summary>
+        /// True for the kinds of relationship that a record can be associated with through another relationship.
+        /// </summary>
+        public bool CanHaveRelationshipAssociation
+        {
+            get { return canHaveRelationshipAssociation; }
+            set { Set(ref canHaveRelationshipAssociation, value); }
+        }
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 
 namespace Normevex.Core.Extensions
 {
@@ -69,6 +70,68 @@ namespace Normevex.Core.Extensions
         public static bool And(this bool condition, Func<bool> other)
         {
             return condition && other();
+        }
+
+        /// <summary>
+        /// True when the object has a public instance property of that name.
+        /// </summary>
+        public static bool HasProperty(this object target, string name)
+        {
+            return target != null && target.GetType().GetProperty(name) != null;
+        }
+
+        /// <summary>
+        /// Sets the public property of that name; through the record's setter, so its change is
+        /// notified.
+        /// </summary>
+        public static void SetProperty(this object target, string name, object value)
+        {
+            target.GetType().GetProperty(name).SetValue(target, value);
+        }
+
+        /// <summary>
+        /// The value of the public property of that name, as T (the default of T when it is null).
+        /// </summary>
+        public static T Value<T>(this object target, string name)
+        {
+            var value = target.GetType().GetProperty(name).GetValue(target);
+            return value == null ? default(T) : (T)value;
+        }
+
+        /// <summary>
+        /// The public readable properties of type T of the object, by name, with their values.
+        /// </summary>
+        public static System.Collections.Generic.Dictionary<string, T> GetPropertiesOfType<T>(this object target)
+        {
+            var found = new System.Collections.Generic.Dictionary<string, T>();
+            foreach (var property in target.GetType().GetProperties())
+            {
+                if (property.PropertyType == typeof(T) && property.CanRead && property.GetIndexParameters().Length == 0)
+                {
+                    found[property.Name] = (T)property.GetValue(target);
+                }
+            }
+            return found;
+        }
+
+        /// <summary>
+        /// The records as text: for each record its type name, then one indented "Name = value"
+        /// line for each of its plain properties, Id first.
+        /// </summary>
+        public static string PrettyPrint(this System.Collections.Generic.IEnumerable<Normevex.Core.Model.Record> records)
+        {
+            var text = new System.Text.StringBuilder();
+            foreach (var record in records)
+            {
+                var columns = Normevex.Core.Client.RecordColumns.Of(record.GetType());
+                text.AppendLine(record.GetType().Name);
+                var values = Normevex.Core.Client.RecordColumns.Values(record, columns).ToArray();
+                for (var i = 0; i < columns.Count; i++)
+                {
+                    text.Append("    ").Append(columns[i].Name).Append(" = ").AppendLine(values[i]);
+                }
+            }
+            return text.ToString();
         }
     }
 }

@@ -105,5 +105,18 @@ namespace Normevex.Core.Extensions
         {
             return record.GetType().GetProperties().Where(p => p.PropertyType == typeof(Guid) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0);
         }
+
+        /// <summary>
+        /// Puts the store back to what the repository holds for it, dropping what was loaded or
+        /// changed here since. A store with no repository is left as it is.
+        /// </summary>
+        public static void InitializeToDefaultStore(this IStore store)
+        {
+            var repositoryStore = store as Store;
+            if (repositoryStore != null)
+            {
+                repositoryStore.Retrieve();
+            }
+        }
     }
 }

@@ -22,5 +22,13 @@ namespace Normevex.Core.Extensions
         {
             return !string.IsNullOrEmpty(text);
         }
+
+        /// <summary>
+        /// The text followed by one space.
+        /// </summary>
+        public static string SpaceAfter(this string text)
+        {
+            return text + " ";
+        }
     }
 }

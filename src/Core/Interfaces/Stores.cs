@@ -41,5 +41,27 @@ namespace Normevex.Core.Interfaces
         /// The templates that records are made from (AddFrom's source): the Setpoint store.
         /// </summary>
         public const string FileStore = Setpoint;
+
+        /// <summary>
+        /// The template catalogue that the template editor edits: the Setpoint store.
+        /// </summary>
+        public const string Domain = Setpoint;
+
+        /// <summary>
+        /// The store the template editor's scale-type screen reads: the preferences.
+        /// </summary>
+        public const string Recorder = Preferences;
+
+        /// <summary>
+        /// The events read from the modules' debug lists: the runtime defaults, which keep the
+        /// event views.
+        /// </summary>
+        public const string EventViewStore = RuntimeDefaults;
+
+        /// <summary>
+        /// The records that describe the connected rack (ModuleInformation): the runtime
+        /// defaults.
+        /// </summary>
+        public const string DeviceStore = RuntimeDefaults;
     }
 }

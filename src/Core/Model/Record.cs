@@ -191,5 +191,15 @@ namespace Normevex.Core.Model
                 validationErrors.Clear();
             }
         }
+
+        /// <summary>
+        /// How a view model that queries by this record matches records of a branch: the type the
+        /// record's type derives from.
+        /// </summary>
+        [IgnoreDataMember]
+        public RecordQuery Query
+        {
+            get { return new RecordQuery(GetType().BaseType); }
+        }
     }
 }

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain.CMS
@@ -7,5 +8,15 @@ namespace Normevex.Core.Domain.CMS
     /// </summary>
     public class HydroChannel : Record
     {
+        private Guid parentId;
+
+        /// <summary>
+        /// The record the channel belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
+        }
     }
 }

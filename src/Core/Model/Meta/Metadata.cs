@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using Normevex.Core.Domain;
+using Normevex.Core.Domain.CMS;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Model.Meta
@@ -22,6 +23,32 @@ namespace Normevex.Core.Model.Meta
                     new RelationshipType(),
                     new Unit(),
                     new UnitSet(),
+                    new UnitLookup(),
+                    new MeasurementGroup(),
+                    new Measurement(),
+                    new WindowSpan(),
+                    new BandPass(),
+                    new Speed(),
+                    new RollingElementBearing(),
+                    new NX(),
+                    new TrackingFilter(),
+                    new Waveform(),
+                    new Channel(),
+                    new Tag(),
+                    new PhaseTrigger(),
+                    new ProcessVariable(),
+                    new RecipThrow(),
+                    new RecipCylinder(),
+                    new Position(),
+                    new Contact(),
+                    new Relationship(),
+                    new Module(),
+                    new Transducer(),
+                    new Relay(),
+                    new AnalogOutput(),
+                    new PlaceHolder(),
+                    new SystemRecord(),
+                    new HydroChannel(),
                 };
             }
         }
