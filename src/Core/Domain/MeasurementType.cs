@@ -34,5 +34,13 @@ namespace Normevex.Core.Domain
                     : Store.All(new Relationship()).Where(r => r.ParentId == Id).OrderBy(r => r.Order).ToList();
             }
         }
+
+        private string name;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
     }
 }

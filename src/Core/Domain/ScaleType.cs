@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -7,5 +8,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class ScaleType : Record
     {
+        private Guid unitSetId;
+
+        /// <summary>
+        /// The unit set the user prefers values shown in.
+        /// </summary>
+        public Guid UnitSetId
+        {
+            get { return unitSetId; }
+            set { Set(ref unitSetId, value); }
+        }
     }
 }

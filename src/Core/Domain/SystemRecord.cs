@@ -7,5 +7,15 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class SystemRecord : Record
     {
+        private string rackName;
+
+        /// <summary>
+        /// The name of the rack.
+        /// </summary>
+        public string RackName
+        {
+            get { return rackName; }
+            set { Set(ref rackName, value); }
+        }
     }
 }

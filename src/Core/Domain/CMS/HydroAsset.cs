@@ -7,5 +7,12 @@ namespace Normevex.Core.Domain.CMS
     /// </summary>
     public class HydroAsset : Record
     {
+        private string name;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
     }
 }
