@@ -16,6 +16,15 @@ namespace Normevex.Core.Domain
         {
             get { return rackName; }
             set { Set(ref rackName, value); }
+        private bool simulatorEnabled;
+
+        /// <summary>
+        /// True when the front panel may run the simulator (set up in the showroom configuration).
+        /// </summary>
+        public bool SimulatorEnabled
+        {
+            get { return simulatorEnabled; }
+            set { Set(ref simulatorEnabled, value); }
         }
     }
 }
