@@ -32,7 +32,7 @@ namespace Normevex.Tests
             viewModel.Active = true;
             WaitFor(() => viewModel.Items.Count == 2);
             var shown = viewModel.Items.Cast<DataView>().ToDictionary(v => v.Id);
-            Assert.Equal(1.5f, shown[first.Id].Data.Value);
+            WaitFor(() => shown[first.Id].Data.Value == 1.5f);
             Assert.Equal(4u, shown[first.Id].Data.Status);
 
             // Later values reach the rows they belong to.
