@@ -3,13 +3,19 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.ServiceModel;
 using System.Threading;
+using Normevex.Client.Client;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
 using Normevex.Core.Domain.DataRecords;
+using Normevex.Core.Extensions;
+using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Wcf;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
 
@@ -17,6 +23,56 @@ namespace Normevex.Tests
 {
     public class MaintenanceTests
     {
+        [Fact]
+        public void ALicenceFileReachesTheMatchingModulesOfTheRackBySlot()
+        {
+            var rack = NewRack();
+            var device = new RackDevice();
+            var passwords = ProgramSelector(device);
+            var service = new ApplyLicenseService(rack);
+            var file = new List<Record>
+            {
+                new ModuleInformation { Number = 2, SerialNumber = "S2", TypeId = ModuleType, CmsLicense = true, CmsHDLicense = true },
+                new ModuleInformation { Number = 4, SerialNumber = "S4", TypeId = ModuleType, RemoteConfigLicense = true },
+                new PasswordRecord { PasswordTypeEnum = PasswordType.Configuration, Password = "secret" }
+            };
+
+            Assert.True(Apply(service, file));
+
+            // One Config request per licensed slot, each carrying that slot's module with the
+            // licence fields of the file and its other fields as the rack reported them.
+            var sent = device.Requests.Where(r => r.Item1 == Resource.Config).ToDictionary(r => r.Item2, r => r.Item3.OfType<ModuleInformation>().Single());
+            Assert.Equal(new[] { 2, 4 }, sent.Keys.OrderBy(k => k));
+            Assert.True(sent[2].CmsLicense && sent[2].CmsHDLicense && !sent[2].RemoteConfigLicense);
+            Assert.Equal("FW2", sent[2].FirmwarePartNumber);
+            Assert.True(sent[4].RemoteConfigLicense && !sent[4].CmsLicense);
+            var modules = rack.All(new ModuleInformation()).ToDictionary(m => m.Number);
+            Assert.True(modules[2].CmsLicense);
+            Assert.True(modules[4].RemoteConfigLicense);
+            Assert.False(modules[3].CmsLicense || modules[3].RemoteConfigLicense);
+            Assert.Equal("secret", passwords.GetPassword(PasswordType.Configuration));
+        }
+
+        [Fact]
+        public void TheWholeFileIsRefusedUnlessEveryLicenceMatchesAModule()
+        {
+            var rack = NewRack();
+            var device = new RackDevice();
+            var passwords = ProgramSelector(device);
+            var service = new ApplyLicenseService(rack);
+            var matching = new ModuleInformation { Number = 2, SerialNumber = "S2", TypeId = ModuleType, CmsLicense = true };
+            var password = new PasswordRecord { PasswordTypeEnum = PasswordType.Configuration, Password = "secret" };
+
+            // Another module's serial number in slot 3, an unknown slot, and a file without any licence.
+            Assert.False(service.ApplyLicenseFile(LicenseFile(matching, new ModuleInformation { Number = 3, SerialNumber = "S4", TypeId = ModuleType }, password)));
+            Assert.False(service.ApplyLicenseFile(LicenseFile(matching, new ModuleInformation { Number = 9, SerialNumber = "S9", TypeId = ModuleType })));
+            Assert.False(service.ApplyLicenseFile(LicenseFile(password)));
+
+            Assert.Empty(device.Requests);
+            Assert.DoesNotContain(rack.All(new ModuleInformation()), m => m.CmsLicense);
+            Assert.Null(passwords.GetPassword(PasswordType.Configuration));
+        }
+
         [Fact]
         public void DataViewModelShowsTheValuesOfTheDataService()
         {
@@ -74,6 +130,96 @@ namespace Normevex.Tests
             {
                 Directory.Delete(folder, true);
             }
+        }
+
+        private static readonly Guid ModuleType = Guid.NewGuid();
+
+        /// <summary>
+        /// The modules the rack reports, slots 2 to 4, in the store the service reads.
+        /// </summary>
+        private static Store NewRack()
+        {
+            var rack = new Store(null, null, "Rack" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new ModuleInformation() });
+            rack.AddMany(Enumerable.Range(2, 3).Select(slot => (Record)new ModuleInformation
+            {
+                Number = slot, SerialNumber = "S" + slot, TypeId = ModuleType, FirmwarePartNumber = "FW" + slot
+            }).ToList());
+            return rack;
+        }
+
+        private static Stream LicenseFile(params Record[] records)
+        {
+            return records.ToStream();
+        }
+
+        /// <summary>
+        /// Applies the file as the service does. Under Mono the progress dialog's set-up (it sets a
+        /// System.Windows.Visibility, which Mono cannot load) cannot run, so there the match check
+        /// and the step the dialog wraps are called directly; on Windows the whole service runs.
+        /// </summary>
+        private static bool Apply(ApplyLicenseService service, List<Record> file)
+        {
+            if (Type.GetType("Mono.Runtime") == null)
+            {
+                return service.ApplyLicenseFile(file.ToStream());
+            }
+            var licenses = file.OfType<ModuleInformation>().ToList();
+            var rack = (IStore)typeof(ApplyLicenseService).GetField("store", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(service);
+            var modules = rack.All(new ModuleInformation()).ToList();
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            Assert.True((bool)typeof(ApplyLicenseService).GetMethod("LicensesMatchRackConfiguration", flags).Invoke(service, new object[] { licenses, modules }));
+            return (bool)typeof(ApplyLicenseService).GetMethod("ApplyLicenseProgressAction", flags).Invoke(service, new object[]
+            {
+                new Progress(Progress.SaveProgressType), file.OfType<PasswordRecord>().ToList(), licenses, modules
+            });
+        }
+
+        /// <summary>
+        /// Makes the program's device selector (the service reads the static one) with the rack as
+        /// its active device, answered by the device given; returns its security manager.
+        /// </summary>
+        private static SecurityManager ProgramSelector(RackDevice rackDevice)
+        {
+            if (UI.Notifier == null)
+            {
+                UI.Notifier = new Notifier();
+            }
+            var events = new DeviceServiceEvents();
+            var channel = new ChannelWrapper<IDeviceService>(new DuplexChannelFactory<IDeviceService>(new InstanceContext(events), "DeviceService"), events, new IdlePoller());
+            var security = new SecurityManager(new Store(null, null, "RackPasswords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord() }),
+                                               new Store(null, null, "Passwords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord() }));
+            var selector = new DeviceSelector(channel, new Store(null, null, "Devices" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new Device() }), events, security);
+            var device = new Device { ConnectionType = ConnectionType.Direct, SlotNumber = 1 };
+            selector.ActiveDevice = device;
+            device.Service = new DeviceConnection(rackDevice, selector);
+            return security;
+        }
+
+        /// <summary>
+        /// The rack as the device service answers for it, keeping the requests it was sent.
+        /// </summary>
+        private class RackDevice : IDeviceService, IFactory<IDeviceService>
+        {
+            public readonly List<Tuple<Resource, int, List<Record>>> Requests = new List<Tuple<Resource, int, List<Record>>>();
+
+            public IDeviceService Get() { return this; }
+            public bool IsAlive() { return true; }
+            public bool ActivateSimulator(string file) { return true; }
+            public void DeactivateSimulator() { }
+            public byte[] GetData() { return new byte[0]; }
+
+            public byte[] Send(Resource resource, int slot, byte[] records)
+            {
+                Requests.Add(Tuple.Create(resource, slot, RecordSerializer.FromBytes(records)));
+                return new byte[0];
+            }
+        }
+
+        private class IdlePoller : IPoller
+        {
+            public string Name { get { return "Idle"; } }
+            public int Rate { get { return 1000; } }
+            public void Loop(Action action) { }
         }
 
         /// <summary>
