@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -58,6 +59,11 @@ namespace Normevex.Core.Domain
 
         /// <summary>
         /// The slot the module sits in; slot 0 stands for the rack itself.
+        private int number;
+        private Guid parentId;
+
+        /// <summary>
+        /// The slot number of the module in its rack.
         /// </summary>
         public int Number
         {
@@ -126,6 +132,12 @@ namespace Normevex.Core.Domain
         {
             get { return firmwareBuildNumber; }
             set { Set(ref firmwareBuildNumber, value); }
+        /// The device the module belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
         }
     }
 }
