@@ -49,27 +49,12 @@ namespace Normevex.Core.Domain
             set { Set(ref remoteConfigLicense, value); }
         }
 
-        private int number;
         private System.Guid typeId;
         private string serialNumber;
         private string firmwarePartNumber;
         private int firmwareMajorRevision;
         private int firmwareMinorRevision;
         private int firmwareBuildNumber;
-
-        /// <summary>
-        /// The slot the module sits in; slot 0 stands for the rack itself.
-        private int number;
-        private Guid parentId;
-
-        /// <summary>
-        /// The slot number of the module in its rack.
-        /// </summary>
-        public int Number
-        {
-            get { return number; }
-            set { Set(ref number, value); }
-        }
 
         /// <summary>
         /// The slot number as shown to the user.
@@ -132,6 +117,20 @@ namespace Normevex.Core.Domain
         {
             get { return firmwareBuildNumber; }
             set { Set(ref firmwareBuildNumber, value); }
+        }
+        private int number;
+        private Guid parentId;
+
+        /// <summary>
+        /// The slot number of the module in its rack.
+        /// </summary>
+        public int Number
+        {
+            get { return number; }
+            set { Set(ref number, value); }
+        }
+
+        /// <summary>
         /// The device the module belongs to.
         /// </summary>
         public Guid ParentId
