@@ -16,6 +16,8 @@ namespace Normevex.Core.Domain
         {
             get { return rackName; }
             set { Set(ref rackName, value); }
+        }
+
         private bool simulatorEnabled;
 
         /// <summary>
