@@ -4,15 +4,22 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Threading;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
+using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Wcf;
 using Xunit;
 using Module = Normevex.Core.Domain.Module;
 using Record = Normevex.Core.Model.Record;
+
+// The program keeps one device selector, one notifier and one store registry, which these
+// tests set; they run one at a time so that no test sees another's.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Normevex.Tests
 {
@@ -102,6 +109,7 @@ namespace Normevex.Tests
             var and = store.All(new OperatorBlock()).Single();
             Assert.Equal(module.Id, and.ModuleId);
             Assert.Equal(BlockOperator.And, and.Operator);
+            WaitFor(() => !UI.IsBusy);
         }
 
         [Fact]
@@ -126,8 +134,83 @@ namespace Normevex.Tests
             Assert.Equal(SimulatedPhaseTriggerAddViewModel.SimulatedPhaseTriggerTemplateId, added.TemplateId);
         }
 
+        [Fact]
+        public void SetPasswordsNeedsAChangeAndRefusesABlankAdministratorPasswordOnADirectConnection()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Direct, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore());
+
+            Assert.False(model.SetPasswordsCommand.CanExecute(null));
+
+            model.ChangeConfigPassword = true;
+            model.ConfigPassword = string.Empty;
+            Assert.False(model.SetPasswordsCommand.CanExecute(null));
+
+            model.ConfigPassword = "secret";
+            Assert.True(model.SetPasswordsCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void SetPasswordsLetsABlankAdministratorPasswordThroughToItsPromptOffADirectConnection()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Tunnel, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore())
+            {
+                ChangeConfigPassword = true,
+                ConfigPassword = string.Empty
+            };
+
+            Assert.True(model.SetPasswordsCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void SetPasswordsAppliesAChangedViewOnlyPassword()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Direct, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore())
+            {
+                ChangeViewOnlyPassword = true,
+                ViewOnlyPassword = "viewer"
+            };
+
+            model.SetPasswordsCommand.Execute(null);
+
+            Assert.Equal("viewer", security.GetPassword(PasswordType.View));
+        }
+
+        private static SecurityManager Security()
+        {
+            return new SecurityManager(new Store(null, null, "RackPasswords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord() }),
+                                       new Store(null, null, "Passwords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord(), new Device() }));
+        }
+
+        private static void SelectDevice(ConnectionType connectionType, SecurityManager security)
+        {
+            var events = new DeviceServiceEvents();
+            var channel = new ChannelWrapper<IDeviceService>(new DuplexChannelFactory<IDeviceService>(new InstanceContext(events), "DeviceService"), events, new IdlePoller());
+            var selector = new DeviceSelector(channel, new Store(null, null, "Devices" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new Device() }), events, security);
+            selector.ActiveDevice = new Device { ConnectionType = connectionType, SlotNumber = 1 };
+        }
+
+        /// <summary>
+        /// A poller that never runs its action, so that no channel is opened.
+        /// </summary>
+        private class IdlePoller : IPoller
+        {
+            public string Name { get { return "Idle"; } }
+            public int Rate { get { return 1000; } }
+            public void Loop(Action action) { }
+        }
+
         private static Store ReadStore()
         {
+            if (UI.Notifier == null)
+            {
+                UI.Notifier = new Notifier();
+            }
             return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
         }
 

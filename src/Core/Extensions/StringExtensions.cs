@@ -22,5 +22,13 @@ namespace Normevex.Core.Extensions
         {
             return !string.IsNullOrEmpty(text);
         }
+
+        /// <summary>
+        /// The text with its {0}, {1}, ... replaced by the values, as string.Format does.
+        /// </summary>
+        public static string FormatWith(this string text, params object[] values)
+        {
+            return string.Format(text, values);
+        }
     }
 }
