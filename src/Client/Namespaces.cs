@@ -7,6 +7,7 @@ namespace Normevex.Client.Windows.Server { }
 namespace Normevex.Client.Windows.ViewModel { }
 namespace Normevex.Common { }
 namespace Normevex.Core.BSSP { }
+namespace Normevex.Core.BSSP.DataContracts { }
 namespace Normevex.Core.Communication { }
 namespace Normevex.Core.CommunicationDevice.DeviceSelector { }
 namespace Normevex.Core.CommunicationDevice.Enumerations { }

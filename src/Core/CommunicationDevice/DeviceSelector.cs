@@ -31,7 +31,7 @@ namespace Normevex.Core.CommunicationDevice
         /// <summary>
         /// The program's device selector.
         /// </summary>
-        public static IDeviceSelector Selector { get; private set; }
+        public static DeviceSelector Selector { get; private set; }
 
         public SecurityManager SecurityManager { get; private set; }
 
@@ -62,7 +62,7 @@ namespace Normevex.Core.CommunicationDevice
         public bool IsConnected
         {
             get { return isConnected; }
-            private set
+            set
             {
                 if (isConnected == value) return;
                 isConnected = value;

@@ -107,5 +107,22 @@ namespace Normevex.Core.CommunicationDevice
         {
             PasswordChangedEvent?.Invoke();
         }
+
+        /// <summary>
+        /// True when the user may change the resource on the rack the client works with: the rack
+        /// must be connected, and not view-only, which a connection made with the view-only
+        /// password is.
+        /// </summary>
+        public bool UserMayChangeResource(Resource resource)
+        {
+            var selector = DeviceSelector.Selector;
+            var device = selector == null ? null : selector.ActiveDevice;
+            var allowed = device != null && selector.IsConnected && !device.IsReadOnly;
+            if (!allowed)
+            {
+                Log.AtInfo("Change of " + resource + " refused: the rack is not connected with write access", "SecurityManager");
+            }
+            return allowed;
+        }
     }
 }
