@@ -14,6 +14,27 @@ namespace Normevex.Core.Domain
 
         /// <summary>
         /// The number of the output on its module; 0 in a template.
+        private Guid moduleId;
+        private string name;
+        private int number;
+
+        /// <summary>
+        /// The module that drives the output.
+        /// </summary>
+        public Guid ModuleId
+        {
+            get { return moduleId; }
+            set { Set(ref moduleId, value); }
+        }
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
+
+        /// <summary>
+        /// The output's number on its module.
         /// </summary>
         public int Number
         {

@@ -1,3 +1,4 @@
+using System;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -16,6 +17,15 @@ namespace Normevex.Core.Domain
         {
             get { return n; }
             set { Set(ref n, value); }
+        private Guid measurementId;
+
+        /// <summary>
+        /// The measurement the vector (nX) belongs to.
+        /// </summary>
+        public Guid MeasurementId
+        {
+            get { return measurementId; }
+            set { Set(ref measurementId, value); }
         }
     }
 }

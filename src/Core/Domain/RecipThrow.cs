@@ -12,11 +12,32 @@ namespace Normevex.Core.Domain
 
         /// <summary>
         /// The record the throw belongs to.
+        private string name;
+        private Guid parentId;
+        private int recipThrowType;
+
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
+
+        /// <summary>
+        /// The asset the throw belongs to; empty for a throw of its own.
         /// </summary>
         public Guid ParentId
         {
             get { return parentId; }
             set { Set(ref parentId, value); }
+        }
+
+        /// <summary>
+        /// The kind of throw; 1 is a throw that may be chosen whatever its parent.
+        /// </summary>
+        public int RecipThrowType
+        {
+            get { return recipThrowType; }
+            set { Set(ref recipThrowType, value); }
         }
     }
 }

@@ -10,5 +10,18 @@ namespace Normevex.Core.Domain
         AssetLevel2,
         Train,
         Case
+    /// The level of a tag in the asset tree.
+    /// </summary>
+    public enum TagType
+    {
+        /// <summary>
+        /// A machine train.
+        /// </summary>
+        AssetLevel1 = 1,
+
+        /// <summary>
+        /// A case of a train.
+        /// </summary>
+        AssetLevel2 = 2
     }
 }

@@ -193,6 +193,15 @@ namespace Normevex.Core.Model
         }
 
         /// <summary>
+        /// Tells the views that the property changed (a computed one, such as a list of choices
+        /// that depends on other values).
+        /// </summary>
+        public void Notify(string propertyName)
+        {
+            OnPropertyChanged(propertyName);
+        }
+
+        /// <summary>
         /// How a view model that queries by this record matches records of a branch: the type the
         /// record's type derives from.
         /// </summary>
