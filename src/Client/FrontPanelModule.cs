@@ -32,7 +32,7 @@ namespace Normevex.Client
     /// Autofac module that registers the front panel's screens, services and window. Set its
     /// properties before the container is built, because Load reads several of them only once.
     /// </summary>
-    public class FrontPanelModule : Module
+    public class FrontPanelModule : Autofac.Module
     {
         public const string VmAlarmEventId = "AlarmEvents";
         public const string VmAlarmEventLayoutViewModelId = "AlarmEventsLayoutViewModel";

@@ -11,3 +11,4 @@ namespace Normevex.Core.FrontPanel.DataItems { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
+namespace Setpoint.Core.Client { }

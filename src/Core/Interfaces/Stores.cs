@@ -13,5 +13,9 @@ namespace Normevex.Core.Interfaces
         public const string Simulator = "Simulator";
         public const string MemorySimulator = "MemorySimulator";
         public const string SimulatorDefaults = "SimulatorDefaults";
+        public const string Dynamic = "Dynamic";
+        public const string Attachments = "Attachments";
+        public const string Application = "Application";
+        public const string Event = "Event";
     }
 }

@@ -13,9 +13,23 @@ namespace Normevex.Core.Repository
             get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ApplicationData), "Setpoint"); }
         }
 
+        private static string commonApplicationDataPath;
+        private static string preferencesDataPath;
+
         public static string CommonApplicationDataPath
         {
-            get { return Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Setpoint"); }
+            get { return commonApplicationDataPath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Setpoint"); }
+            set { commonApplicationDataPath = value; }
+        }
+
+        /// <summary>
+        /// Where the user's preferences are kept: the user's application data unless set (the
+        /// embedded front panel keeps them next to the executable).
+        /// </summary>
+        public static string PreferencesDataPath
+        {
+            get { return preferencesDataPath ?? ApplicationDataPath; }
+            set { preferencesDataPath = value; }
         }
     }
 }
