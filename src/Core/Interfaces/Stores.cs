@@ -13,9 +13,54 @@ namespace Normevex.Core.Interfaces
         public const string Simulator = "Simulator";
         public const string MemorySimulator = "MemorySimulator";
         public const string SimulatorDefaults = "SimulatorDefaults";
-        public const string Dynamic = "Dynamic";
-        public const string Attachments = "Attachments";
-        public const string Application = "Application";
-        public const string Event = "Event";
+
+        /// <summary>
+        /// The configuration that the Setup application edits: the Configuration store under the
+        /// name its view models read it by.
+        /// </summary>
+        public const string Read = Configuration;
+
+        /// <summary>
+        /// The templates from which the Setup and template editor applications make records: the
+        /// Setpoint store.
+        /// </summary>
+        public const string Post = Setpoint;
+
+        /// <summary>
+        /// The user's preferences (PreferenceModule's record types: remote rack connections and
+        /// the scale type).
+        /// </summary>
+        public const string Preferences = "Preferences";
+
+        /// <summary>
+        /// The store the scale-type menu reads its choices from: the preferences.
+        /// </summary>
+        public const string Lookup = Preferences;
+
+        /// <summary>
+        /// The templates that records are made from (AddFrom's source): the Setpoint store.
+        /// </summary>
+        public const string FileStore = Setpoint;
+
+        /// <summary>
+        /// The front panel's view of the rack: its display configuration (trains, system record)
+        /// and the values kept of it: the Diagnostics store.
+        /// </summary>
+        public const string Dynamic = Diagnostics;
+
+        /// <summary>
+        /// The devices and their modules' information, in memory: the Csv store.
+        /// </summary>
+        public const string Attachments = Csv;
+
+        /// <summary>
+        /// The store the front panel application opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string Application = Diagnostics;
+
+        /// <summary>
+        /// The events the event screens list, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string Event = RuntimeDefaults;
     }
 }
