@@ -2,7 +2,9 @@
 // using directives must resolve, so each is declared here. Normevex.Core.Data and
 // Normevex.Core.CommunicationDevice.DeviceSelector are declared in the client rather than in
 // Setpoint.Core, where they would hide the Data record and the DeviceSelector class.
+namespace Normevex.Client.Controls.Docking { }
 namespace Normevex.Client.Layout { }
+namespace Normevex.Client.Layout.Views { }
 namespace Normevex.Client.Windows.Server { }
 namespace Normevex.Client.Windows.ViewModel { }
 namespace Normevex.Common { }
@@ -16,8 +18,9 @@ namespace Normevex.Core.FrontPanel.DataItems { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
-namespace Setpoint.Core.Client { }
 namespace Normevex.Shared.Channel { }
-namespace Normevex.Shared.Extensions { }
+namespace Normevex.Shared.Channel.Attributes { }
+namespace Normevex.Shared.Commands { }
+namespace Setpoint.Core.Client { }
 namespace Setpoint.Core.Domain { }
 namespace Setpoint.Core.UI { }

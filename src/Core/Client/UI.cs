@@ -113,6 +113,14 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
+        /// Update at the given priority, for the callers that name it priority.
+        /// </summary>
+        public static void Update(Action action, DispatcherPriority priority)
+        {
+            Update(action, "", priority);
+        }
+
+        /// <summary>
         /// Queues the action on the UI thread and returns at once; inline when there is no UI.
         /// An exception of the action is logged.
         /// </summary>

@@ -70,5 +70,13 @@ namespace Normevex.Core.Extensions
         {
             return condition && other();
         }
+
+        /// <summary>
+        /// The value less the amount, for bindings that shift a length.
+        /// </summary>
+        public static double Minus(this double value, double amount)
+        {
+            return value - amount;
+        }
     }
 }
