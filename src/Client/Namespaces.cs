@@ -15,6 +15,7 @@ namespace Normevex.Core.CommunicationDevice.Enumerations { }
 namespace Normevex.Core.Data { }
 namespace Normevex.Core.FrontPanel { }
 namespace Normevex.Core.FrontPanel.DataItems { }
+namespace Normevex.Core.Interfaces.Factories { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
