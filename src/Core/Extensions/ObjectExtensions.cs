@@ -132,6 +132,11 @@ namespace Normevex.Core.Extensions
                 }
             }
             return text.ToString();
+        /// The value less the amount, for bindings that shift a length.
+        /// </summary>
+        public static double Minus(this double value, double amount)
+        {
+            return value - amount;
         }
     }
 }

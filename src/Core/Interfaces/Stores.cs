@@ -43,6 +43,27 @@ namespace Normevex.Core.Interfaces
         public const string FileStore = Setpoint;
 
         /// <summary>
+        /// The front panel's view of the rack: its display configuration (trains, system record)
+        /// and the values kept of it: the Diagnostics store.
+        /// </summary>
+        public const string Dynamic = Diagnostics;
+
+        /// <summary>
+        /// The devices and their modules' information, in memory: the Csv store.
+        /// </summary>
+        public const string Attachments = Csv;
+
+        /// <summary>
+        /// The store the front panel application opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string Application = Diagnostics;
+
+        /// <summary>
+        /// The events the event screens list, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string Event = RuntimeDefaults;
+
+        /// <summary>
         /// The template catalogue that the template editor edits: the Setpoint store.
         /// </summary>
         public const string Domain = Setpoint;
@@ -53,15 +74,15 @@ namespace Normevex.Core.Interfaces
         public const string Recorder = Preferences;
 
         /// <summary>
-        /// The events read from the modules' debug lists: the runtime defaults, which keep the
-        /// event views.
+        /// The events read from the modules' debug lists: the store of the events the event
+        /// screens list (RuntimeDefaults).
         /// </summary>
-        public const string EventViewStore = RuntimeDefaults;
+        public const string EventViewStore = Event;
 
         /// <summary>
-        /// The records that describe the connected rack (ModuleInformation): the runtime
-        /// defaults.
+        /// The information of the connected rack's modules (ModuleInformation): the devices'
+        /// store (Csv).
         /// </summary>
-        public const string DeviceStore = RuntimeDefaults;
+        public const string DeviceStore = Attachments;
     }
 }
