@@ -8,15 +8,11 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class AnalogOutput : Record
     {
-        private int number;
-        private bool two_mAClamp;
-        private Guid measurementId;
-
-        /// <summary>
-        /// The number of the output on its module; 0 in a template.
         private Guid moduleId;
         private string name;
         private int number;
+        private bool two_mAClamp;
+        private Guid measurementId;
 
         /// <summary>
         /// The module that drives the output.

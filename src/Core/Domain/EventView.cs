@@ -47,6 +47,8 @@ namespace Normevex.Core.Domain
         {
             get { return assetPath; }
             set { Set(ref assetPath, value); }
+        }
+
         private Resource eventType;
 
         /// <summary>

@@ -17,6 +17,8 @@ namespace Normevex.Core.Domain
         {
             get { return n; }
             set { Set(ref n, value); }
+        }
+
         private Guid measurementId;
 
         /// <summary>

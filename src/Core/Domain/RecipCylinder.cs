@@ -17,6 +17,8 @@ namespace Normevex.Core.Domain
         {
             get { return parentId; }
             set { Set(ref parentId, value); }
+        }
+
         private string name;
         private Guid recipThrowId;
         private Guid channelId;

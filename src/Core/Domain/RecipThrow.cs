@@ -8,10 +8,6 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class RecipThrow : Record
     {
-        private Guid parentId;
-
-        /// <summary>
-        /// The record the throw belongs to.
         private string name;
         private Guid parentId;
         private int recipThrowType;

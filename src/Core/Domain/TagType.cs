@@ -1,16 +1,8 @@
 namespace Normevex.Core.Domain
 {
     /// <summary>
-    /// What a tag names: a level of the asset tree, or the machine train or case that a channel
-    /// measures.
-    /// </summary>
-    public enum TagType
-    {
-        AssetLevel1,
-        AssetLevel2,
-        Train,
-        Case
-    /// The level of a tag in the asset tree.
+    /// The level of a tag in the asset tree, or the machine train or case that a channel's tags
+    /// name.
     /// </summary>
     public enum TagType
     {
@@ -22,6 +14,16 @@ namespace Normevex.Core.Domain
         /// <summary>
         /// A case of a train.
         /// </summary>
-        AssetLevel2 = 2
+        AssetLevel2 = 2,
+
+        /// <summary>
+        /// The train a channel measures (a tag whose SourceId is the channel).
+        /// </summary>
+        Train = 3,
+
+        /// <summary>
+        /// The case a channel measures (a tag whose SourceId is the channel).
+        /// </summary>
+        Case = 4
     }
 }

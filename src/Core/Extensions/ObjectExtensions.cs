@@ -132,6 +132,9 @@ namespace Normevex.Core.Extensions
                 }
             }
             return text.ToString();
+        }
+
+        /// <summary>
         /// The value less the amount, for bindings that shift a length.
         /// </summary>
         public static double Minus(this double value, double amount)

@@ -29,6 +29,9 @@ namespace Normevex.Core.Extensions
         public static string SpaceAfter(this string text)
         {
             return text + " ";
+        }
+
+        /// <summary>
         /// The text with its {0}, {1}, ... replaced by the values, as string.Format does.
         /// </summary>
         public static string FormatWith(this string text, params object[] values)

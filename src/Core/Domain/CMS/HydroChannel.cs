@@ -18,6 +18,8 @@ namespace Normevex.Core.Domain.CMS
         {
             get { return parentId; }
             set { Set(ref parentId, value); }
+        }
+
         private Guid hydroAssetId;
         private Guid airGapChannelId;
 
