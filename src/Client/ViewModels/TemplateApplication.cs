@@ -301,7 +301,7 @@ namespace Normevex.Client.ViewModels
 				var branch = store.RetrieveBranch(current);
 				// Ids are reassigned before adding, so the copies form a separate branch beside
 				// the original.
-				branch = Record.ReassignIds(branch, false);
+				branch = Record.ReassignIds(branch.Select(r => r.Clone<Record>()), false);
 
 				foreach (var record in branch)
 				{

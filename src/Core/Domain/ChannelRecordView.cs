@@ -90,6 +90,7 @@ namespace Normevex.Core.Domain
             var transducers = store.All(new Transducer()).ToLookup(t => t.ChannelId);
             var processVariables = store.All(new ProcessVariable()).ToLookup(p => p.ChannelId);
             var phaseTriggers = store.All(new PhaseTrigger()).ToLookup(p => p.ChannelId);
+            var tags = store.All(new Tag()).ToLookup(t => t.SourceId);
             var views = new List<RecordView>();
             foreach (var channel in store.All(new Channel()))
             {
@@ -110,10 +111,34 @@ namespace Normevex.Core.Domain
                     Module = module,
                     Transducer = transducers[channel.Id].FirstOrDefault(),
                     ProcessVariable = processVariables[channel.Id].FirstOrDefault(),
-                    PhaseTrigger = phaseTriggers[channel.Id].FirstOrDefault()
+                    PhaseTrigger = phaseTriggers[channel.Id].FirstOrDefault(),
+                    Train = tags[channel.Id].FirstOrDefault(t => t.TagType == TagType.Train),
+                    Case = tags[channel.Id].FirstOrDefault(t => t.TagType == TagType.Case)
                 });
             }
             return views;
+        }
+
+        private Tag train;
+        private Tag @case;
+
+        /// <summary>
+        /// The tag that names the machine train the channel measures (its SourceId is the
+        /// channel's Id).
+        /// </summary>
+        public Tag Train
+        {
+            get { return train; }
+            set { Set(ref train, value); }
+        }
+
+        /// <summary>
+        /// The tag that names the case the channel measures (its SourceId is the channel's Id).
+        /// </summary>
+        public Tag Case
+        {
+            get { return @case; }
+            set { Set(ref @case, value); }
         }
     }
 }
