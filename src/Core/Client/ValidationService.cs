@@ -14,7 +14,8 @@ namespace Normevex.Core.Client
     /// must name a record of that type in the store, when the store keeps records of that type.
     /// Failures are logged at Warning when they appear and at Info when they are mended. The whole
     /// store is validated at start and on each new database; in ConfigStore mode every change of
-    /// the store is validated as well.
+    /// the store is validated as well, while in Server mode the records are validated when an
+    /// editor asks, and the results of deleted records are dropped.
     /// </summary>
     public class ValidationService : IValidationEngine, IClientService
     {
@@ -39,12 +40,15 @@ namespace Normevex.Core.Client
                 // Links to the deleted records may dangle now, so everything is looked at again.
                 store.Deleted += records =>
                 {
-                    lock (failures)
-                    {
-                        records.Each(r => failures.Remove(r.Id));
-                    }
+                    Forget(records);
                     ValidateAll();
                 };
+            }
+            else
+            {
+                // The server keeps the records and checks them as they change; here a record is
+                // checked when a new set arrives or an editor asks, and a deleted one is forgotten.
+                store.Deleted += Forget;
             }
             ValidateAll();
         }
@@ -66,6 +70,14 @@ namespace Normevex.Core.Client
             foreach (var record in list)
             {
                 Report(record, Check(record, stored, idsByType));
+            }
+        }
+
+        private void Forget(IEnumerable<Record> records)
+        {
+            lock (failures)
+            {
+                records.Each(r => failures.Remove(r.Id));
             }
         }
 
