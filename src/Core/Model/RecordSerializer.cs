@@ -11,12 +11,16 @@ namespace Normevex.Core.Model
 {
     /// <summary>
     /// Reads and writes records as protocol buffers. The fields of each record type are its own
-    /// public read-write properties of plain types, numbered in name order from 1; its subtypes are
-    /// numbered in name order from 100.
+    /// public read-write properties of plain types, numbered from their names below 18001 (under
+    /// the range that protocol buffers reserve); its subtypes are numbered from their names from
+    /// 20000.
     /// </summary>
     public static class RecordSerializer
     {
-        private const int FirstSubtypeField = 100;
+        private const int FirstMemberField = 1;
+        private const int MemberFields = 18000;
+        private const int FirstSubtypeField = 20000;
+        private const int SubtypeFields = 100000;
 
         private static readonly RuntimeTypeModel model = RuntimeTypeModel.Create();
 
@@ -42,23 +46,43 @@ namespace Normevex.Core.Model
             {
                 var meta = model.Add(type, false);
                 meta.UseConstructor = !type.IsAbstract;
-                var field = 1;
+                var used = new HashSet<int>();
                 foreach (var property in type.GetProperties(BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly)
                     .Where(p => p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0 && IsPlain(p.PropertyType) && !p.IsDefined(typeof(IgnoreDataMemberAttribute), true))
                     .OrderBy(p => p.Name, StringComparer.Ordinal))
                 {
-                    meta.Add(field++, property.Name);
+                    meta.Add(FieldNumber(property.Name, FirstMemberField, MemberFields, used), property.Name);
                 }
             }
             foreach (var type in recordTypes)
             {
-                var subtype = FirstSubtypeField;
+                var used = new HashSet<int>();
                 foreach (var derived in recordTypes.Where(t => t.BaseType == type))
                 {
-                    model[type].AddSubType(subtype++, derived);
+                    model[type].AddSubType(FieldNumber(derived.FullName, FirstSubtypeField, SubtypeFields, used), derived);
                 }
             }
             model.Add(typeof(RecordList), true);
+        }
+
+        /// <summary>
+        /// A field number drawn from the name, so that adding a property or a record type leaves
+        /// the numbers of the others, and so the files already written, as they were. A number
+        /// taken already moves on to the next free one.
+        /// </summary>
+        private static int FieldNumber(string name, int first, int count, HashSet<int> used)
+        {
+            uint hash = 2166136261;
+            foreach (var c in name)
+            {
+                hash = (hash ^ c) * 16777619;
+            }
+            var number = first + (int)(hash % (uint)count);
+            while (!used.Add(number))
+            {
+                number = first + (number - first + 1) % count;
+            }
+            return number;
         }
 
         public static byte[] ToBytes(IEnumerable<Record> records)
