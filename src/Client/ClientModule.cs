@@ -4,6 +4,7 @@ using System.Configuration;
 using System.Linq;
 using System.ServiceModel;
 using Autofac;
+using Normevex.Client.ViewModels;
 using Normevex.Core;
 using Normevex.Core.Client;
 using Normevex.Core.Domain;
@@ -309,6 +310,16 @@ namespace Normevex.Client
                                             c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Preferences, RepositoryService.ApplicationDataPath,
                                             PreferenceModule.SupportedPreferenceRecordTypes) { GetDiagnosticInfo = UseDiagnosticInfo })
                 .Keyed<IStore>(Stores.Preferences).SingleInstance().As<IStore>();
+
+            // The remote rack connector of the Setup and front panel applications: connections are
+            // remembered in the preferences, the rack's configuration is the Diagnostics store,
+            // the devices are in the Csv store and the configuration edited (Setup only) is Read.
+            builder.Register(c => new RemoteConnectionService()).As<IFactory<IRemoteConnectionService>>().SingleInstance();
+            builder.Register(c => new RemoteRackConnectorViewModel(c.Resolve<IFactory<IRemoteConnectionService>>(),
+                                                                   c.ResolveKeyed<IStore>(Stores.Preferences), c.ResolveKeyed<IStore>(Stores.Diagnostics),
+                                                                   c.ResolveKeyed<IStore>(Stores.Csv), c.ResolveOptionalKeyed<IStore>(Stores.Read),
+                                                                   c.ResolveOptional<IValidationEngine>(), c.Resolve<SecurityManager>()))
+                .SingleInstance();
         }
 
         private void LoadPollers(ContainerBuilder builder)

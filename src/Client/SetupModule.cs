@@ -599,6 +599,28 @@ namespace Normevex.Client
                 }
             }).As<ViewModel>();
 
+            // Bearings: the bearings of the configuration, with the add menu that makes a new
+            // bearing as the screen's Addable (and the layout's, where the window looks for it).
+            builder.Register(c =>
+            {
+                var addBearing = new BearingAddViewModel(c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>());
+                return new LayoutViewModel(false)
+                {
+                    NameId = "Bearings",
+                    Addable = addBearing,
+                    Layouts = new List<ViewModel>
+                    {
+                        new BearingSetupModel("AllBearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
+                        {
+                            EnableEditsAndUpdates = true,
+                            EnableDeletes = true,
+                            FilteringActive = true,
+                            Addable = addBearing
+                        }
+                    }
+                };
+            }).As<ViewModel>();
+
             // Registered without a name, and resolved directly by the pane layout.
             // AddableRelationshipViewModel is the constant key declared at the top of the class.
             builder.Register(c => new AssociationRelationshipsViewModel(c.ResolveKeyed<IStore>(Stores.Read), AddableRelationshipViewModel, c.Resolve<IValidationEngine>()) { NameId = "AssociationRelationshipsViewModel" });

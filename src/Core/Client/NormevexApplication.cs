@@ -19,7 +19,8 @@ namespace Normevex.Core.Client
     /// panel and template editor applications. It merges the resource dictionaries it is given,
     /// holds the screens (ViewModels) that its window shows, is the window's data context, and
     /// keeps the configuration of its store in .met files of its FileType: New empties the
-    /// store, Open reads a file into it and Save writes it to a file.
+    /// store, Open reads a file into it, Save writes it to a file, and Retrieve and Send exchange
+    /// it, as a checked .met image, with the connected rack.
     /// </summary>
     public class NormevexApplication : Application, INotifyPropertyChanged
     {
@@ -34,6 +35,7 @@ namespace Normevex.Core.Client
         private string fileName = string.Empty;
         private string filterText = string.Empty;
         private bool connected;
+        private ViewModel selectedView;
         #endregion
 
         public event PropertyChangedEventHandler PropertyChanged;
@@ -54,6 +56,7 @@ namespace Normevex.Core.Client
             this.securityManager = securityManager;
 
             ViewModels = new BindingList<ViewModel>((viewModels ?? Enumerable.Empty<ViewModel>()).ToList());
+            Screens = ViewModels.Where(v => !v.Hide).ToList();
             Filterables = (filterables ?? Enumerable.Empty<IFilterable>()).ToList();
             PaneLayout = paneLayout;
             Menus = new List<ViewModel>();
@@ -76,6 +79,8 @@ namespace Normevex.Core.Client
             New = new DelegateCommand<string>(HasStore, ExecuteNew);
             Open = new DelegateCommand<string>(HasStore, ExecuteOpen);
             Save = new DelegateCommand<string>(CanSave, ExecuteSave);
+            Retrieve = new DelegateCommand<string>(CanTransfer, ExecuteRetrieve);
+            Send = new DelegateCommand<string>(CanTransfer, ExecuteSend);
 
             var selector = deviceSelector as INotifyPropertyChanged;
             if (selector != null)
@@ -91,6 +96,11 @@ namespace Normevex.Core.Client
         /// The screens of the application, in the order the container gave them.
         /// </summary>
         public BindingList<ViewModel> ViewModels { get; set; }
+
+        /// <summary>
+        /// The screens the user chooses among: the view models that are not hidden.
+        /// </summary>
+        public List<ViewModel> Screens { get; private set; }
 
         /// <summary>
         /// The view models that the filter text narrows.
@@ -198,7 +208,8 @@ namespace Normevex.Core.Client
             set
             {
                 filterText = value ?? string.Empty;
-                ApplyFilter(filterText);
+                // The search box shows a placeholder while empty; it filters nothing.
+                ApplyFilter(filterText == "filterGridDefault".Translate() ? string.Empty : filterText);
                 Change("FilterText");
             }
         }
@@ -208,6 +219,62 @@ namespace Normevex.Core.Client
         public ICommand Open { get; set; }
 
         public ICommand Save { get; set; }
+
+        /// <summary>
+        /// Replaces the configuration with the one the connected rack runs.
+        /// </summary>
+        public ICommand Retrieve { get; set; }
+
+        /// <summary>
+        /// Sends the configuration to the connected rack.
+        /// </summary>
+        public ICommand Send { get; set; }
+
+        /// <summary>
+        /// The screen shown: choosing one makes it active (and the one before inactive) and tells
+        /// the side panes (UI.ApplicationViewChanged).
+        /// </summary>
+        public ViewModel SelectedView
+        {
+            get { return selectedView; }
+            set
+            {
+                if (ReferenceEquals(selectedView, value))
+                {
+                    return;
+                }
+                if (selectedView != null)
+                {
+                    selectedView.PropertyChanged -= SelectedViewChanged;
+                    selectedView.Active = false;
+                }
+                selectedView = value;
+                if (selectedView != null)
+                {
+                    selectedView.PropertyChanged += SelectedViewChanged;
+                    selectedView.Active = true;
+                }
+                Change("SelectedView");
+                Change("CurrentAddable");
+                UI.OnApplicationViewChanged(value);
+            }
+        }
+
+        /// <summary>
+        /// The add menu of the screen shown: its own, or that of the part of a layout chosen.
+        /// </summary>
+        public ViewModel CurrentAddable
+        {
+            get
+            {
+                if (selectedView == null)
+                {
+                    return null;
+                }
+                var layout = selectedView as LayoutViewModel;
+                return selectedView.Addable ?? (layout != null && layout.Selected != null ? layout.Selected.Addable : null);
+            }
+        }
         #endregion
 
         #region Connection
@@ -227,6 +294,13 @@ namespace Normevex.Core.Client
         protected virtual void OnConnectionChange()
         {
             Change("Connected");
+            UI.Update(RefreshTransferCommands);
+        }
+
+        private void RefreshTransferCommands()
+        {
+            (Retrieve as IChange)?.Changed();
+            (Send as IChange)?.Changed();
         }
 
         /// <summary>
@@ -263,13 +337,9 @@ namespace Normevex.Core.Client
             {
                 MainWindow.DataContext = this;
             }
-            if (ViewModels.Count > 0 && !ViewModels.Any(v => v.Active))
+            if (SelectedView == null)
             {
-                var first = ViewModels.FirstOrDefault(v => !v.Hide);
-                if (first != null)
-                {
-                    first.Active = true;
-                }
+                SelectedView = Screens.FirstOrDefault();
             }
         }
         #endregion
@@ -349,10 +419,8 @@ namespace Normevex.Core.Client
             RunFileTask(() =>
             {
                 var records = store.All(new Record()).ToList();
-                var modbusRecords = records.OfType<ModbusRegister>().Count();
-                if (MaximumModbusRecords > 0 && modbusRecords > MaximumModbusRecords)
+                if (TooManyModbusRecords(records, "Save Failed"))
                 {
-                    UI.Notifier.Notify = "Save Failed: " + modbusRecords + " Modbus registers, at most " + MaximumModbusRecords;
                     return;
                 }
                 using (var stream = File.Create(file))
@@ -383,6 +451,94 @@ namespace Normevex.Core.Client
                     UI.Notifier.Notify = failure;
                 }
             }).UIUpdate(() => UI.NotBusy(busy, true));
+        }
+        #endregion
+
+        #region Rack commands
+        private bool CanTransfer(string nothing)
+        {
+            return store != null && IsConnected(nothing) && deviceSelector.ActiveDevice != null;
+        }
+
+        /// <summary>
+        /// Asks the connected rack for its configuration (Config of the device's slot), checks it
+        /// as a .met image of the application's FileType and makes it the configuration. An empty
+        /// answer leaves the configuration as it was.
+        /// </summary>
+        public virtual void ExecuteRetrieve(string nothing)
+        {
+            var device = deviceSelector.ActiveDevice;
+            RunFileTask(() =>
+            {
+                var records = device.Get(Resource.Config, device.SlotNumber, null);
+                if (records.Count == 0)
+                {
+                    UI.Notifier.Notify = "RetrieveNothing".Translate();
+                    return;
+                }
+                using (var image = ToMetImage(records))
+                {
+                    store.Send(image);
+                }
+                UI.Update(() => FileName = string.Empty);
+                UI.Notifier.Notify = "Configuration Retrieved";
+            }, "Retrieve Failed");
+        }
+
+        /// <summary>
+        /// Sends the configuration, checked as a .met image of the application's FileType, to the
+        /// connected rack (Config of the device's slot). A configuration with more Modbus
+        /// registers than MaximumModbusRecords allows is not sent.
+        /// </summary>
+        public virtual void ExecuteSend(string nothing)
+        {
+            var device = deviceSelector.ActiveDevice;
+            RunFileTask(() =>
+            {
+                var records = store.All(new Record()).ToList();
+                if (TooManyModbusRecords(records, "Send Failed"))
+                {
+                    return;
+                }
+                using (var image = ToMetImage(records))
+                {
+                    device.SetStream(Resource.Config, image, device.SlotNumber).Wait();
+                }
+                UI.Notifier.Notify = "Configuration Sent";
+            }, "Send Failed");
+        }
+
+        /// <summary>
+        /// The records as a .met file of the application's FileType, validated, positioned at its
+        /// records.
+        /// </summary>
+        private Stream ToMetImage(IEnumerable<Record> records)
+        {
+            var image = new MemoryStream();
+            var metFile = new MetFile(FileType);
+            metFile.ToStream(image, records.ToStream());
+            image.Position = 0;
+            metFile.Validate(image);
+            return image;
+        }
+
+        private bool TooManyModbusRecords(List<Record> records, string failure)
+        {
+            var modbusRecords = records.OfType<ModbusRegister>().Count();
+            if (MaximumModbusRecords > 0 && modbusRecords > MaximumModbusRecords)
+            {
+                UI.Notifier.Notify = failure + ": " + modbusRecords + " Modbus registers, at most " + MaximumModbusRecords;
+                return true;
+            }
+            return false;
+        }
+
+        private void SelectedViewChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Selected" || e.PropertyName == "Addable")
+            {
+                Change("CurrentAddable");
+            }
         }
         #endregion
 
