@@ -10,6 +10,7 @@ using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 using Normevex.Core.Wcf;
@@ -28,6 +29,44 @@ namespace Normevex.Tests
     /// </summary>
     public class SetupTests
     {
+        [Fact]
+        public void ChannelScreensShowTheStoredChannelsTheirFiltersPassAndAnEditReachesTheStore()
+        {
+            var channelType = new ChannelType { IsVirtual = false };
+            new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType() }).Add(channelType);
+            var store = new Store(null, null, Stores.Read, Path.GetTempPath(),
+                new List<Record> { new Module(), new Channel(), new Transducer(), new ProcessVariable(), new PhaseTrigger() });
+            var tmm = new Module { TypeId = ConfigurationRetrieve.TMM_TYPE_ID, SlotNumberUI = 1 };
+            var umm = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
+            var temperature = new Channel { ModuleId = tmm.Id, TypeId = channelType.Id, Number = 1 };
+            var vibration = new Channel { ModuleId = umm.Id, TypeId = channelType.Id, Number = 1 };
+            var probe = new Transducer { ChannelId = vibration.Id, ScaleFactor = 200 };
+            store.AddMany(new Record[] { tmm, umm, temperature, vibration, probe });
+            var updated = new List<Record>();
+            store.Updated += records => { lock (updated) updated.AddRange(records); };
+
+            // The Temperature and DetailChannels filters of SetupModule.
+            var temperatures = new ChannelSetupModel("Temperature", store, null, null,
+                r => ConfigurationRetrieve.IsModuleOfTypeTMM(r.Module.TypeId) && r.ProcessVariable.IsNull(), false);
+            var details = new ChannelSetupModel("DetailChannels", store, null, null,
+                r => !ConfigurationRetrieve.IsModuleOfTypeTMM(r.Module.TypeId) && r.ProcessVariable.IsNull() && r.PhaseTrigger.IsNull() && r.Transducer.IsNotNull() && r.Transducer.TypeId != TransducerType.NotApplicableTransducerType, false);
+            var all = new ChannelSetupModel("AllChannels", store, null, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false);
+            temperatures.Active = true;
+            details.Active = true;
+            all.Active = true;
+
+            WaitFor(() => temperatures.Items.Count == 1 && details.Items.Count == 1 && all.Items.Count == 2);
+            Assert.Same(temperature, ((ChannelRecordView)temperatures.Items.Single()).Channel);
+            var row = (ChannelRecordView)details.Items.Single();
+            Assert.Same(vibration, row.Channel);
+            Assert.Same(umm, row.Module);
+
+            row.Transducer.ScaleFactor = 100;
+
+            WaitFor(() => { lock (updated) return updated.Contains(probe); });
+            Assert.Equal(100, store.Single<Transducer>(probe.Id).ScaleFactor);
+        }
+
         [Fact]
         public void BearingsScreenShowsTheStoredBearingsItsFilterPassesAndAnEditReachesTheStore()
         {
