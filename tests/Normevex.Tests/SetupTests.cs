@@ -220,6 +220,91 @@ namespace Normevex.Tests
             Assert.Equal("viewer", security.GetPassword(PasswordType.View));
         }
 
+        [WindowsFact("System.Windows.Visibility")]
+        public void TruthTableShowsAGridForAnInputBlockAndOnlyHelpForAnOperatorBlock()
+        {
+            var table = new TruthTableViewModel();
+
+            table.BuildTable(TruthTableViewModel.Channel);
+            Assert.Equal("Alert/Danger", table.Items[0].Item2);
+            Assert.Equal(System.Windows.Visibility.Visible, table.GridVisibility);
+            Assert.Equal(System.Windows.Visibility.Collapsed, table.ShowLastColumn);
+
+            table.BuildTable(TruthTableViewModel.OrOperatorBlockTableName);
+            Assert.Empty(table.Items);
+            Assert.Equal(System.Windows.Visibility.Collapsed, table.GridVisibility);
+            Assert.Equal(Table(TruthTableViewModel.OrOperatorBlockTableName), table.TableName);
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void RelayBlockHelpOpensTheTruthTableOfTheBlocksKind()
+        {
+            var cases = new List<Tuple<Record, string>>
+            {
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Channel, Operation = InputOperator.ForAll }, TruthTableViewModel.Channel),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAll }, TruthTableViewModel.ForAll),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAny }, TruthTableViewModel.ForAnyTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY }, TruthTableViewModel.AnyXYPairTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY, Dependent = true, NotOKVotesTrue = true }, TruthTableViewModel.AnyXYPairDependent_NotOKVotingTrueTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY, Dependent = true }, TruthTableViewModel.AnyXYPairDependent_NotOKNotVotingTrueTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXYAlertDanger }, TruthTableViewModel.AnyXYPairAlertAndDanger3oo4TableName),
+                Tuple.Create<Record, string>(new OperatorBlock { Operator = BlockOperator.And }, TruthTableViewModel.AndOperatorBlockTableName),
+                Tuple.Create<Record, string>(new OperatorBlock { Operator = BlockOperator.Or }, TruthTableViewModel.OrOperatorBlockTableName)
+            };
+            foreach (var block in cases)
+            {
+                var relays = new RelayScreen(ReadStore());
+                var help = relays.Attach(block.Item1);
+
+                help.Execute(null);
+
+                Assert.Contains(relays.TruthTable.TableName, new[] { block.Item2.Translate(), Table(block.Item2) });
+            }
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void RelayLogicTakesBlocksUntilTwentyWhateverItsLinks()
+        {
+            var module = new Module();
+            var relays = new RelayScreen(ReadStore()) { Selected = module };
+            WaitFor(() => relays.EditItems != null);
+            var blocks = Enumerable.Range(0, 19).Select(i => (Record)new OperatorBlock { ModuleId = module.Id })
+                .Concat(Enumerable.Range(0, 5).Select(i => (Record)new Relationship()));
+            relays.EditItems = new System.Collections.ObjectModel.ObservableCollection<Record>(blocks);
+            Assert.True(relays.Addable.AllBlock.CanExecute(null));
+
+            relays.EditItems = new System.Collections.ObjectModel.ObservableCollection<Record>(blocks.Concat(new[] { new InputBlock() }));
+            Assert.False(relays.Addable.AllBlock.CanExecute(null));
+        }
+
+        private static string Table(string tableId)
+        {
+            return tableId.Translate().Replace("<br/>", Environment.NewLine);
+        }
+
+        /// <summary>
+        /// The relays screen of SetupModule, with its blocks' help and truth table in reach.
+        /// </summary>
+        private class RelayScreen : RelayViewModel
+        {
+            public RelayScreen(IStore store)
+                : base("AllRelays", store, null, null, true)
+            {
+            }
+
+            public TruthTableViewModel TruthTable
+            {
+                get { return (TruthTableViewModel)typeof(RelayViewModel).GetField("truthTableModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this); }
+            }
+
+            public System.Windows.Input.ICommand Attach(Record block)
+            {
+                AttachChangeNotification(block);
+                var input = block as InputBlock;
+                return input != null ? input.OpenBlockHelp : ((OperatorBlock)block).OpenBlockHelp;
+            }
+        }
+
         private static SecurityManager Security()
         {
             return new SecurityManager(new Store(null, null, "RackPasswords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord() }),
