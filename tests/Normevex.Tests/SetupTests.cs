@@ -68,6 +68,27 @@ namespace Normevex.Tests
         }
 
         [Fact]
+        public void ASetupFileReadsBackAsItsRecordsAndAReaderOfAnotherKindRefusesIt()
+        {
+            var module = new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 2 };
+            var bearing = new Bearing { Name = "Drive end", ModuleId = module.Id };
+            var file = new MemoryStream();
+            var setup = new MetFile(MetFileType.SafeEx01);
+            setup.ToStream(file, new List<Record> { module }.ToStream());
+            setup.ToStream(file, new List<Record> { bearing }.ToStream());
+
+            file.Position = 0;
+            var records = setup.Validate(file).ToObjects<Record>();
+            Assert.Equal(new[] { module.Id, bearing.Id }, records.Select(r => r.Id));
+            Assert.Equal(module.Id, ((Bearing)records[1]).ModuleId);
+
+            file.Position = 0;
+            Assert.Throws<InvalidDataException>(() => new MetFile(MetFileType.Data).Validate(file));
+            file.Position = 0;
+            Assert.Equal(2, new MetFile(MetFileType.MetFile).Validate(file, false).ToObjects<Record>().Count);
+        }
+
+        [Fact]
         public void BearingsScreenShowsTheStoredBearingsItsFilterPassesAndAnEditReachesTheStore()
         {
             var store = ReadStore();
