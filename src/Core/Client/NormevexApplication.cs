@@ -487,15 +487,31 @@ namespace Normevex.Core.Client
 
         /// <summary>
         /// Sends the configuration, checked as a .met image of the application's FileType, to the
-        /// connected rack (Config of the device's slot). A configuration with more Modbus
-        /// registers than MaximumModbusRecords allows is not sent.
+        /// connected rack (Config of the device's slot). It is not sent when the rack is connected
+        /// view-only, when the validation engine finds a record wrong, or when it holds more
+        /// Modbus registers than MaximumModbusRecords allows.
         /// </summary>
         public virtual void ExecuteSend(string nothing)
         {
             var device = deviceSelector.ActiveDevice;
             RunFileTask(() =>
             {
+                if (securityManager != null && !securityManager.UserMayChangeResource(Resource.Config))
+                {
+                    UI.Notifier.Notify = "Send Failed: the rack is connected view-only";
+                    return;
+                }
                 var records = store.All(new Record()).ToList();
+                if (validationEngine != null)
+                {
+                    validationEngine.Validate(records);
+                    var wrong = records.Count(r => r.ValidationErrors.Count > 0);
+                    if (wrong > 0)
+                    {
+                        UI.Notifier.Notify = "Send Failed: " + wrong + " records are not valid";
+                        return;
+                    }
+                }
                 if (TooManyModbusRecords(records, "Send Failed"))
                 {
                     return;

@@ -59,6 +59,10 @@ namespace Normevex.Core.CommunicationDevice
             }
         }
 
+        /// <summary>
+        /// Whether the active device is connected; the remote rack connector clears it when it
+        /// disconnects a remote rack.
+        /// </summary>
         public bool IsConnected
         {
             get { return isConnected; }
