@@ -21,7 +21,7 @@ namespace Normevex.Client
     /// <summary>
     /// The setup module configures all view models for NormeVex.client
     /// </summary>
-    public class SetupModule : Module
+    public class SetupModule : Autofac.Module
     {
         #region constants
         /// <summary>
@@ -597,6 +597,28 @@ namespace Normevex.Client
                     c.ResolveNamed<ViewModel>("AllModules"),
                     c.ResolveNamed<ViewModel>("SAM")
                 }
+            }).As<ViewModel>();
+
+            // Bearings: the bearings of the configuration, with the add menu that makes a new
+            // bearing as the screen's Addable (and the layout's, where the window looks for it).
+            builder.Register(c =>
+            {
+                var addBearing = new BearingAddViewModel(c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>());
+                return new LayoutViewModel(false)
+                {
+                    NameId = "Bearings",
+                    Addable = addBearing,
+                    Layouts = new List<ViewModel>
+                    {
+                        new BearingSetupModel("AllBearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
+                        {
+                            EnableEditsAndUpdates = true,
+                            EnableDeletes = true,
+                            FilteringActive = true,
+                            Addable = addBearing
+                        }
+                    }
+                };
             }).As<ViewModel>();
 
             // Registered without a name, and resolved directly by the pane layout.

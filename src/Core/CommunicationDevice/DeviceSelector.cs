@@ -13,6 +13,7 @@ namespace Normevex.Core.CommunicationDevice
     public class DeviceSelector : ViewModel<Device>, IDeviceSelector
     {
         private readonly ChannelWrapper<IDeviceService> channel;
+        private readonly DeviceConnection connection;
         private Device activeDevice;
         private bool isConnected;
 
@@ -20,6 +21,7 @@ namespace Normevex.Core.CommunicationDevice
             : base("DeviceSelector", store)
         {
             this.channel = channel;
+            connection = new DeviceConnection(channel, this);
             SecurityManager = securityManager;
             Selector = this;
             channel.Connected += c => UpdateConnection();
@@ -29,25 +31,42 @@ namespace Normevex.Core.CommunicationDevice
         /// <summary>
         /// The program's device selector.
         /// </summary>
-        public static IDeviceSelector Selector { get; private set; }
+        public static DeviceSelector Selector { get; private set; }
 
         public SecurityManager SecurityManager { get; private set; }
 
+        /// <summary>
+        /// The device the client works with. The device chosen gets the device service's
+        /// connection and this selector's security manager.
+        /// </summary>
         public Device ActiveDevice
         {
             get { return activeDevice; }
-            private set
+            set
             {
+                if (activeDevice != null && activeDevice != value)
+                {
+                    activeDevice.Status = CommunicationStatus.Disconnected;
+                }
+                if (value != null)
+                {
+                    value.Service = connection;
+                    value.SecurityManager = SecurityManager;
+                }
                 activeDevice = value;
                 Change("ActiveDevice");
                 UpdateConnection();
             }
         }
 
+        /// <summary>
+        /// Whether the active device is connected; the remote rack connector clears it when it
+        /// disconnects a remote rack.
+        /// </summary>
         public bool IsConnected
         {
             get { return isConnected; }
-            private set
+            set
             {
                 if (isConnected == value) return;
                 isConnected = value;
@@ -60,7 +79,12 @@ namespace Normevex.Core.CommunicationDevice
         /// </summary>
         public void UpdateConnection()
         {
-            IsConnected = channel.IsConnected && activeDevice != null;
+            var device = activeDevice;
+            IsConnected = channel.IsConnected && device != null;
+            if (device != null)
+            {
+                device.Status = IsConnected ? CommunicationStatus.Connected : CommunicationStatus.Disconnected;
+            }
         }
 
         protected override void OnItemsLoaded()

@@ -45,5 +45,29 @@ namespace Normevex.Core.Extensions
                 action(item);
             }
         }
+
+        /// <summary>
+        /// Adds the item to the list and returns the same list, so that calls can be chained.
+        /// </summary>
+        public static IList<T> Append<T>(this IList<T> list, T item)
+        {
+            list.Add(item);
+            return list;
+        }
+
+        /// <summary>
+        /// Adds the items (none when null) to the list and returns the same list.
+        /// </summary>
+        public static IList<T> Append<T>(this IList<T> list, IEnumerable<T> items)
+        {
+            if (items != null)
+            {
+                foreach (var item in items.ToList())
+                {
+                    list.Add(item);
+                }
+            }
+            return list;
+        }
     }
 }
