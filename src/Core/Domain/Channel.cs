@@ -1,6 +1,8 @@
 using Normevex.Core.Interfaces;
 using System.Runtime.Serialization;
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -106,6 +108,24 @@ namespace Normevex.Core.Domain
         {
             get { return isActive; }
             set { Set(ref isActive, value); }
+        }
+
+        /// <summary>
+        /// The module the channel belongs to, from the channel's store; null when it is not there.
+        /// </summary>
+        [IgnoreDataMember]
+        public Module Parent
+        {
+            get { return Store == null ? null : Store.Single<Module>(ModuleId); }
+        }
+
+        /// <summary>
+        /// The measurements configured for the channel, from the channel's store.
+        /// </summary>
+        [IgnoreDataMember]
+        public List<Measurement> MeasurementsConfig
+        {
+            get { return Store == null ? new List<Measurement>() : Store.All(new Measurement()).Where(m => m.ChannelId == Id).ToList(); }
         }
     }
 }

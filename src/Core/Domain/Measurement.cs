@@ -97,5 +97,26 @@ namespace Normevex.Core.Domain
         {
             get { return MetaLookup.Find(this, UnitId) as Unit; }
         }
+
+        private float minimum;
+        private float maximum;
+
+        /// <summary>
+        /// The bottom of the measurement's scale.
+        /// </summary>
+        public float Minimum
+        {
+            get { return minimum; }
+            set { Set(ref minimum, value); }
+        }
+
+        /// <summary>
+        /// The top of the measurement's scale.
+        /// </summary>
+        public float Maximum
+        {
+            get { return maximum; }
+            set { Set(ref maximum, value); }
+        }
     }
 }

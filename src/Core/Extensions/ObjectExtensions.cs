@@ -78,5 +78,13 @@ namespace Normevex.Core.Extensions
         {
             return value - amount;
         }
+
+        /// <summary>
+        /// True when the module type is a TMM.
+        /// </summary>
+        public static bool IsModuleOfTypeTMM(this Guid typeId)
+        {
+            return Domain.ConfigurationRetrieve.IsModuleOfTypeTMM(typeId);
+        }
     }
 }

@@ -29,5 +29,13 @@ namespace Normevex.Core.Extensions
         {
             return RecordSerializer.Read(stream).OfType<T>().ToList();
         }
+
+        /// <summary>
+        /// All the records of the store, as a record stream (for writing them to a file).
+        /// </summary>
+        public static Stream Retrieve(this Interfaces.IStore store)
+        {
+            return store.All(new Record()).ToStream();
+        }
     }
 }

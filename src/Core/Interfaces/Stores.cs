@@ -62,5 +62,20 @@ namespace Normevex.Core.Interfaces
         /// The events the event screens list, in memory: the RuntimeDefaults store.
         /// </summary>
         public const string Event = RuntimeDefaults;
+
+        /// <summary>
+        /// The channel configuration the front panel shows, opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string ChannelStore = Diagnostics;
+
+        /// <summary>
+        /// The information of the rack's modules, in memory with the devices: the Csv store.
+        /// </summary>
+        public const string ModuleInformationStore = Csv;
+
+        /// <summary>
+        /// The events kept of the rack, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string StoredEventStore = RuntimeDefaults;
     }
 }

@@ -14,7 +14,7 @@ namespace Normevex.Core.Model
     /// Keeps the records of one named store in memory, retrieves them from the repository service
     /// and sends every change back to it. Only the record types it was made with are kept.
     /// </summary>
-    public class Store : IStore
+    public class Store : IStore, IDatabaseManagement
     {
         private readonly ChannelWrapper<IRepositoryService> channel;
         private readonly Dictionary<Guid, Record> records = new Dictionary<Guid, Record>();
