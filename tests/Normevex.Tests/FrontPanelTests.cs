@@ -79,11 +79,15 @@ namespace Normevex.Tests
         }
 
         /// <summary>
-        /// The program's device selector (the screens read the static one); its channel is never
-        /// opened here.
+        /// A program's device selector (the screens read the static one), unless another test has
+        /// made one already; its channel is never opened here.
         /// </summary>
         private static void MakeProgramSelector()
         {
+            if (DeviceSelector.Selector != null)
+            {
+                return;
+            }
             var events = new DeviceServiceEvents();
             var channel = new ChannelWrapper<IDeviceService>(new DuplexChannelFactory<IDeviceService>(new InstanceContext(events), "DeviceService"), events, new IdlePoller());
             new DeviceSelector(channel, NewStore(new Device()), events, null);
