@@ -19,6 +19,7 @@ namespace Normevex.Core.Interfaces.Factories { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
+namespace Normevex.Core.UDR { }
 namespace Normevex.Shared.Channel { }
 namespace Normevex.Shared.Channel.Attributes { }
 namespace Normevex.Shared.Commands { }

@@ -317,7 +317,7 @@ namespace Normevex.Client.ViewModels
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.UseActiveRecord = true;
 
-              this.SetMoreScreenMeasurements(diagnosticsChannel, screenType);
+              SetMoreScreenMeasurements(diagnosticsChannel, screenType);
               this.MeasurementDisplay = primaryMeasurement.MeasurementDisplay;
               this.measurementDisplay.DisplayStringFormat = "0.##";
 
@@ -352,7 +352,7 @@ namespace Normevex.Client.ViewModels
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.UseActiveRecord = true;
 
-              this.SetMoreScreenMeasurements(diagnosticsChannel, screenType);
+              SetMoreScreenMeasurements(diagnosticsChannel, screenType);
               this.MeasurementDisplay = primaryMeasurement.MeasurementDisplay;
 
               // The SD screen sets only a data end time. ArchiveRange keeps whatever value it last

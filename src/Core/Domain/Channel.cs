@@ -127,5 +127,56 @@ namespace Normevex.Core.Domain
         {
             get { return Store == null ? new List<Measurement>() : Store.All(new Measurement()).Where(m => m.ChannelId == Id).ToList(); }
         }
+
+        /// <summary>
+        /// The name part that marks the panel's diagnostics channel.
+        /// </summary>
+        public const string DiagnosticsChannelNameId = "Diagnostics";
+
+        private Client.Display.ChannelDisplay channelDisplay;
+        private Measurement primaryMeasurement;
+
+        /// <summary>
+        /// How the screens show this channel.
+        /// </summary>
+        [IgnoreDataMember]
+        public Client.Display.ChannelDisplay ChannelDisplay
+        {
+            get { return channelDisplay ?? (channelDisplay = new Client.Display.ChannelDisplay(this)); }
+        }
+
+        /// <summary>
+        /// The channel's measurements (as MeasurementsConfig).
+        /// </summary>
+        [IgnoreDataMember]
+        public List<Measurement> Measurements
+        {
+            get { return MeasurementsConfig; }
+        }
+
+        /// <summary>
+        /// The measurement the channel is shown by: the one set, else the one flagged primary,
+        /// else the first.
+        /// </summary>
+        [IgnoreDataMember]
+        public Measurement PrimaryMeasurement
+        {
+            get
+            {
+                if (primaryMeasurement != null) return primaryMeasurement;
+                var measurements = Measurements;
+                return measurements.FirstOrDefault(m => m.IsPrimary) ?? measurements.FirstOrDefault();
+            }
+            set { primaryMeasurement = value; }
+        }
+
+        /// <summary>
+        /// The module the channel belongs to (its Parent).
+        /// </summary>
+        [IgnoreDataMember]
+        public Module Module
+        {
+            get { return Parent; }
+        }
     }
 }

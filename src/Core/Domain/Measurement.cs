@@ -118,5 +118,26 @@ namespace Normevex.Core.Domain
             get { return maximum; }
             set { Set(ref maximum, value); }
         }
+
+        private bool isActive;
+        private Client.Display.MeasurementDisplay measurementDisplay;
+
+        /// <summary>
+        /// True while the measurement is shown.
+        /// </summary>
+        public bool IsActive
+        {
+            get { return isActive; }
+            set { Set(ref isActive, value); }
+        }
+
+        /// <summary>
+        /// How the screens show this measurement.
+        /// </summary>
+        [IgnoreDataMember]
+        public Client.Display.MeasurementDisplay MeasurementDisplay
+        {
+            get { return measurementDisplay ?? (measurementDisplay = new Client.Display.MeasurementDisplay(this)); }
+        }
     }
 }

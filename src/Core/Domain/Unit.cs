@@ -18,5 +18,10 @@ namespace Normevex.Core.Domain
             get { return conversionUnitId; }
             set { Set(ref conversionUnitId, value); }
         }
+
+        /// <summary>
+        /// The Id of the gigabytes unit.
+        /// </summary>
+        public static readonly Guid GigabytesId = new Guid("3f6c2a41-8d5e-4b7a-9c1f-0e2d4a6b8c10");
     }
 }
