@@ -114,6 +114,9 @@ namespace Normevex.Client
                                                   Embedded || EnableSnapshotCollection)).As<IClientService>().As<IDataService>().Named<IDataService>("DataService")
                    .SingleInstance();
 
+            // The local Windows accounts through which remote clients log on.
+            builder.Register(c => new UserAccount()).As<IUserAccount>().SingleInstance();
+
             // The IDeviceServiceEvents component is cast to IProgressEvents. Resolving this fails
             // with an InvalidCastException if that component does not also implement
             // IProgressEvents.
@@ -147,6 +150,11 @@ namespace Normevex.Client
                 builder.Register(c => new FrontPanelClientUpdateService(c.Resolve<RemovableDriveDetector>(), c.Resolve<LEDLightsStateService>())).As<IClientService>().SingleInstance();
 
                 builder.Register(c => new LibUSBDiscovery()).As<IDiscoveryClient>().SingleInstance();
+
+                // Keeps the remote users and groups in step with the passwords: SecurityManager
+                // raises the password events.
+                builder.Register(c => new FrontPanelNetworkSecurityService(c.Resolve<SecurityManager>(), c.Resolve<ISecurityPasswordEvents>(),
+                                                                           c.Resolve<IUserAccount>(), c.ResolveKeyed<IStore>(Stores.Dynamic))).As<IClientService>().SingleInstance();
 
                 // Both services are registered together because ModuleInfoService depends on
                 // ComputerOnModuleService.
