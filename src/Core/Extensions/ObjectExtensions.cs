@@ -141,5 +141,13 @@ namespace Normevex.Core.Extensions
         {
             return value - amount;
         }
+
+        /// <summary>
+        /// True when the module type is a TMM.
+        /// </summary>
+        public static bool IsModuleOfTypeTMM(this Guid typeId)
+        {
+            return Domain.ConfigurationRetrieve.IsModuleOfTypeTMM(typeId);
+        }
     }
 }

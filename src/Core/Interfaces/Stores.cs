@@ -64,6 +64,21 @@ namespace Normevex.Core.Interfaces
         public const string Event = RuntimeDefaults;
 
         /// <summary>
+        /// The channel configuration the front panel shows, opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string ChannelStore = Diagnostics;
+
+        /// <summary>
+        /// The information of the rack's modules, in memory with the devices: the Csv store.
+        /// </summary>
+        public const string ModuleInformationStore = Csv;
+
+        /// <summary>
+        /// The events kept of the rack, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string StoredEventStore = RuntimeDefaults;
+
+        /// <summary>
         /// The template catalogue that the template editor edits: the Setpoint store.
         /// </summary>
         public const string Domain = Setpoint;
@@ -80,9 +95,9 @@ namespace Normevex.Core.Interfaces
         public const string EventViewStore = Event;
 
         /// <summary>
-        /// The information of the connected rack's modules (ModuleInformation): the devices'
-        /// store (Csv).
+        /// The information of the connected rack's modules (ModuleInformation), which the debug
+        /// list polls: the store that keeps it (Csv).
         /// </summary>
-        public const string DeviceStore = Attachments;
+        public const string DeviceStore = ModuleInformationStore;
     }
 }
