@@ -4,15 +4,23 @@ using System.ComponentModel;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.ServiceModel;
 using System.Threading;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
+using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Wcf;
 using Xunit;
 using Module = Normevex.Core.Domain.Module;
 using Record = Normevex.Core.Model.Record;
+
+// The program keeps one device selector, one notifier and one store registry, which these
+// tests set; they run one at a time so that no test sees another's.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 namespace Normevex.Tests
 {
@@ -21,6 +29,65 @@ namespace Normevex.Tests
     /// </summary>
     public class SetupTests
     {
+        [Fact]
+        public void ChannelScreensShowTheStoredChannelsTheirFiltersPassAndAnEditReachesTheStore()
+        {
+            var channelType = new ChannelType { IsVirtual = false };
+            new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType() }).Add(channelType);
+            var store = new Store(null, null, Stores.Read, Path.GetTempPath(),
+                new List<Record> { new Module(), new Channel(), new Transducer(), new ProcessVariable(), new PhaseTrigger() });
+            var tmm = new Module { TypeId = ConfigurationRetrieve.TMM_TYPE_ID, SlotNumberUI = 1 };
+            var umm = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
+            var temperature = new Channel { ModuleId = tmm.Id, TypeId = channelType.Id, Number = 1 };
+            var vibration = new Channel { ModuleId = umm.Id, TypeId = channelType.Id, Number = 1 };
+            var probe = new Transducer { ChannelId = vibration.Id, ScaleFactor = 200 };
+            store.AddMany(new Record[] { tmm, umm, temperature, vibration, probe });
+            var updated = new List<Record>();
+            store.Updated += records => { lock (updated) updated.AddRange(records); };
+
+            // The Temperature and DetailChannels filters of SetupModule.
+            var temperatures = new ChannelSetupModel("Temperature", store, null, null,
+                r => ConfigurationRetrieve.IsModuleOfTypeTMM(r.Module.TypeId) && r.ProcessVariable.IsNull(), false);
+            var details = new ChannelSetupModel("DetailChannels", store, null, null,
+                r => !ConfigurationRetrieve.IsModuleOfTypeTMM(r.Module.TypeId) && r.ProcessVariable.IsNull() && r.PhaseTrigger.IsNull() && r.Transducer.IsNotNull() && r.Transducer.TypeId != TransducerType.NotApplicableTransducerType, false);
+            var all = new ChannelSetupModel("AllChannels", store, null, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false);
+            temperatures.Active = true;
+            details.Active = true;
+            all.Active = true;
+
+            WaitFor(() => temperatures.Items.Count == 1 && details.Items.Count == 1 && all.Items.Count == 2);
+            Assert.Same(temperature, ((ChannelRecordView)temperatures.Items.Single()).Channel);
+            var row = (ChannelRecordView)details.Items.Single();
+            Assert.Same(vibration, row.Channel);
+            Assert.Same(umm, row.Module);
+
+            row.Transducer.ScaleFactor = 100;
+
+            WaitFor(() => { lock (updated) return updated.Contains(probe); });
+            Assert.Equal(100, store.Single<Transducer>(probe.Id).ScaleFactor);
+        }
+
+        [Fact]
+        public void ASetupFileReadsBackAsItsRecordsAndAReaderOfAnotherKindRefusesIt()
+        {
+            var module = new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 2 };
+            var bearing = new Bearing { Name = "Drive end", ModuleId = module.Id };
+            var file = new MemoryStream();
+            var setup = new MetFile(MetFileType.SafeEx01);
+            setup.ToStream(file, new List<Record> { module }.ToStream());
+            setup.ToStream(file, new List<Record> { bearing }.ToStream());
+
+            file.Position = 0;
+            var records = setup.Validate(file).ToObjects<Record>();
+            Assert.Equal(new[] { module.Id, bearing.Id }, records.Select(r => r.Id));
+            Assert.Equal(module.Id, ((Bearing)records[1]).ModuleId);
+
+            file.Position = 0;
+            Assert.Throws<InvalidDataException>(() => new MetFile(MetFileType.Data).Validate(file));
+            file.Position = 0;
+            Assert.Equal(2, new MetFile(MetFileType.MetFile).Validate(file, false).ToObjects<Record>().Count);
+        }
+
         [Fact]
         public void BearingsScreenShowsTheStoredBearingsItsFilterPassesAndAnEditReachesTheStore()
         {
@@ -102,6 +169,7 @@ namespace Normevex.Tests
             var and = store.All(new OperatorBlock()).Single();
             Assert.Equal(module.Id, and.ModuleId);
             Assert.Equal(BlockOperator.And, and.Operator);
+            WaitFor(() => !UI.IsBusy);
         }
 
         [Fact]
@@ -126,8 +194,168 @@ namespace Normevex.Tests
             Assert.Equal(SimulatedPhaseTriggerAddViewModel.SimulatedPhaseTriggerTemplateId, added.TemplateId);
         }
 
+        [Fact]
+        public void SetPasswordsNeedsAChangeAndRefusesABlankAdministratorPasswordOnADirectConnection()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Direct, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore());
+
+            Assert.False(model.SetPasswordsCommand.CanExecute(null));
+
+            model.ChangeConfigPassword = true;
+            model.ConfigPassword = string.Empty;
+            Assert.False(model.SetPasswordsCommand.CanExecute(null));
+
+            model.ConfigPassword = "secret";
+            Assert.True(model.SetPasswordsCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void SetPasswordsLetsABlankAdministratorPasswordThroughToItsPromptOffADirectConnection()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Tunnel, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore())
+            {
+                ChangeConfigPassword = true,
+                ConfigPassword = string.Empty
+            };
+
+            Assert.True(model.SetPasswordsCommand.CanExecute(null));
+        }
+
+        [Fact]
+        public void SetPasswordsAppliesAChangedViewOnlyPassword()
+        {
+            var security = Security();
+            SelectDevice(ConnectionType.Direct, security);
+            var model = new SetPasswordsViewModel(security, null, ReadStore(), ReadStore(), ReadStore())
+            {
+                ChangeViewOnlyPassword = true,
+                ViewOnlyPassword = "viewer"
+            };
+
+            model.SetPasswordsCommand.Execute(null);
+
+            Assert.Equal("viewer", security.GetPassword(PasswordType.View));
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void TruthTableShowsAGridForAnInputBlockAndOnlyHelpForAnOperatorBlock()
+        {
+            var table = new TruthTableViewModel();
+
+            table.BuildTable(TruthTableViewModel.Channel);
+            Assert.Equal("Alert/Danger", table.Items[0].Item2);
+            Assert.Equal(System.Windows.Visibility.Visible, table.GridVisibility);
+            Assert.Equal(System.Windows.Visibility.Collapsed, table.ShowLastColumn);
+
+            table.BuildTable(TruthTableViewModel.OrOperatorBlockTableName);
+            Assert.Empty(table.Items);
+            Assert.Equal(System.Windows.Visibility.Collapsed, table.GridVisibility);
+            Assert.Equal(Table(TruthTableViewModel.OrOperatorBlockTableName), table.TableName);
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void RelayBlockHelpOpensTheTruthTableOfTheBlocksKind()
+        {
+            var cases = new List<Tuple<Record, string>>
+            {
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Channel, Operation = InputOperator.ForAll }, TruthTableViewModel.Channel),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAll }, TruthTableViewModel.ForAll),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAny }, TruthTableViewModel.ForAnyTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY }, TruthTableViewModel.AnyXYPairTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY, Dependent = true, NotOKVotesTrue = true }, TruthTableViewModel.AnyXYPairDependent_NotOKVotingTrueTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXY, Dependent = true }, TruthTableViewModel.AnyXYPairDependent_NotOKNotVotingTrueTableName),
+                Tuple.Create<Record, string>(new InputBlock { InputType = BlockInput.Source, Operation = InputOperator.ForAnyXYAlertDanger }, TruthTableViewModel.AnyXYPairAlertAndDanger3oo4TableName),
+                Tuple.Create<Record, string>(new OperatorBlock { Operator = BlockOperator.And }, TruthTableViewModel.AndOperatorBlockTableName),
+                Tuple.Create<Record, string>(new OperatorBlock { Operator = BlockOperator.Or }, TruthTableViewModel.OrOperatorBlockTableName)
+            };
+            foreach (var block in cases)
+            {
+                var relays = new RelayScreen(ReadStore());
+                var help = relays.Attach(block.Item1);
+
+                help.Execute(null);
+
+                Assert.Contains(relays.TruthTable.TableName, new[] { block.Item2.Translate(), Table(block.Item2) });
+            }
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void RelayLogicTakesBlocksUntilTwentyWhateverItsLinks()
+        {
+            var module = new Module();
+            var relays = new RelayScreen(ReadStore()) { Selected = module };
+            WaitFor(() => relays.EditItems != null);
+            var blocks = Enumerable.Range(0, 19).Select(i => (Record)new OperatorBlock { ModuleId = module.Id })
+                .Concat(Enumerable.Range(0, 5).Select(i => (Record)new Relationship()));
+            relays.EditItems = new System.Collections.ObjectModel.ObservableCollection<Record>(blocks);
+            Assert.True(relays.Addable.AllBlock.CanExecute(null));
+
+            relays.EditItems = new System.Collections.ObjectModel.ObservableCollection<Record>(blocks.Concat(new[] { new InputBlock() }));
+            Assert.False(relays.Addable.AllBlock.CanExecute(null));
+        }
+
+        private static string Table(string tableId)
+        {
+            return tableId.Translate().Replace("<br/>", Environment.NewLine);
+        }
+
+        /// <summary>
+        /// The relays screen of SetupModule, with its blocks' help and truth table in reach.
+        /// </summary>
+        private class RelayScreen : RelayViewModel
+        {
+            public RelayScreen(IStore store)
+                : base("AllRelays", store, null, null, true)
+            {
+            }
+
+            public TruthTableViewModel TruthTable
+            {
+                get { return (TruthTableViewModel)typeof(RelayViewModel).GetField("truthTableModel", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).GetValue(this); }
+            }
+
+            public System.Windows.Input.ICommand Attach(Record block)
+            {
+                AttachChangeNotification(block);
+                var input = block as InputBlock;
+                return input != null ? input.OpenBlockHelp : ((OperatorBlock)block).OpenBlockHelp;
+            }
+        }
+
+        private static SecurityManager Security()
+        {
+            return new SecurityManager(new Store(null, null, "RackPasswords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord() }),
+                                       new Store(null, null, "Passwords" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new PasswordRecord(), new Device() }));
+        }
+
+        private static void SelectDevice(ConnectionType connectionType, SecurityManager security)
+        {
+            var events = new DeviceServiceEvents();
+            var channel = new ChannelWrapper<IDeviceService>(new DuplexChannelFactory<IDeviceService>(new InstanceContext(events), "DeviceService"), events, new IdlePoller());
+            var selector = new DeviceSelector(channel, new Store(null, null, "Devices" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new Device() }), events, security);
+            selector.ActiveDevice = new Device { ConnectionType = connectionType, SlotNumber = 1 };
+        }
+
+        /// <summary>
+        /// A poller that never runs its action, so that no channel is opened.
+        /// </summary>
+        private class IdlePoller : IPoller
+        {
+            public string Name { get { return "Idle"; } }
+            public int Rate { get { return 1000; } }
+            public void Loop(Action action) { }
+        }
+
         private static Store ReadStore()
         {
+            if (UI.Notifier == null)
+            {
+                UI.Notifier = new Notifier();
+            }
             return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
         }
 

@@ -102,14 +102,22 @@ namespace Normevex.Core.Client
         /// or when there is no UI. An exception of the action is logged under the name and handed
         /// on to the caller.
         /// </summary>
-        public static void Update(Action action, string name = "", DispatcherPriority priority = DispatcherPriority.Normal)
+        public static void Update(Action action, string name = "", DispatcherPriority system = DispatcherPriority.Normal)
         {
             if (!HasUI() || OnUIThread())
             {
                 Run(action, name);
                 return;
             }
-            Invoke(() => Run(action, name), priority);
+            Invoke(() => Run(action, name), system);
+        }
+
+        /// <summary>
+        /// Update at the given priority, for the callers that name it priority.
+        /// </summary>
+        public static void Update(Action action, DispatcherPriority priority)
+        {
+            Update(action, "", priority);
         }
 
         /// <summary>

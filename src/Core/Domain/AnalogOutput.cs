@@ -11,6 +11,8 @@ namespace Normevex.Core.Domain
         private Guid moduleId;
         private string name;
         private int number;
+        private bool two_mAClamp;
+        private Guid measurementId;
 
         /// <summary>
         /// The module that drives the output.
@@ -34,6 +36,24 @@ namespace Normevex.Core.Domain
         {
             get { return number; }
             set { Set(ref number, value); }
+        }
+
+        /// <summary>
+        /// True when the output is clamped at 2 mA.
+        /// </summary>
+        public bool Two_mAClamp
+        {
+            get { return two_mAClamp; }
+            set { Set(ref two_mAClamp, value); }
+        }
+
+        /// <summary>
+        /// The measurement the output follows.
+        /// </summary>
+        public Guid MeasurementId
+        {
+            get { return measurementId; }
+            set { Set(ref measurementId, value); }
         }
     }
 }

@@ -97,5 +97,47 @@ namespace Normevex.Core.Domain
         {
             get { return MetaLookup.Find(this, UnitId) as Unit; }
         }
+
+        private float minimum;
+        private float maximum;
+
+        /// <summary>
+        /// The bottom of the measurement's scale.
+        /// </summary>
+        public float Minimum
+        {
+            get { return minimum; }
+            set { Set(ref minimum, value); }
+        }
+
+        /// <summary>
+        /// The top of the measurement's scale.
+        /// </summary>
+        public float Maximum
+        {
+            get { return maximum; }
+            set { Set(ref maximum, value); }
+        }
+
+        private bool isActive;
+        private Client.Display.MeasurementDisplay measurementDisplay;
+
+        /// <summary>
+        /// True while the measurement is shown.
+        /// </summary>
+        public bool IsActive
+        {
+            get { return isActive; }
+            set { Set(ref isActive, value); }
+        }
+
+        /// <summary>
+        /// How the screens show this measurement.
+        /// </summary>
+        [IgnoreDataMember]
+        public Client.Display.MeasurementDisplay MeasurementDisplay
+        {
+            get { return measurementDisplay ?? (measurementDisplay = new Client.Display.MeasurementDisplay(this)); }
+        }
     }
 }

@@ -11,6 +11,7 @@ namespace Normevex.Core.Domain
         private Guid channelId;
 
         /// <summary>
+        /// The channel that carries the trigger.
         /// The channel that gives the trigger.
         /// </summary>
         public Guid ChannelId

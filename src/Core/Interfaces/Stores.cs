@@ -73,5 +73,63 @@ namespace Normevex.Core.Interfaces
         /// The templates that records are made from (AddFrom's source): the Setpoint store.
         /// </summary>
         public const string FileStore = Setpoint;
+
+        /// <summary>
+        /// The front panel's view of the rack: its display configuration (trains, system record)
+        /// and the values kept of it: the Diagnostics store.
+        /// </summary>
+        public const string Dynamic = Diagnostics;
+
+        /// <summary>
+        /// The devices and their modules' information, in memory: the Csv store.
+        /// </summary>
+        public const string Attachments = Csv;
+
+        /// <summary>
+        /// The store the front panel application opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string Application = Diagnostics;
+
+        /// <summary>
+        /// The events the event screens list, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string Event = RuntimeDefaults;
+
+        /// <summary>
+        /// The channel configuration the front panel shows, opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string ChannelStore = Diagnostics;
+
+        /// <summary>
+        /// The information of the rack's modules, in memory with the devices: the Csv store.
+        /// </summary>
+        public const string ModuleInformationStore = Csv;
+
+        /// <summary>
+        /// The events kept of the rack, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string StoredEventStore = RuntimeDefaults;
+
+        /// <summary>
+        /// The template catalogue that the template editor edits: the Setpoint store.
+        /// </summary>
+        public const string Domain = Setpoint;
+
+        /// <summary>
+        /// The store the template editor's scale-type screen reads: the preferences.
+        /// </summary>
+        public const string Recorder = Preferences;
+
+        /// <summary>
+        /// The events read from the modules' debug lists: the store of the events the event
+        /// screens list (RuntimeDefaults).
+        /// </summary>
+        public const string EventViewStore = Event;
+
+        /// <summary>
+        /// The information of the connected rack's modules (ModuleInformation), which the debug
+        /// list polls: the store that keeps it (Csv).
+        /// </summary>
+        public const string DeviceStore = ModuleInformationStore;
     }
 }

@@ -16,7 +16,7 @@ namespace Normevex.Core.Model
     /// is known by its type and Id, as the repository keeps a table for each type: records of two
     /// types may share an Id (a simulator measurement has the Id of the measurement it plays).
     /// </summary>
-    public class Store : IStore
+    public class Store : IStore, IDatabaseManagement
     {
         private readonly ChannelWrapper<IRepositoryService> channel;
         private readonly Dictionary<Tuple<Type, Guid>, Record> records = new Dictionary<Tuple<Type, Guid>, Record>();

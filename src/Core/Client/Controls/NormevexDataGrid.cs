@@ -3,7 +3,7 @@ using System.Windows.Controls;
 namespace Normevex.Core.Client.Controls
 {
     /// <summary>
-    /// The data grid that the simulator and template editor windows list their records in.
+    /// The data grid that the template editor and the simulator show records in.
     /// </summary>
     public class NormevexDataGrid : DataGrid
     {
