@@ -126,6 +126,9 @@ namespace Normevex.StandIn
                     case Resource.UnlatchStatus:
                         records.OfType<Data>().ToList().ForEach(d => d.Status = 0);
                         break;
+                    case Resource.ResetHeldValues:
+                        // The simulated values hold nothing to reset.
+                        break;
                     case Resource.AcknowlegeEventAlarms:
                         events.AcknowledgeAlarms();
                         break;
