@@ -42,8 +42,17 @@ namespace Normevex.Core.Client
             this.clearOnDisconnect = clearOnDisconnect;
         }
 
+        /// <summary>
+        /// Has the device selector follow its devices (so that the first becomes the active
+        /// device) and starts polling.
+        /// </summary>
         public void Start()
         {
+            var devices = selector as ViewModel;
+            if (devices != null)
+            {
+                devices.Active = true;
+            }
             poller.Loop(Poll);
         }
 
