@@ -77,5 +77,27 @@ namespace Normevex.Core.Interfaces
         /// The events kept of the rack, in memory: the RuntimeDefaults store.
         /// </summary>
         public const string StoredEventStore = RuntimeDefaults;
+
+        /// <summary>
+        /// The template catalogue that the template editor edits: the Setpoint store.
+        /// </summary>
+        public const string Domain = Setpoint;
+
+        /// <summary>
+        /// The store the template editor's scale-type screen reads: the preferences.
+        /// </summary>
+        public const string Recorder = Preferences;
+
+        /// <summary>
+        /// The events read from the modules' debug lists: the store of the events the event
+        /// screens list (RuntimeDefaults).
+        /// </summary>
+        public const string EventViewStore = Event;
+
+        /// <summary>
+        /// The information of the connected rack's modules (ModuleInformation), which the debug
+        /// list polls: the store that keeps it (Csv).
+        /// </summary>
+        public const string DeviceStore = ModuleInformationStore;
     }
 }
