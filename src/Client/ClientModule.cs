@@ -22,6 +22,7 @@ using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Model.Templates;
 using Normevex.Core.Model.Meta;
 using Normevex.Core.Domain.Service;
+using Normevex.Core.TimeZone;
 using Setpoint.Core.Interfaces;
 
 namespace Normevex.Client
@@ -195,7 +196,7 @@ namespace Normevex.Client
                     // The Diagnostics store is always opened read-only (the last argument is
                     // true), whatever the readOnly flag says.
                     var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
-                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, SupportedEditRecordTypes, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
+                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, new List<Record>(SupportedEditRecordTypes) { new Data() }, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
                     return store;
                 }).Keyed<IStore>(Stores.Diagnostics).SingleInstance().As<IStore>();
 
@@ -303,6 +304,9 @@ namespace Normevex.Client
             // Registered as IHostedService so whatever starts hosted services opens the watchdog
             // endpoint; without this registration the client never reports that it is alive.
             builder.RegisterType<SelfHostingWcfService<IService, ClientWatchDog>>().As<IHostedService>().As<SelfHostingWcfService<IService, ClientWatchDog>>().SingleInstance();
+
+            // The time zone that the front panel and maintenance screens show times in.
+            builder.RegisterType<TimeZoneService>().As<ITimeZoneService>().SingleInstance();
 
             // The user's preferences (remote rack connections, scale type), which the Lookup key
             // names too.
