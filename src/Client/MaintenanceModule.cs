@@ -1,6 +1,7 @@
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
+using Normevex.Client.Client;
 using Normevex.Client.Windows;
 using Normevex.Core.Client;
 using Normevex.Core.Interfaces;

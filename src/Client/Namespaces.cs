@@ -3,6 +3,7 @@
 // Normevex.Core.CommunicationDevice.DeviceSelector are declared in the client rather than in
 // Setpoint.Core, where they would hide the Data record and the DeviceSelector class.
 namespace Normevex.Client.Layout { }
+namespace Normevex.Client.ViewModels.MachineGui.NormevexX21 { }
 namespace Normevex.Client.Windows.Server { }
 namespace Normevex.Client.Windows.ViewModel { }
 namespace Normevex.Common { }

@@ -20,7 +20,6 @@ namespace Normevex.Client.ViewModels
     {
         private readonly IDeviceSelector deviceSelector;
         private readonly FirmwareUpdater updater;
-        private readonly ITimeZoneService timeZoneService;
         private readonly object upgradeLock = new object();
         private volatile bool upgrading;
         private string result;
@@ -30,7 +29,6 @@ namespace Normevex.Client.ViewModels
         {
             this.deviceSelector = deviceSelector;
             this.updater = updater;
-            this.timeZoneService = timeZoneService;
             Upgrade = new DelegateCommand<ModuleInformation>(CanUpgrade, StartUpgrade);
             UpgradeAll = new DelegateCommand<object>(CanUpgradeAll, StartUpgradeAll);
         }
@@ -46,7 +44,7 @@ namespace Normevex.Client.ViewModels
         public DelegateCommand<object> UpgradeAll { get; private set; }
 
         /// <summary>
-        /// The outcome of the last upgrade, stamped with the rack's local time.
+        /// The outcome of the last upgrade, stamped with the time it was known.
         /// </summary>
         public string Result
         {
@@ -142,7 +140,7 @@ namespace Normevex.Client.ViewModels
             var text = "FirmwareUpgradeForSlot".Translate() + " " + module.Number + ": " + message;
             UI.Update(() =>
             {
-                Result = timeZoneService.ToLocal(DateTime.UtcNow).ToString("T") + " " + text;
+                Result = DateTime.Now.ToString("T") + " " + text;
                 if (UI.Notifier != null)
                 {
                     UI.Notifier.NotifyUI(text);
