@@ -18,6 +18,7 @@ namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
 namespace Normevex.Shared.Channel { }
+namespace Normevex.Shared.Commands { }
 namespace Normevex.Shared.Extensions { }
 namespace Setpoint.Core.Domain { }
 namespace Setpoint.Core.UI { }
