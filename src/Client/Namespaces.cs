@@ -17,6 +17,7 @@ namespace Normevex.Core.FrontPanel.DataItems { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
+namespace Setpoint.Core.Client { }
 namespace Normevex.Shared.Channel { }
 namespace Normevex.Shared.Commands { }
 namespace Normevex.Shared.Extensions { }

@@ -41,5 +41,26 @@ namespace Normevex.Core.Interfaces
         /// The templates that records are made from (AddFrom's source): the Setpoint store.
         /// </summary>
         public const string FileStore = Setpoint;
+
+        /// <summary>
+        /// The front panel's view of the rack: its display configuration (trains, system record)
+        /// and the values kept of it: the Diagnostics store.
+        /// </summary>
+        public const string Dynamic = Diagnostics;
+
+        /// <summary>
+        /// The devices and their modules' information, in memory: the Csv store.
+        /// </summary>
+        public const string Attachments = Csv;
+
+        /// <summary>
+        /// The store the front panel application opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string Application = Diagnostics;
+
+        /// <summary>
+        /// The events the event screens list, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string Event = RuntimeDefaults;
     }
 }
