@@ -62,5 +62,23 @@ namespace Normevex.Core.Interfaces
         /// The events the event screens list, in memory: the RuntimeDefaults store.
         /// </summary>
         public const string Event = RuntimeDefaults;
+
+        /// <summary>
+        /// The maintenance application's view of the rack's modules, whose licences a hardware
+        /// support file changes: the devices and module information (Attachments, the Csv store).
+        /// </summary>
+        public const string LicenseStore = Attachments;
+
+        /// <summary>
+        /// The maintenance application's view of the rack's configuration and values, as the
+        /// front panel's Dynamic (the Diagnostics store).
+        /// </summary>
+        public const string SystemConfiguration = Dynamic;
+
+        /// <summary>
+        /// The passwords set from this client, which the maintenance debug list shows: the
+        /// SecurityManager's password store (the Csv store).
+        /// </summary>
+        public const string Security = Csv;
     }
 }
