@@ -19,6 +19,10 @@ using Normevex.Core.Wcf;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
 
+// The program's statics (DeviceSelector.Selector, UI.Notifier, UI's busy count) are shared by
+// the test classes, so the classes run one after the other.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace Normevex.Tests
 {
     public class MaintenanceTests
@@ -88,8 +92,7 @@ namespace Normevex.Tests
             viewModel.Active = true;
             WaitFor(() => viewModel.Items.Count == 2);
             var shown = viewModel.Items.Cast<DataView>().ToDictionary(v => v.Id);
-            WaitFor(() => shown[first.Id].Data.Value == 1.5f);
-            Assert.Equal(4u, shown[first.Id].Data.Status);
+            WaitFor(() => shown[first.Id].Data.Value == 1.5f && shown[first.Id].Data.Status == 4u);
 
             // Later values reach the rows they belong to.
             dataService.Set(new[] { new Data { Id = second.Id, Value = 7f }, new Data { Id = Guid.NewGuid(), Value = 9f } });

@@ -12,10 +12,15 @@ namespace Normevex.Client.ViewModels
     /// </summary>
     public class DebugList : ViewModel<PasswordRecord>
     {
+        /// <summary>
+        /// The screen's name, the NameId that MaintenanceModule (VmDebugList) gives its layout.
+        /// </summary>
+        public const string Name = "DebugList";
+
         private readonly IStore store;
 
         public DebugList(IStore store, IPoller poller)
-            : base(MaintenanceModule.VmDebugList, store)
+            : base(Name, store)
         {
             this.store = store;
             poller.Loop(Refresh);

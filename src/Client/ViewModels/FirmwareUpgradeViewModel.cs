@@ -18,6 +18,12 @@ namespace Normevex.Client.ViewModels
     /// </summary>
     public class FirmwareUpgradeViewModel : ViewModel<ModuleInformation>
     {
+        /// <summary>
+        /// The screen's name, the NameId that MaintenanceModule (VmFirmwareUpgradeLayoutViewModel)
+        /// gives its layout.
+        /// </summary>
+        public const string Name = "FirmwareUpgrade";
+
         private readonly IDeviceSelector deviceSelector;
         private readonly FirmwareUpdater updater;
         private readonly object upgradeLock = new object();
@@ -25,7 +31,7 @@ namespace Normevex.Client.ViewModels
         private string result;
 
         public FirmwareUpgradeViewModel(IStore store, IDeviceSelector deviceSelector, FirmwareUpdater updater, ITimeZoneService timeZoneService)
-            : base(MaintenanceModule.VmFirmwareUpgradeLayoutViewModel, store, where: IsRackModule)
+            : base(Name, store, where: IsRackModule)
         {
             this.deviceSelector = deviceSelector;
             this.updater = updater;
