@@ -31,7 +31,7 @@ namespace Normevex.Core.CommunicationDevice
         /// <summary>
         /// The program's device selector.
         /// </summary>
-        public static IDeviceSelector Selector { get; private set; }
+        public static DeviceSelector Selector { get; private set; }
 
         public SecurityManager SecurityManager { get; private set; }
 
@@ -59,10 +59,14 @@ namespace Normevex.Core.CommunicationDevice
             }
         }
 
+        /// <summary>
+        /// Whether the active device is connected; the remote rack connector clears it when it
+        /// disconnects a remote rack.
+        /// </summary>
         public bool IsConnected
         {
             get { return isConnected; }
-            private set
+            set
             {
                 if (isConnected == value) return;
                 isConnected = value;
