@@ -17,9 +17,11 @@ namespace Normevex.Core.CommunicationDevice.Enumerations { }
 namespace Normevex.Core.Data { }
 namespace Normevex.Core.FrontPanel { }
 namespace Normevex.Core.FrontPanel.DataItems { }
+namespace Normevex.Core.Interfaces.Factories { }
 namespace Normevex.Core.Pagination { }
 namespace Normevex.Core.Ribbon { }
 namespace Normevex.Core.TransducerModel { }
+namespace Normevex.Core.UDR { }
 namespace Normevex.Shared.Channel { }
 namespace Normevex.Shared.Commands { }
 namespace Normevex.Shared.Extensions { }

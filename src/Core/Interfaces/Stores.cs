@@ -64,6 +64,21 @@ namespace Normevex.Core.Interfaces
         public const string Event = RuntimeDefaults;
 
         /// <summary>
+        /// The channel configuration the front panel shows, opens and saves: the Diagnostics store.
+        /// </summary>
+        public const string ChannelStore = Diagnostics;
+
+        /// <summary>
+        /// The information of the rack's modules, in memory with the devices: the Csv store.
+        /// </summary>
+        public const string ModuleInformationStore = Csv;
+
+        /// <summary>
+        /// The events kept of the rack, in memory: the RuntimeDefaults store.
+        /// </summary>
+        public const string StoredEventStore = RuntimeDefaults;
+
+        /// <summary>
         /// The maintenance application's view of the rack's modules, whose licences a hardware
         /// support file changes: the devices and module information (Attachments, the Csv store).
         /// </summary>
