@@ -26,7 +26,6 @@ namespace Normevex.Shared.Channel { }
 namespace Normevex.Shared.Commands { }
 namespace Normevex.Shared.Extensions { }
 namespace Normevex.Shared.Channel.Attributes { }
-namespace Normevex.Shared.Commands { }
 namespace Setpoint.Core.Client { }
 namespace Setpoint.Core.Domain { }
 namespace Setpoint.Core.UI { }

@@ -19,10 +19,6 @@ using Normevex.Core.Wcf;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
 
-// The program's statics (DeviceSelector.Selector, UI.Notifier, UI's busy count) are shared by
-// the test classes, so the classes run one after the other.
-[assembly: CollectionBehavior(DisableTestParallelization = true)]
-
 namespace Normevex.Tests
 {
     public class MaintenanceTests
