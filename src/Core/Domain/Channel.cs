@@ -111,6 +111,10 @@ namespace Normevex.Core.Domain
         }
 
         /// <summary>
+        /// True when the transducers offered for a channel include the choice of no transducer.
+        /// Process-wide: the template editor sets it, because a channel template may have none.
+        /// </summary>
+        public static bool IncludeNoTransducerOption { get; set; }
         /// The module the channel belongs to, from the channel's store; null when it is not there.
         /// </summary>
         [IgnoreDataMember]

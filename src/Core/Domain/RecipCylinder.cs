@@ -8,6 +8,17 @@ namespace Normevex.Core.Domain
     /// </summary>
     public class RecipCylinder : Record
     {
+        private Guid parentId;
+
+        /// <summary>
+        /// The record the cylinder belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
+        }
+
         private string name;
         private Guid recipThrowId;
         private Guid channelId;

@@ -79,6 +79,28 @@ namespace Normevex.Core.Interfaces
         public const string StoredEventStore = RuntimeDefaults;
 
         /// <summary>
+        /// The template catalogue that the template editor edits: the Setpoint store.
+        /// </summary>
+        public const string Domain = Setpoint;
+
+        /// <summary>
+        /// The store the template editor's scale-type screen reads: the preferences.
+        /// </summary>
+        public const string Recorder = Preferences;
+
+        /// <summary>
+        /// The events read from the modules' debug lists: the store of the events the event
+        /// screens list (RuntimeDefaults).
+        /// </summary>
+        public const string EventViewStore = Event;
+
+        /// <summary>
+        /// The information of the connected rack's modules (ModuleInformation), which the debug
+        /// list polls: the store that keeps it (Csv).
+        /// </summary>
+        public const string DeviceStore = ModuleInformationStore;
+
+        /// <summary>
         /// The maintenance application's view of the rack's modules, whose licences a hardware
         /// support file changes: the devices and module information (Attachments, the Csv store).
         /// </summary>

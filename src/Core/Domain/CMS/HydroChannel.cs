@@ -9,6 +9,17 @@ namespace Normevex.Core.Domain.CMS
     /// </summary>
     public class HydroChannel : Record
     {
+        private Guid parentId;
+
+        /// <summary>
+        /// The record the channel belongs to.
+        /// </summary>
+        public Guid ParentId
+        {
+            get { return parentId; }
+            set { Set(ref parentId, value); }
+        }
+
         private Guid hydroAssetId;
         private Guid airGapChannelId;
 
