@@ -88,5 +88,16 @@ namespace Normevex.Core.Domain
         {
             get { return MetaLookup.Find(this, TypeId); }
         }
+
+        private string name;
+
+        /// <summary>
+        /// The transducer's name, such as its model.
+        /// </summary>
+        public string Name
+        {
+            get { return name; }
+            set { Set(ref name, value); }
+        }
     }
 }

@@ -117,5 +117,17 @@ namespace Normevex.Core.Interfaces
         /// SecurityManager's password store (the Csv store).
         /// </summary>
         public const string Security = Csv;
+
+        /// <summary>
+        /// The templates that a template file is read into when the database is repaired: the
+        /// Setpoint store.
+        /// </summary>
+        public const string Templates = Setpoint;
+
+        /// <summary>
+        /// The standard library of transducers and other templates, kept in the machine's common
+        /// data and read-only unless a repair opens it: the Setpoint store.
+        /// </summary>
+        public const string Standard = Setpoint;
     }
 }
