@@ -4,6 +4,7 @@
 // Setpoint.Core, where they would hide the Data record and the DeviceSelector class.
 namespace Normevex.Client.Controls.Docking { }
 namespace Normevex.Client.Layout { }
+namespace Normevex.Client.ViewModels.MachineGui.NormevexX21 { }
 namespace Normevex.Client.Layout.Views { }
 namespace Normevex.Client.Windows.Server { }
 namespace Normevex.Client.Windows.ViewModel { }
@@ -25,8 +26,9 @@ namespace Normevex.Core.TransducerModel { }
 namespace Normevex.Core.Validation { }
 namespace Normevex.Core.UDR { }
 namespace Normevex.Shared.Channel { }
-namespace Normevex.Shared.Channel.Attributes { }
 namespace Normevex.Shared.Commands { }
+namespace Normevex.Shared.Extensions { }
+namespace Normevex.Shared.Channel.Attributes { }
 namespace Setpoint.Core.Client { }
 namespace Setpoint.Core.Domain { }
 namespace Setpoint.Core.UI { }

@@ -18,19 +18,23 @@ namespace Normevex.Client.ViewModels
     /// </summary>
     public class FirmwareUpgradeViewModel : ViewModel<ModuleInformation>
     {
+        /// <summary>
+        /// The screen's name, the NameId that MaintenanceModule (VmFirmwareUpgradeLayoutViewModel)
+        /// gives its layout.
+        /// </summary>
+        public const string Name = "FirmwareUpgrade";
+
         private readonly IDeviceSelector deviceSelector;
         private readonly FirmwareUpdater updater;
-        private readonly ITimeZoneService timeZoneService;
         private readonly object upgradeLock = new object();
         private volatile bool upgrading;
         private string result;
 
         public FirmwareUpgradeViewModel(IStore store, IDeviceSelector deviceSelector, FirmwareUpdater updater, ITimeZoneService timeZoneService)
-            : base(MaintenanceModule.VmFirmwareUpgradeLayoutViewModel, store, where: IsRackModule)
+            : base(Name, store, where: IsRackModule)
         {
             this.deviceSelector = deviceSelector;
             this.updater = updater;
-            this.timeZoneService = timeZoneService;
             Upgrade = new DelegateCommand<ModuleInformation>(CanUpgrade, StartUpgrade);
             UpgradeAll = new DelegateCommand<object>(CanUpgradeAll, StartUpgradeAll);
         }
@@ -46,7 +50,7 @@ namespace Normevex.Client.ViewModels
         public DelegateCommand<object> UpgradeAll { get; private set; }
 
         /// <summary>
-        /// The outcome of the last upgrade, stamped with the rack's local time.
+        /// The outcome of the last upgrade, stamped with the time it was known.
         /// </summary>
         public string Result
         {
@@ -142,7 +146,7 @@ namespace Normevex.Client.ViewModels
             var text = "FirmwareUpgradeForSlot".Translate() + " " + module.Number + ": " + message;
             UI.Update(() =>
             {
-                Result = timeZoneService.ToLocal(DateTime.UtcNow).ToString("T") + " " + text;
+                Result = DateTime.Now.ToString("T") + " " + text;
                 if (UI.Notifier != null)
                 {
                     UI.Notifier.NotifyUI(text);

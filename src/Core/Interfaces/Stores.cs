@@ -131,5 +131,35 @@ namespace Normevex.Core.Interfaces
         /// list polls: the store that keeps it (Csv).
         /// </summary>
         public const string DeviceStore = ModuleInformationStore;
+
+        /// <summary>
+        /// The maintenance application's view of the rack's modules, whose licences a hardware
+        /// support file changes: the devices and module information (Attachments, the Csv store).
+        /// </summary>
+        public const string LicenseStore = Attachments;
+
+        /// <summary>
+        /// The maintenance application's view of the rack's configuration and values, as the
+        /// front panel's Dynamic (the Diagnostics store).
+        /// </summary>
+        public const string SystemConfiguration = Dynamic;
+
+        /// <summary>
+        /// The passwords set from this client, which the maintenance debug list shows: the
+        /// SecurityManager's password store (the Csv store).
+        /// </summary>
+        public const string Security = Csv;
+
+        /// <summary>
+        /// The templates that a template file is read into when the database is repaired: the
+        /// Setpoint store.
+        /// </summary>
+        public const string Templates = Setpoint;
+
+        /// <summary>
+        /// The standard library of transducers and other templates, kept in the machine's common
+        /// data and read-only unless a repair opens it: the Setpoint store.
+        /// </summary>
+        public const string Standard = Setpoint;
     }
 }
