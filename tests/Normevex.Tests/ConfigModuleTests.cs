@@ -22,13 +22,16 @@ namespace Normevex.Tests
         }
 
         [Fact]
-        public void MaintenanceTakesTheDowngradeProhibitionAndRunOnceHasNoModule()
+        public void MaintenanceAndDebugTakeTheirOptionsAndRunOnceHasNoModule()
         {
             var maintenance = new ConfigModule { Args = new[] { "Maintenance", "--prohibit-downgrades" } };
+            var debug = new ConfigModule { Args = new[] { "Debug", "--log" } };
             var runOnce = new ConfigModule { Args = new[] { "RunOnce", "--set-clock" } };
 
             Assert.True(maintenance.Parse());
             Assert.True(Assert.IsType<MaintenanceModule>(maintenance.CreateModule()).ProhibitFirmwareDowngrades);
+            Assert.True(debug.Parse());
+            Assert.True(Assert.IsType<DebugModule>(debug.CreateModule()).UseLogging);
             Assert.True(runOnce.Parse());
             Assert.True(runOnce.SetClock);
             Assert.Null(runOnce.CreateModule());

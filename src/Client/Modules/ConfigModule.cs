@@ -17,13 +17,13 @@ namespace Normevex.Client.Modules
     /// <summary>
     /// Reads the command line, builds the container of the chosen application and runs it:
     /// Normevex.Client.exe Application [--debug] [--embedded] [--remote ADDRESS] [--password PASSWORD]
-    /// [--simulator FILE] [--speed N] [--prohibit-downgrades] [--set-clock] [--reboot-test]
+    /// [--simulator FILE] [--speed N] [--prohibit-downgrades] [--set-clock] [--reboot-test] [--log]
     /// </summary>
     public class ConfigModule
     {
         public const string Usage = "Usage: Normevex.Client.exe Setup|FrontPanel|Maintenance|TemplateEditor|Simulator|Debug|RunOnce"
                                     + " [--debug] [--embedded] [--remote ADDRESS] [--password PASSWORD] [--simulator FILE] [--speed N]"
-                                    + " [--prohibit-downgrades] [--set-clock] [--reboot-test]";
+                                    + " [--prohibit-downgrades] [--set-clock] [--reboot-test] [--log]";
 
         public static readonly string[] Applications = { "Setup", "FrontPanel", "Maintenance", "TemplateEditor", "Simulator", "Debug", "RunOnce" };
 
@@ -66,6 +66,11 @@ namespace Normevex.Client.Modules
         public bool RebootTest { get; private set; }
 
         /// <summary>
+        /// The debug application's CSV data logging.
+        /// </summary>
+        public bool UseLogging { get; private set; }
+
+        /// <summary>
         /// The reason the arguments were refused, or null.
         /// </summary>
         public string Error { get; private set; }
@@ -98,6 +103,7 @@ namespace Normevex.Client.Modules
                     case "--prohibit-downgrades": ProhibitFirmwareDowngrades = true; break;
                     case "--set-clock": SetClock = true; break;
                     case "--reboot-test": RebootTest = true; break;
+                    case "--log": UseLogging = true; break;
                     case "--remote": RemoteAddress = Value(args, ref i); break;
                     case "--password": RemotePassword = Value(args, ref i); break;
                     case "--simulator": Simulator = Value(args, ref i); break;
@@ -146,7 +152,7 @@ namespace Normevex.Client.Modules
                 case "Simulator":
                     return new SimulatorModule(IsDebug);
                 case "Debug":
-                    return new DebugModule();
+                    return new DebugModule { UseLogging = UseLogging };
                 default:
                     return null;
             }
