@@ -8,6 +8,7 @@ using System.Threading;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
 using Normevex.Core.Domain.DataRecords;
+using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
 namespace Normevex.StandIn
@@ -22,12 +23,14 @@ namespace Normevex.StandIn
     {
         public const string DataStore = "SimulatedDevice";
 
+        private readonly RepositoryService repository;
         private readonly RepositoryService memory;
         private readonly EventCollectionService events;
         private string simulator;
 
-        public DeviceService(RepositoryService memory, EventCollectionService events)
+        public DeviceService(RepositoryService repository, RepositoryService memory, EventCollectionService events)
         {
+            this.repository = repository;
             this.memory = memory;
             this.events = events;
         }
@@ -80,7 +83,9 @@ namespace Normevex.StandIn
 
         /// <summary>
         /// Reads answer from the device's records: Data its values, Clock the time now, Events
-        /// its events. Writes change them: Data values by Id, UnlatchStatus clears the statuses,
+        /// its events, Config the configuration the rack runs (the repository's "Diagnostics"
+        /// store). Writes change them: Data values by Id, Config replaces the configuration that
+        /// the rack runs, UnlatchStatus clears the statuses,
         /// the acknowledgements clear the event counts; any other request's records are kept
         /// among the device's records (by Id).
         /// </summary>
@@ -119,6 +124,16 @@ namespace Normevex.StandIn
                         break;
                     case Resource.Clock:
                         answer.Add(new Data { TimeStamp = DateTime.Now });
+                        break;
+                    case Resource.Config:
+                        if (sent.Count == 0)
+                        {
+                            answer.AddRange(RecordSerializer.FromBytes(repository.Retrieve(Stores.Diagnostics)));
+                        }
+                        else
+                        {
+                            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(sent));
+                        }
                         break;
                     case Resource.Events:
                         answer.AddRange(records.OfType<EventView>());

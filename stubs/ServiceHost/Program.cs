@@ -36,7 +36,7 @@ namespace Normevex.StandIn
             var memory = new MemoryRepositoryService();
             var cache = new CacheService();
             var events = new EventCollectionService(cache);
-            var device = new DeviceService(memory, events);
+            var device = new DeviceService(repository, memory, events);
             SimulatedRack.Seed(repository, memory);
             device.Run(SimulatedRackName);
             var watchDogPoller = new Poller(500, "Watchdog poller");
