@@ -213,7 +213,6 @@ namespace Normevex.Client.Modules
                 StartServices(container);
                 if (Application == "RunOnce")
                 {
-                    splash?.Close();
                     var runOnce = new RunOnceApplication(CommonResources.ToArray(), new RunOnceViewModel(), new List<ViewModel>(),
                                                          container.Resolve<IDeviceSelector>(), SetClock, RebootTest);
                     runOnce.Run(new RunOnceWindow());
