@@ -2,6 +2,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Model;
 using Xunit;
 using Record = Normevex.Core.Model.Record;
@@ -77,6 +78,23 @@ namespace Normevex.Tests
             store.BeginTransaction(s => order.Add(2)).Wait();
 
             Assert.Equal(new[] { 1, 2 }, order);
+        }
+
+        [Fact]
+        public void AStoreWithAFileNameStartsFromThatFileWhenTheRepositoryHasNothing()
+        {
+            var folder = Path.Combine(Path.GetTempPath(), System.Guid.NewGuid().ToString());
+            Directory.CreateDirectory(folder);
+            var saved = new Channel();
+            using (var file = File.Create(Path.Combine(folder, "default.met")))
+            {
+                new MetFile(MetFileType.SafeEx01).ToStream(file, new Record[] { saved }.ToStream());
+            }
+            var store = new Store(null, null, "Test", folder, new List<Record> { new Channel() }, "default.met");
+
+            store.Retrieve();
+
+            Assert.Equal(saved.Id, store.All(new Channel()).Single().Id);
         }
     }
 }

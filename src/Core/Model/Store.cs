@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
 using Normevex.Core.Model.Templates;
@@ -167,19 +168,48 @@ namespace Normevex.Core.Model
         }
 
         /// <summary>
-        /// Replaces the records with those that the repository holds for this store.
+        /// Replaces the records with those that the repository holds for this store. When the
+        /// repository holds none, a store made with a file name starts from that .met file in its
+        /// path, where there is one.
         /// </summary>
         public void Retrieve()
         {
-            if (channel == null) return;
+            List<Record> retrieved = null;
+            if (channel != null)
+            {
+                try
+                {
+                    channel.Get().Subscribe(Name);
+                    retrieved = RecordSerializer.FromBytes(channel.Get().Retrieve(Name));
+                }
+                catch (Exception ex) when (ChannelWrapper<IRepositoryService>.IsConnectionFailure(ex))
+                {
+                    Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
+                }
+            }
+            if ((retrieved == null || retrieved.Count == 0) && !string.IsNullOrEmpty(FileName) && File.Exists(System.IO.Path.Combine(Path, FileName)))
+            {
+                retrieved = ReadFile(System.IO.Path.Combine(Path, FileName));
+            }
+            if (retrieved != null)
+            {
+                Replace(retrieved);
+            }
+        }
+
+        private List<Record> ReadFile(string file)
+        {
             try
             {
-                channel.Get().Subscribe(Name);
-                Replace(RecordSerializer.FromBytes(channel.Get().Retrieve(Name)));
+                using (var stream = File.OpenRead(file))
+                {
+                    return new MetFile(MetFileType.MetFile).Validate(stream, false).ToObjects<Record>();
+                }
             }
-            catch (Exception ex) when (ChannelWrapper<IRepositoryService>.IsConnectionFailure(ex))
+            catch (Exception ex) when (ex is IOException || ex is UnauthorizedAccessException || ex is InvalidDataException || ex is ProtoBuf.ProtoException)
             {
-                Log.AtError("Store " + Name + " not retrieved: " + ex.Message);
+                Log.AtError("Store " + Name + " could not read " + file + ": " + ex.Message);
+                return null;
             }
         }
 
