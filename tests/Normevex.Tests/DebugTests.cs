@@ -23,7 +23,7 @@ namespace Normevex.Tests
 
                 var watch = Stopwatch.StartNew();
                 string[] row;
-                while ((row = debug.Items.ToList().FirstOrDefault(i => i[2].StartsWith(marker))) == null)
+                while ((row = Rows(debug).FirstOrDefault(i => i[2].StartsWith(marker))) == null)
                 {
                     Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "The logged line did not reach the debug log.");
                     Thread.Sleep(10);
@@ -34,7 +34,7 @@ namespace Normevex.Tests
                 // A line without the time and level fields is no log row.
                 Trace.WriteLine("no fields " + marker);
                 Thread.Sleep(200);
-                Assert.DoesNotContain(debug.Items.ToList(), i => i.Any(f => f.StartsWith("no fields " + marker)));
+                Assert.DoesNotContain(Rows(debug), i => i.Any(f => f.StartsWith("no fields " + marker)));
             }
             finally
             {
@@ -43,6 +43,16 @@ namespace Normevex.Tests
                     Trace.Listeners.Remove(listener);
                 }
             }
+        }
+
+        /// <summary>
+        /// The log's rows, read as the UI thread would, between the listener's additions.
+        /// </summary>
+        private static string[][] Rows(DebugViewModel debug)
+        {
+            string[][] rows = null;
+            Normevex.Core.Client.UI.Update(() => rows = debug.Items.ToArray());
+            return rows;
         }
     }
 }

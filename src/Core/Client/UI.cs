@@ -28,6 +28,12 @@ namespace Normevex.Core.Client
         private static readonly object locker = new object();
 
         /// <summary>
+        /// Without a UI, work meant for the UI thread runs on the caller's thread, one piece at a
+        /// time, as it would on the one UI thread.
+        /// </summary>
+        private static readonly object inlineLocker = new object();
+
+        /// <summary>
         /// The window type registered for each dialog type.
         /// </summary>
         private static readonly Dictionary<Type, Type> dialogs = new Dictionary<Type, Type>();
@@ -104,7 +110,15 @@ namespace Normevex.Core.Client
         /// </summary>
         public static void Update(Action action, string name = "", DispatcherPriority system = DispatcherPriority.Normal)
         {
-            if (!HasUI() || OnUIThread())
+            if (!HasUI())
+            {
+                lock (inlineLocker)
+                {
+                    Run(action, name);
+                }
+                return;
+            }
+            if (OnUIThread())
             {
                 Run(action, name);
                 return;
@@ -128,7 +142,10 @@ namespace Normevex.Core.Client
         {
             if (!HasUI())
             {
-                RunLogged(action, "BeginUpdate");
+                lock (inlineLocker)
+                {
+                    RunLogged(action, "BeginUpdate");
+                }
                 return;
             }
             BeginInvoke(() => RunLogged(action, "BeginUpdate"), system);
