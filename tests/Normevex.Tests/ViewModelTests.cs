@@ -142,6 +142,12 @@ namespace Normevex.Tests
             UI.BeginUpdate(() => ran++);
             Assert.Equal(2, ran);
 
+            // Busy work that an earlier test started in the background ends first.
+            var watch = System.Diagnostics.Stopwatch.StartNew();
+            while (UI.IsBusy && watch.Elapsed < TimeSpan.FromSeconds(10))
+            {
+                System.Threading.Thread.Sleep(10);
+            }
             var busy = UI.Busy(true);
             Assert.True(UI.IsBusy);
             UI.NotBusy(busy, true);
