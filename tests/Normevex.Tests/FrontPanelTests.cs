@@ -58,13 +58,6 @@ namespace Normevex.Tests
             public System.Collections.ObjectModel.ObservableCollection<Record> Items { get; } = new System.Collections.ObjectModel.ObservableCollection<Record>();
         }
 
-        private class IdlePoller : IPoller
-        {
-            public string Name { get { return "Idle"; } }
-            public int Rate { get { return 1000; } }
-            public void Loop(Action action) { }
-        }
-
         private class CacheFactory : ICacheService, IFactory<ICacheService>
         {
             public object Count;

@@ -214,13 +214,6 @@ namespace Normevex.Tests
             }
         }
 
-        private class IdlePoller : IPoller
-        {
-            public string Name { get { return "Idle"; } }
-            public int Rate { get { return 1000; } }
-            public void Loop(Action action) { }
-        }
-
         /// <summary>
         /// A device selector with no device connected.
         /// </summary>

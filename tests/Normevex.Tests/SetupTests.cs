@@ -340,16 +340,6 @@ namespace Normevex.Tests
             selector.ActiveDevice = new Device { ConnectionType = connectionType, SlotNumber = 1 };
         }
 
-        /// <summary>
-        /// A poller that never runs its action, so that no channel is opened.
-        /// </summary>
-        private class IdlePoller : IPoller
-        {
-            public string Name { get { return "Idle"; } }
-            public int Rate { get { return 1000; } }
-            public void Loop(Action action) { }
-        }
-
         private static Store ReadStore()
         {
             if (UI.Notifier == null)
