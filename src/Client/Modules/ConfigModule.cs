@@ -174,7 +174,8 @@ namespace Normevex.Client.Modules
         }
 
         /// <summary>
-        /// Starts the hosted and client services of the container and retrieves its stores.
+        /// Starts the hosted and client services of the container, retrieves its stores and lets
+        /// the device selector look for the rack.
         /// </summary>
         public static void StartServices(IComponentContext container)
         {
@@ -189,6 +190,13 @@ namespace Normevex.Client.Modules
             foreach (var service in container.Resolve<IEnumerable<IClientService>>())
             {
                 service.Start();
+            }
+            // The device selector finds the rack only while active: the rack commands (Retrieve,
+            // Send, the licence and firmware work) need its active device.
+            var selector = container.ResolveOptional<IDeviceSelector>() as ViewModel;
+            if (selector != null)
+            {
+                selector.Active = true;
             }
         }
 

@@ -36,7 +36,8 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Hooks the data grids; runs on the UI thread, once however many deleters start.
+        /// Hooks the data grids; runs on the UI thread, once however many deleters start. Without
+        /// WPF (a service, a test under Mono) there is no grid to hook.
         /// </summary>
         public void Start()
         {
@@ -45,6 +46,15 @@ namespace Normevex.Core.Client
                 if (started) return;
                 started = true;
             }
+            if (AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationFramework"))
+            {
+                HookGrids();
+            }
+        }
+
+        [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.NoInlining)]
+        private static void HookGrids()
+        {
             // Named methods rather than lambdas: the compiler keeps a lambda's delegate in a static
             // field of its own class, and a field of a WPF type stops the assembly's types from
             // loading under Mono.

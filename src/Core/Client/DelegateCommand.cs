@@ -1,4 +1,6 @@
 using System;
+using System.Linq;
+using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
 namespace Normevex.Core.Client
@@ -6,7 +8,7 @@ namespace Normevex.Core.Client
     /// <summary>
     /// A command that runs a delegate, with a delegate that says whether it can run. The command
     /// parameter is handed to both as T (default(T) when it is not a T). Changed makes views ask
-    /// CanExecute again.
+    /// CanExecute again, and so does WPF's requery (CommandManager.RequerySuggested) where WPF runs.
     /// </summary>
     public class DelegateCommand<T> : ICommand, IChange
     {
@@ -20,7 +22,21 @@ namespace Normevex.Core.Client
             this.execute = execute;
         }
 
-        public event EventHandler CanExecuteChanged;
+        private EventHandler canExecuteChanged;
+
+        public event EventHandler CanExecuteChanged
+        {
+            add
+            {
+                canExecuteChanged += value;
+                if (WpfLoaded()) Requery(value, true);
+            }
+            remove
+            {
+                canExecuteChanged -= value;
+                if (WpfLoaded()) Requery(value, false);
+            }
+        }
 
         public bool CanExecute(object parameter)
         {
@@ -37,7 +53,29 @@ namespace Normevex.Core.Client
         /// </summary>
         public void Changed()
         {
-            CanExecuteChanged?.Invoke(this, EventArgs.Empty);
+            canExecuteChanged?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Whether WPF's input assembly is loaded: without it (under Mono) CommandManager is not
+        /// touched, so that the command loads there.
+        /// </summary>
+        private static bool WpfLoaded()
+        {
+            return AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationCore");
+        }
+
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void Requery(EventHandler handler, bool add)
+        {
+            if (add)
+            {
+                CommandManager.RequerySuggested += handler;
+            }
+            else
+            {
+                CommandManager.RequerySuggested -= handler;
+            }
         }
 
         private static T Convert(object parameter)

@@ -24,6 +24,7 @@ namespace Normevex.Core.Model
         private readonly List<Type> supportedTypes;
         private readonly object locker = new object();
         private Task transactions = Task.FromResult(0);
+        private int sending;
 
         public Store(ChannelWrapper<IRepositoryService> channel, IRepositoryServiceEvents events, string name, string path, List<Record> supportedRecordTypes,
                      string fileName = "", bool readOnly = false, List<ITemplateStrategy> templateStrategies = null)
@@ -47,7 +48,9 @@ namespace Normevex.Core.Model
             {
                 repositoryEvents.StoreChanged += store =>
                 {
-                    if (store == Name) Retrieve();
+                    // A change told while this store sends is its own. Another's is retrieved off
+                    // the callback's thread, where a call on the channel would wait for itself.
+                    if (store == Name && System.Threading.Volatile.Read(ref sending) == 0) Task.Run(() => Retrieve());
                 };
             }
         }
@@ -272,6 +275,7 @@ namespace Normevex.Core.Model
             {
                 all = records.Values.ToList();
             }
+            System.Threading.Interlocked.Increment(ref sending);
             try
             {
                 channel.Get().Send(Name, RecordSerializer.ToBytes(all));
@@ -279,6 +283,10 @@ namespace Normevex.Core.Model
             catch (Exception ex) when (ChannelWrapper<IRepositoryService>.IsConnectionFailure(ex))
             {
                 Log.AtError("Store " + Name + " not sent: " + ex.Message);
+            }
+            finally
+            {
+                System.Threading.Interlocked.Decrement(ref sending);
             }
         }
     }

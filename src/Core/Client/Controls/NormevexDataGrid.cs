@@ -1,11 +1,43 @@
+using System.Windows;
 using System.Windows.Controls;
 
 namespace Normevex.Core.Client.Controls
 {
     /// <summary>
-    /// The data grid that the template editor and the simulator show records in.
+    /// The data grid that the screens show records in. The grid the user last selected in or
+    /// focused is UI.CurrentGrid, and its selected row UI.CurrentGridItem: the add menus, the
+    /// template editor's commands and the scroll buttons act on them.
     /// </summary>
     public class NormevexDataGrid : DataGrid
     {
+        public NormevexDataGrid()
+        {
+            Unloaded += OnUnloaded;
+        }
+
+        protected override void OnSelectionChanged(SelectionChangedEventArgs e)
+        {
+            base.OnSelectionChanged(e);
+            MakeCurrent();
+        }
+
+        protected override void OnGotKeyboardFocus(System.Windows.Input.KeyboardFocusChangedEventArgs e)
+        {
+            base.OnGotKeyboardFocus(e);
+            MakeCurrent();
+        }
+
+        private void MakeCurrent()
+        {
+            UI.CurrentGrid = this;
+            UI.CurrentGridItem = SelectedItem == System.Windows.Data.CollectionView.NewItemPlaceholder ? null : SelectedItem;
+        }
+
+        private void OnUnloaded(object sender, RoutedEventArgs e)
+        {
+            if (UI.CurrentGrid != this) return;
+            UI.CurrentGrid = null;
+            UI.CurrentGridItem = null;
+        }
     }
 }
