@@ -665,7 +665,7 @@ namespace Normevex.Core.Client
                 foreach (var process in Process.GetProcessesByName(processName).Where(p => p.Id != current.Id))
                 {
                     var commandLine = CommandLine(process);
-                    if (commandLine != null && arg.IsNotNullOrEmpty() && commandLine.IndexOf(arg, StringComparison.OrdinalIgnoreCase) < 0)
+                    if (commandLine != null && arg.IsNotNullOrEmpty() && !StartedWith(commandLine, arg))
                     {
                         continue;
                     }
@@ -686,6 +686,22 @@ namespace Normevex.Core.Client
                 ex.Log("BringToFront " + processName + " failed:");
             }
             return false;
+        }
+
+        /// <summary>
+        /// Whether the command line (the program, then its arguments) names arg, regardless of
+        /// case, as its first argument after the program: the application it was started as, not
+        /// an option or value further on.
+        /// </summary>
+        public static bool StartedWith(string commandLine, string arg)
+        {
+            var blanks = new[] { ' ', '\t' };
+            var line = commandLine.Trim();
+            // A quoted program ends at its closing quote, any other at the first blank.
+            var programEnd = line.StartsWith("\"", StringComparison.Ordinal) ? line.IndexOf('"', 1) + 1 : line.IndexOfAny(blanks);
+            if (programEnd <= 0) return false;
+            var first = line.Substring(programEnd).TrimStart().Split(blanks)[0].Trim('"');
+            return string.Equals(first, arg, StringComparison.OrdinalIgnoreCase);
         }
 
         /// <summary>
