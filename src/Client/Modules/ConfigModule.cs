@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Globalization;
 using System.Linq;
 using System.Windows;
+using System.Windows.Threading;
 using Autofac;
 using Normevex.Client.ViewModels;
 using Normevex.Client.Windows;
@@ -212,11 +213,24 @@ namespace Normevex.Client.Modules
             UI.RegisterDialog<ISetPasswordsViewer, SetPasswordsViewer>();
             using (var container = BuildContainer())
             {
+                // The splash is shown while the services start. No application exists yet (UI
+                // makes no window without one), so it is made here, on the thread that runs the
+                // application: Setup's module registers Splash; the front panel has its own.
                 Window splash = null;
                 if (UI.IsRegistered<Splash>())
                 {
-                    splash = UI.GetWindow<Splash>();
+                    splash = new Splash { ApplicationType = Application };
+                }
+                else if (Application == "FrontPanel")
+                {
+                    splash = new SplashFrontPanel { ApplicationType = Application, ImageName = "FrontPanelSplash.png" };
+                }
+                if (splash != null)
+                {
+                    splash.DataContext = splash;
                     splash.Show();
+                    // Lets the splash draw before the services hold this thread.
+                    splash.Dispatcher.Invoke(() => { }, DispatcherPriority.Background);
                 }
                 StartServices(container);
                 if (Application == "RunOnce")
@@ -228,6 +242,8 @@ namespace Normevex.Client.Modules
                 }
                 var application = container.Resolve<System.Windows.Application>();
                 var window = container.Resolve<Window>();
+                // Closed once the main window exists: closing the application's last window
+                // would shut it down before it runs.
                 splash?.Close();
                 application.Run(window);
             }
