@@ -19,13 +19,31 @@ namespace Normevex.StandIn
     {
         public const int Modules = 3;
 
+        /// <summary>
+        /// The firmware part number of the modules, which run its revision 1.2.0: an image
+        /// UMM_MAIN_FIRMWARE_MAJOR.MINOR.BUILD.bin in a Firmware folder is offered for them.
+        /// </summary>
+        public const string FirmwarePartNumber = "UMM_MAIN_FIRMWARE";
+
         public static void Seed(RepositoryService repository, RepositoryService memory)
         {
             var device = new Device { ConnectionType = ConnectionType.SimulatorPort, SlotNumber = 1 };
             var devices = new List<Record> { device };
             for (var slot = 1; slot <= Modules; slot++)
             {
-                devices.Add(new ModuleInformation { Number = slot, ParentId = device.Id });
+                // What the firmware upgrade matches images by (part number, revision) and the
+                // licence match reads (serial number, slot, type).
+                devices.Add(new ModuleInformation
+                {
+                    Number = slot,
+                    ParentId = device.Id,
+                    TypeId = ConfigurationRetrieve.UMM_TYPE_ID,
+                    SerialNumber = "SIM" + slot.ToString("D4"),
+                    FirmwarePartNumber = FirmwarePartNumber,
+                    FirmwareMajorRevision = 1,
+                    FirmwareMinorRevision = 2,
+                    FirmwareBuildNumber = 0
+                });
             }
             memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
 
