@@ -84,8 +84,8 @@ namespace Normevex.StandIn
         /// <summary>
         /// Reads answer from the device's records: Data its values, Clock the time now, Events
         /// its events, Config the configuration the rack runs (the repository's "Diagnostics"
-        /// store). Writes change them: Data values by Id, Config replaces the configuration that
-        /// the rack runs, UnlatchStatus clears the statuses,
+        /// store). Writes change them: Data values by Id, Config the slot's module and configuration
+        /// (WriteConfig), UnlatchStatus clears the statuses,
         /// the acknowledgements clear the event counts; any other request's records are kept
         /// among the device's records (by Id).
         /// </summary>
@@ -132,7 +132,7 @@ namespace Normevex.StandIn
                         }
                         else
                         {
-                            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(sent));
+                            WriteConfig(slot, sent);
                         }
                         break;
                     case Resource.Events:
@@ -161,6 +161,41 @@ namespace Normevex.StandIn
                 }
                 return RecordSerializer.ToBytes(answer);
             }
+        }
+
+        /// <summary>
+        /// A Config write to the module in the slot. A module's information (as a licence write
+        /// sends it) becomes that of the device's module in the slot, in the memory store "Csv".
+        /// The other records are configuration: written to the device's own slot, where a whole
+        /// configuration is sent (Setup's Send), they replace the configuration the rack runs;
+        /// written to another slot, they take the place of the records with their Ids and the
+        /// rest of the configuration stays.
+        /// </summary>
+        private void WriteConfig(int slot, List<Record> sent)
+        {
+            var devices = RecordSerializer.FromBytes(memory.Retrieve(Stores.Csv));
+            var information = sent.OfType<ModuleInformation>().LastOrDefault();
+            var module = devices.OfType<ModuleInformation>().FirstOrDefault(m => m.Number == slot);
+            if (information != null && module != null)
+            {
+                information.Id = module.Id;
+                information.Number = slot;
+                information.ParentId = module.ParentId;
+                devices[devices.IndexOf(module)] = information;
+                memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
+            }
+            var config = sent.Where(r => !(r is ModuleInformation)).ToList();
+            if (config.Count == 0)
+            {
+                return;
+            }
+            var ownSlot = devices.OfType<Device>().Any(d => d.SlotNumber == slot && devices.OfType<ModuleInformation>().Any(m => m.ParentId == d.Id));
+            var held = ownSlot
+                ? new List<Record>()
+                : RecordSerializer.FromBytes(repository.Retrieve(Stores.Diagnostics));
+            held.RemoveAll(r => config.Any(c => c.Id == r.Id));
+            held.AddRange(config);
+            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(held));
         }
     }
 }
