@@ -1,4 +1,5 @@
 using System;
+using System.ComponentModel;
 using System.Linq;
 using System.Threading.Tasks;
 using Normevex.Core.Client;
@@ -12,8 +13,8 @@ namespace Normevex.Client.ViewModels
 {
     /// <summary>
     /// The maintenance application's firmware upgrade screen: the modules of the connected rack
-    /// with the revision each runs, and commands that upgrade the selected module or every module
-    /// from the images on disk. The upgrades run one module at a time, off the UI thread; each
+    /// with the revision each runs, the firmware offered for the selected one, and commands that
+    /// upgrade the selected module or every module from the images on disk. The upgrades run one module at a time, off the UI thread; each
     /// outcome is shown on the notifier and kept in Result.
     /// </summary>
     public class FirmwareUpgradeViewModel : ViewModel<ModuleInformation>
@@ -29,6 +30,7 @@ namespace Normevex.Client.ViewModels
         private readonly object upgradeLock = new object();
         private volatile bool upgrading;
         private string result;
+        private string offered = string.Empty;
 
         public FirmwareUpgradeViewModel(IStore store, IDeviceSelector deviceSelector, FirmwareUpdater updater, ITimeZoneService timeZoneService)
             : base(Name, store, where: IsRackModule)
@@ -37,6 +39,7 @@ namespace Normevex.Client.ViewModels
             this.updater = updater;
             Upgrade = new DelegateCommand<ModuleInformation>(CanUpgrade, StartUpgrade);
             UpgradeAll = new DelegateCommand<object>(CanUpgradeAll, StartUpgradeAll);
+            PropertyChanged += SelectedChanged;
         }
 
         /// <summary>
@@ -56,6 +59,34 @@ namespace Normevex.Client.ViewModels
         {
             get { return result; }
             private set { Set(ref result, value, () => Result); }
+        }
+
+        /// <summary>
+        /// The firmware offered for the selected module: the part number and revision of the
+        /// newest image on disk for it, or the notice that there is none; empty when no module is
+        /// selected.
+        /// </summary>
+        public string Offered
+        {
+            get { return offered; }
+            private set { Set(ref offered, value, () => Offered); }
+        }
+
+        private void SelectedChanged(object sender, PropertyChangedEventArgs e)
+        {
+            if (e.PropertyName == "Selected")
+            {
+                ShowOffered();
+            }
+        }
+
+        private void ShowOffered()
+        {
+            var module = Selected as ModuleInformation;
+            var image = module == null ? null : updater.AvailableFor(module);
+            Offered = module == null ? string.Empty
+                : image == null ? "NoFirmwareUpgradeAvailable".Translate()
+                : module.FirmwarePartNumber + " " + image.Item1;
         }
 
         private static bool IsRackModule(ModuleInformation module)
