@@ -6,7 +6,10 @@ using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
+using Autofac;
+using Normevex.Client;
 using Normevex.Client.Client;
+using Normevex.Client.Modules;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
@@ -15,14 +18,88 @@ using Normevex.Core.Domain.DataRecords;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.TimeZone;
 using Normevex.Core.Wcf;
 using Xunit;
+using Module = Normevex.Core.Domain.Module;
 using Record = Normevex.Core.Model.Record;
 
 namespace Normevex.Tests
 {
-    public class MaintenanceTests
+    public class MaintenanceTests : IClassFixture<StandInServer>
     {
+        [Fact]
+        public void AnImageInTheFirmwareFolderIsOfferedForAModuleOfTheRackAndTheUpgradeReachesIt()
+        {
+            using (var container = ClientContainer())
+            {
+                ConfigModule.StartServices(container);
+                var selector = container.Resolve<IDeviceSelector>();
+                // The firmware screen as MaintenanceModule makes it, downgrades prohibited.
+                var screen = new FirmwareUpgradeViewModel(container.ResolveKeyed<IStore>(Stores.LicenseStore), selector,
+                    new FirmwareUpdater(selector, new AvailableRevision(), true), container.Resolve<ITimeZoneService>());
+                screen.Active = true;
+                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && screen.Items.Count == 3));
+                var module = screen.Items.Cast<ModuleInformation>().Single(m => m.Number == 2);
+                var revision = new Version(module.FirmwareMajorRevision + 1, 0, 0);
+                var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AvailableRevision.FirmwareFolder);
+                var made = !Directory.Exists(folder);
+                var image = Path.Combine(folder, module.FirmwarePartNumber + "_" + revision + AvailableRevision.ImageExtension);
+                Directory.CreateDirectory(folder);
+                File.WriteAllBytes(image, new byte[] { 7, 8, 9 });
+                try
+                {
+                    screen.Selected = module;
+                    Assert.Equal(module.FirmwarePartNumber + " " + revision, screen.Offered);
+
+                    screen.Upgrade.Execute(null);
+
+                    var device = container.Resolve<ChannelWrapper<IDeviceService>>();
+                    Assert.True(StandInServer.WaitFor(() => RecordSerializer.FromBytes(device.Get().GetData()).OfType<FirmwareImage>()
+                        .Any(f => f.PartNumber == module.FirmwarePartNumber && f.Revision == revision.ToString() && f.Image.SequenceEqual(new byte[] { 7, 8, 9 }))));
+                    Assert.True(StandInServer.WaitFor(() => screen.Result != null && screen.Result.EndsWith("FirmwareUpgradeSuccess".Translate())), screen.Result);
+                }
+                finally
+                {
+                    File.Delete(image);
+                    if (made)
+                    {
+                        Directory.Delete(folder);
+                    }
+                }
+            }
+        }
+
+        [Fact]
+        public void AWriteToOneSlotLeavesTheRestOfTheConfiguration()
+        {
+            using (var container = ClientContainer())
+            {
+                ConfigModule.StartServices(container);
+                var selector = container.Resolve<IDeviceSelector>();
+                var modules = container.ResolveKeyed<IStore>(Stores.Csv);
+                var configuration = container.ResolveKeyed<IStore>(Stores.Diagnostics);
+                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && modules.All(new ModuleInformation()).Count() == 3 && configuration.All(new Tag()).Count() == 2));
+                var before = modules.All(new ModuleInformation()).ToDictionary(m => m.Number);
+                // Slot 2's module as the rack reports it, changed, and a configuration record of the slot.
+                var information = before[2].Clone<ModuleInformation>();
+                information.BNCSupported = true;
+                var module = new Module { SlotNumber = 2, TypeId = ConfigurationRetrieve.UMM_TYPE_ID };
+
+                selector.ActiveDevice.SetStream(Resource.Config, new List<Record> { module, information }.ToStream(), 2).Wait();
+
+                Assert.True(StandInServer.WaitFor(() => configuration.All(new Module()).Any(m => m.Id == module.Id)
+                                                        && modules.All(new ModuleInformation()).Single(m => m.Number == 2).BNCSupported));
+                Assert.Equal(2, configuration.All(new Tag()).Count());
+                Assert.Single(configuration.All(new SystemRecord()));
+                var after = modules.All(new ModuleInformation()).ToDictionary(m => m.Number);
+                Assert.Equal(new[] { 1, 2, 3 }, after.Keys.OrderBy(k => k));
+                Assert.Equal(before[2].SerialNumber, after[2].SerialNumber);
+                Assert.False(after[3].BNCSupported);
+                Assert.Equal(before[3].SerialNumber, after[3].SerialNumber);
+            }
+        }
+
         [Fact]
         public void ALicenceFileReachesTheMatchingModulesOfTheRackBySlot()
         {
@@ -132,6 +209,13 @@ namespace Normevex.Tests
         }
 
         private static readonly Guid ModuleType = Guid.NewGuid();
+
+        private static IContainer ClientContainer()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ClientModule());
+            return builder.Build();
+        }
 
         /// <summary>
         /// The modules the rack reports, slots 2 to 4, in the store the service reads.
