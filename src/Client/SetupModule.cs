@@ -610,7 +610,7 @@ namespace Normevex.Client
                     Addable = addBearing,
                     Layouts = new List<ViewModel>
                     {
-                        new BearingSetupModel("AllBearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
+                        new BearingSetupModel("Bearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
                         {
                             EnableEditsAndUpdates = true,
                             EnableDeletes = true,

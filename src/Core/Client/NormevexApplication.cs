@@ -63,7 +63,7 @@ namespace Normevex.Core.Client
             Statuses = new List<object>();
             FileType = MetFileType.MetFile;
             FileExtension = ".met";
-            SaveAsTitle = "SaveConfiguration";
+            SaveAsTitle = "SaveSetpointNormevexFile";
             SingleSelect = true;
 
             // Empty entries are skipped; every other entry is a relative URI of a resource
@@ -368,7 +368,7 @@ namespace Normevex.Core.Client
         /// </summary>
         public virtual void ExecuteNew(string nothing)
         {
-            var result = MessageBox.Show("NewConfigurationPrompt".Translate(), "NewConfiguration".Translate(), MessageBoxButton.OKCancel, MessageBoxImage.Question);
+            var result = MessageBox.Show("ExecuteNewInstructions".Translate(), "ExecuteNew".Translate(), MessageBoxButton.OKCancel, MessageBoxImage.Question);
             if (result != MessageBoxResult.OK)
             {
                 return;
@@ -377,7 +377,7 @@ namespace Normevex.Core.Client
             {
                 store.Send(new List<Record>().ToStream());
                 UI.Update(() => FileName = string.Empty);
-                UI.Notifier.Notify = "NewConfigurationCreated".Translate();
+                UI.Notifier.Notify = "NewDatabaseCreated".Translate();
             }, "Failed to create a new configuration");
         }
 
@@ -478,7 +478,7 @@ namespace Normevex.Core.Client
                 var records = device.Get(Resource.Config, device.SlotNumber, null);
                 if (records.Count == 0)
                 {
-                    UI.Notifier.Notify = "RetrieveNothing".Translate();
+                    UI.Notifier.Notify = "NotConfigured".Translate();
                     return;
                 }
                 using (var image = ToMetImage(records))
