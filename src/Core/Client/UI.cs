@@ -444,7 +444,7 @@ namespace Normevex.Core.Client
             {
                 var dialog = new Microsoft.Win32.OpenFileDialog
                 {
-                    Filter = filter.Translate(),
+                    Filter = FileFilter(filter),
                     Title = title.Translate(),
                     CheckFileExists = true,
                     RestoreDirectory = restoreDirectory
@@ -467,7 +467,7 @@ namespace Normevex.Core.Client
             {
                 var dialog = new Microsoft.Win32.SaveFileDialog
                 {
-                    Filter = filter.Translate(),
+                    Filter = FileFilter(filter),
                     Title = title.Translate(),
                     FileName = fileName ?? string.Empty,
                     OverwritePrompt = true,
@@ -476,6 +476,24 @@ namespace Normevex.Core.Client
                 if (ShowFileDialog(dialog)) file = dialog.FileName;
             }, "ShowSaveDialog");
             return file;
+        }
+
+        /// <summary>
+        /// The file dialog's filter for a string-table key or display string: a translation in the
+        /// "Description (*.ext)|*.ext" form as it is; a plain text (such as "License files must be
+        /// .lic format.") as the description of the extensions that it names, or of all files.
+        /// </summary>
+        public static string FileFilter(string filter)
+        {
+            var text = filter.Translate();
+            if (text.IsNullOrEmpty() || text.Contains("|")) return text;
+            var extensions = System.Text.RegularExpressions.Regex.Matches(text, @"(?<![\w.])\.\w+");
+            var patterns = new List<string>();
+            foreach (System.Text.RegularExpressions.Match extension in extensions)
+            {
+                patterns.Add("*" + extension.Value);
+            }
+            return text + "|" + (patterns.Count > 0 ? string.Join(";", patterns) : "*.*");
         }
 
         /// <summary>
