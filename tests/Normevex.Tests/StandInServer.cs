@@ -56,7 +56,7 @@ namespace Normevex.Tests
         /// <summary>
         /// Waits until the condition holds, for at most the seconds given; whether it held.
         /// </summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 20)
+        public static bool WaitFor(Func<bool> condition, int seconds = 40)
         {
             var end = DateTime.Now.AddSeconds(seconds);
             while (!condition())

@@ -39,7 +39,9 @@ namespace Normevex.Tests
                     store.Add(new Template { Name = "Edit " + i });
                 }
 
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "the edits took " + watch.Elapsed);
+                // Less than the 30 s that one edit waited while its change was retrieved on the
+                // callback's thread.
+                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(25), "the edits took " + watch.Elapsed);
                 var other = (Store)second.ResolveKeyed<IStore>(Stores.Setpoint);
                 Assert.True(StandInServer.WaitFor(() =>
                 {

@@ -138,7 +138,7 @@ namespace Normevex.Client.ViewModels
                     foreach (var module in modules)
                     {
                         Report(module, "PreparingFirmwareUpgrade".Translate());
-                        Report(module, Message(updater.Upgrade(module)));
+                        Report(module, Message(module, updater.Upgrade(module)));
                     }
                 }
                 finally
@@ -155,7 +155,7 @@ namespace Normevex.Client.ViewModels
             UpgradeAll.Changed();
         }
 
-        private static string Message(FirmwareUpgradeResult outcome)
+        private string Message(ModuleInformation module, FirmwareUpgradeResult outcome)
         {
             switch (outcome)
             {
@@ -166,7 +166,10 @@ namespace Normevex.Client.ViewModels
                 case FirmwareUpgradeResult.NotNeeded:
                     return "FirmwareUpgradeNotNeeded".Translate();
                 case FirmwareUpgradeResult.DowngradeRefused:
-                    return "DownGradingFirmwareNotAllowed".Translate();
+                    // Installed, where, offered, where, and the lowest revision allowed: the installed one.
+                    var current = FirmwareUpdater.CurrentRevision(module);
+                    var slot = "Slot".Translate() + " " + module.Number;
+                    return string.Format("DownGradingFirmwareNotAllowed".Translate(), current, slot, updater.AvailableFor(module).Item1, slot, current);
                 default:
                     return "FirmwareUpgradeFailed".Translate();
             }
