@@ -98,6 +98,12 @@ namespace Northwoods.GoXam
 
         public CommandHandler CommandHandler { get; set; }
 
+        /// <summary>
+        /// How each node is shown: a template over the node's data (its Data), whose elements
+        /// carry the Node attached properties.
+        /// </summary>
+        public DataTemplate NodeTemplate { get; set; }
+
         public DraggingTool DraggingTool { get; private set; }
 
         public DiagramPanel Panel { get; private set; }

@@ -242,6 +242,22 @@ namespace Normevex.Tests
         }
 
         [WindowsFact("System.Windows.Visibility")]
+        public void TheRelayScreensAddMenuIsTheOneTheApplicationsAddButtonReads()
+        {
+            var relays = new RelayViewModel("AllRelays", ReadStore(), null, null, true);
+            // The Relays layout of SetupModule; the application's CurrentAddable reads the add menu
+            // of the layout part chosen as a ViewModel.
+            var layout = new LayoutViewModel(false) { NameId = "Relays", Layouts = new List<ViewModel> { relays } };
+            layout.Active = true;
+
+            var menu = layout.Selected.Addable;
+
+            Assert.Same(relays.Addable, menu);
+            Assert.Equal(7, menu.Items.Count);
+            Assert.All(menu.Items, row => Assert.NotNull(((HierarchicalRecordView)row).SelectAddableMeasurement));
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
         public void TruthTableShowsAGridForAnInputBlockAndOnlyHelpForAnOperatorBlock()
         {
             var table = new TruthTableViewModel();

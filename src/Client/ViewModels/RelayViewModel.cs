@@ -66,6 +66,9 @@ namespace Normevex.Client.ViewModels
             if (editable)
             {
                 Addable = new RelayAddViewModel(store, EnableAdds, SelectedRecord, engine);
+                // The application's add button reads the add menu of ViewModel, which this
+                // screen's own Addable hides.
+                base.Addable = Addable;
                 DeleteButton = DataGridDeleter.DeleteButton;
                 AddTemplate = new DelegateCommand<string>(HasModules, OnAdd);
             }

@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using System.Runtime.Serialization;
 using System;
+using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -8,7 +9,7 @@ namespace Normevex.Core.Domain
     /// <summary>
     /// An input of a relay equation.
     /// </summary>
-    public class InputBlock : Record
+    public class InputBlock : Record, ILocatable
     {
         private Guid moduleId;
         private BlockInput inputType;

@@ -1,6 +1,7 @@
 using System.Windows.Input;
 using System.Runtime.Serialization;
 using System;
+using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -8,7 +9,7 @@ namespace Normevex.Core.Domain
     /// <summary>
     /// A logic operator of a relay equation.
     /// </summary>
-    public class OperatorBlock : Record
+    public class OperatorBlock : Record, ILocatable
     {
         private Guid moduleId;
         private BlockOperator blockOperator;
