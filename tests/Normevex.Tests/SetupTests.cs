@@ -241,6 +241,31 @@ namespace Normevex.Tests
             Assert.Equal("viewer", security.GetPassword(PasswordType.View));
         }
 
+        [Fact]
+        public void TheFilterTextNarrowsTheShownChannelScreenAtOnceByItsChannelsValuesAndNoTextShowsAllAgain()
+        {
+            var channelType = new ChannelType { IsVirtual = false };
+            new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType() }).Add(channelType);
+            var store = ReadStore();
+            var module = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
+            var inboard = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 1, Name = "Pump inboard" };
+            var outboard = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 2, Name = "Pump outboard" };
+            store.AddMany(new Record[] { module, inboard, outboard });
+            // The AllChannels screen of SetupModule, shown.
+            var screen = new ChannelSetupModel("AllChannels", store, null, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false) { FilteringActive = true };
+            screen.Active = true;
+            WaitFor(() => screen.Items.Count == 2);
+
+            TextFilter.Apply(new IFilterable[] { screen }, "OUTBOARD");
+
+            WaitFor(() => screen.Items.Count == 1);
+            Assert.Same(outboard, ((ChannelRecordView)screen.Items.Single()).Channel);
+
+            TextFilter.Apply(new IFilterable[] { screen }, string.Empty);
+
+            WaitFor(() => screen.Items.Count == 2);
+        }
+
         [WindowsFact("System.Windows.Visibility")]
         public void TheRelayScreensAddMenuIsTheOneTheApplicationsAddButtonReads()
         {

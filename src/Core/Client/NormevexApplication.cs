@@ -566,25 +566,7 @@ namespace Normevex.Core.Client
         #region Filtering
         private void ApplyFilter(string text)
         {
-            foreach (var filterable in Filterables.Where(f => f.FilteringActive))
-            {
-                if (text.Length == 0)
-                {
-                    filterable.SetWhere(r => true);
-                }
-                else
-                {
-                    filterable.SetWhere(r => Matches(r, text));
-                }
-            }
-        }
-
-        private static bool Matches(Record record, string text)
-        {
-            return record.GetType().GetProperties()
-                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType == typeof(string) || p.PropertyType.IsPrimitive || p.PropertyType.IsEnum))
-                .Select(p => p.GetValue(record))
-                .Any(v => v != null && v.ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            TextFilter.Apply(Filterables, text);
         }
         #endregion
 
