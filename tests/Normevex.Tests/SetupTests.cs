@@ -266,6 +266,19 @@ namespace Normevex.Tests
             WaitFor(() => screen.Items.Count == 2);
         }
 
+        [Fact]
+        public void AChangeOnTheRackTakesTheConfigurationPasswordTypedAtThePromptAndNotAWrongOneOrACancel()
+        {
+            var security = Security();
+            security.SetPasswords(new[] { Tuple.Create(PasswordType.Configuration, "secret") }, false);
+            SelectDevice(ConnectionType.Direct, security);
+            DeviceSelector.Selector.IsConnected = true;
+
+            Assert.True(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "secret" }));
+            Assert.False(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "Secret" }));
+            Assert.False(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "secret", Cancel = true }));
+        }
+
         [WindowsFact("System.Windows.Visibility")]
         public void TheRelayScreensAddMenuIsTheOneTheApplicationsAddButtonReads()
         {

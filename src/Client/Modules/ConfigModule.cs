@@ -210,6 +210,7 @@ namespace Normevex.Client.Modules
             StringTable.Resolver = key => Strings.ResourceManager.GetString(key, Strings.Culture);
             UI.RegisterDialog<IProgressViewer, ProgressViewer>();
             UI.RegisterDialog<ISetPasswordsViewer, SetPasswordsViewer>();
+            UI.RegisterDialog<IPasswordViewer, PasswordViewer>();
             using (var container = BuildContainer())
             {
                 Window splash = null;

@@ -34,6 +34,7 @@ namespace Normevex.Core.Client
     private void Ok_Click(object sender, RoutedEventArgs e)
     {
       (DataContext as IPassword).Cancel = false;
+      (DataContext as IPassword).Password = AdministratorPassword.Password;
 
       UI.CloseDialog<IPasswordViewer>();
 

@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using Normevex.Core.Client;
 using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
@@ -111,9 +113,20 @@ namespace Normevex.Core.CommunicationDevice
         /// <summary>
         /// True when the user may change the resource on the rack the client works with: the rack
         /// must be connected, and not view-only, which a connection made with the view-only
-        /// password is.
+        /// password is; and where a configuration password is set, the user must type it into
+        /// the password dialog (IPasswordViewer).
         /// </summary>
         public bool UserMayChangeResource(Resource resource)
+        {
+            return UserMayChangeResource(resource, new PasswordEntry());
+        }
+
+        /// <summary>
+        /// As UserMayChangeResource(resource), with the password dialog shown over the answer
+        /// given, which the dialog fills in; where no dialog can be shown, the answer is taken as
+        /// given.
+        /// </summary>
+        public bool UserMayChangeResource(Resource resource, IPassword answer)
         {
             var selector = DeviceSelector.Selector;
             var device = selector == null ? null : selector.ActiveDevice;
@@ -121,8 +134,29 @@ namespace Normevex.Core.CommunicationDevice
             if (!allowed)
             {
                 Log.AtInfo("Change of " + resource + " refused: the rack is not connected with write access", "SecurityManager");
+                return false;
             }
-            return allowed;
+            var configuration = GetPassword(PasswordType.Configuration);
+            if (string.IsNullOrEmpty(configuration))
+            {
+                return true;
+            }
+            UI.ShowDialog<IPasswordViewer>(answer);
+            if (answer.Cancel)
+            {
+                Log.AtInfo("Change of " + resource + " cancelled at the password prompt", "SecurityManager");
+                return false;
+            }
+            if (answer.Password != configuration)
+            {
+                Log.AtInfo("Change of " + resource + " refused: wrong configuration password", "SecurityManager");
+                if (UI.Notifier != null)
+                {
+                    UI.Notifier.Notify = "PasswordRetry".Translate();
+                }
+                return false;
+            }
+            return true;
         }
     }
 }
