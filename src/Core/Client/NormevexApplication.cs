@@ -333,7 +333,8 @@ namespace Normevex.Core.Client
 
         #region Startup
         /// <summary>
-        /// Makes the application the data context of its main window.
+        /// Makes the application the data context of its main window, shows the first screen and
+        /// lets the side panes follow the record the user chooses.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -345,6 +346,10 @@ namespace Normevex.Core.Client
             if (SelectedView == null)
             {
                 SelectedView = Screens.FirstOrDefault();
+            }
+            if (PaneLayout != null)
+            {
+                PaneLayout.Active = true;
             }
         }
         #endregion

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Collections.ObjectModel;
 using System.Linq;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
@@ -9,8 +10,10 @@ namespace Normevex.Core.Client
 {
     /// <summary>
     /// The side panes (properties, associations) that show the record the user works with. All
-    /// its panes are active together; setting Current narrows each pane to that record and loads
-    /// it again. A deleted current record, or a new database, leaves the panes empty.
+    /// its panes are active together; setting Current narrows each pane to that record, gives it
+    /// to each pane of its type as its one item, and loads the panes again. The record the user
+    /// chooses in the application (UI.ApplicationViewChanged) becomes Current, and a screen chosen
+    /// leaves it empty, as do a deleted current record and a new database.
     /// </summary>
     public class PaneLayoutViewModel : LayoutViewModel
     {
@@ -21,6 +24,9 @@ namespace Normevex.Core.Client
             : base(true)
         {
             this.store = store;
+            // Made before its panes, so that it gives them the record before they answer the
+            // same change themselves.
+            UI.ApplicationViewChanged += OnApplicationViewChanged;
         }
 
         /// <summary>
@@ -77,12 +83,27 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Each pane shows the record with the current id only (nothing when there is none).
+        /// Each pane shows the record with the current id only (nothing when there is none); a
+        /// pane of the record's type has it as its item.
         /// </summary>
         private void Narrow(Record record)
         {
             var id = record == null ? (Guid?)null : record.Id;
             Layouts.Each(l => l.SetWhere(r => id.HasValue && r.Id == id.Value));
+            foreach (var pane in Layouts.Where(l => l.Query != null))
+            {
+                var items = new ObservableCollection<Record>();
+                if (record != null && pane.Query.GetType().IsInstanceOfType(record))
+                {
+                    items.Add(record);
+                }
+                UI.Update(() => pane.Items = items, NameId);
+            }
+        }
+
+        private void OnApplicationViewChanged(object selected)
+        {
+            Current = selected as Record;
         }
 
         private void OnDeleted(IEnumerable<Record> deleted)
