@@ -81,6 +81,7 @@ namespace Normevex.Core.Client
             Save = new DelegateCommand<string>(CanSave, ExecuteSave);
             Retrieve = new DelegateCommand<string>(CanTransfer, ExecuteRetrieve);
             Send = new DelegateCommand<string>(CanTransfer, ExecuteSend);
+            ShowView = new DelegateCommand<ViewModel>(v => v != null, v => SelectedView = v);
 
             var selector = deviceSelector as INotifyPropertyChanged;
             if (selector != null)
@@ -234,6 +235,11 @@ namespace Normevex.Core.Client
         /// Sends the configuration to the connected rack.
         /// </summary>
         public ICommand Send { get; set; }
+
+        /// <summary>
+        /// Shows the view model given (one of the Menus) as the screen.
+        /// </summary>
+        public ICommand ShowView { get; set; }
 
         /// <summary>
         /// The screen shown: choosing one makes it active (and the one before inactive) and tells
