@@ -38,6 +38,7 @@ namespace Normevex.StandIn
             var events = new EventCollectionService(cache);
             var device = new DeviceService(repository, memory, events);
             SimulatedRack.Seed(repository, memory);
+            StandardTemplates.Seed(repository);
             device.Run(SimulatedRackName);
             var watchDogPoller = new Poller(500, "Watchdog poller");
             var hosts = new List<IHostedService>
