@@ -81,7 +81,6 @@ namespace Normevex.Core.Client
             Save = new DelegateCommand<string>(CanSave, ExecuteSave);
             Retrieve = new DelegateCommand<string>(CanTransfer, ExecuteRetrieve);
             Send = new DelegateCommand<string>(CanTransfer, ExecuteSend);
-            ShowView = new DelegateCommand<ViewModel>(v => v != null, v => SelectedView = v);
 
             var selector = deviceSelector as INotifyPropertyChanged;
             if (selector != null)
@@ -114,7 +113,7 @@ namespace Normevex.Core.Client
         public PaneLayoutViewModel PaneLayout { get; private set; }
 
         /// <summary>
-        /// The view models offered in the application's menu.
+        /// The view models offered in the application's menu, active while the application runs.
         /// </summary>
         public List<ViewModel> Menus { get; set; }
 
@@ -237,11 +236,6 @@ namespace Normevex.Core.Client
         public ICommand Send { get; set; }
 
         /// <summary>
-        /// Shows the view model given (one of the Menus) as the screen.
-        /// </summary>
-        public ICommand ShowView { get; set; }
-
-        /// <summary>
         /// The screen shown: choosing one makes it active (and the one before inactive) and tells
         /// the side panes (UI.ApplicationViewChanged).
         /// </summary>
@@ -339,8 +333,8 @@ namespace Normevex.Core.Client
 
         #region Startup
         /// <summary>
-        /// Makes the application the data context of its main window, shows the first screen and
-        /// lets the side panes follow the record the user chooses.
+        /// Makes the application the data context of its main window, shows the first screen, lets
+        /// the side panes follow the record the user chooses and loads what the menus show.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -356,6 +350,10 @@ namespace Normevex.Core.Client
             if (PaneLayout != null)
             {
                 PaneLayout.Active = true;
+            }
+            foreach (var menu in Menus)
+            {
+                menu.Active = true;
             }
         }
         #endregion
