@@ -241,6 +241,60 @@ namespace Normevex.Tests
             Assert.Equal("viewer", security.GetPassword(PasswordType.View));
         }
 
+        [Fact]
+        public void TheFilterTextNarrowsTheShownChannelScreenAtOnceByItsChannelsValuesAndNoTextShowsAllAgain()
+        {
+            var channelType = new ChannelType { IsVirtual = false };
+            new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType() }).Add(channelType);
+            var store = ReadStore();
+            var module = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
+            var inboard = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 1, Name = "Pump inboard" };
+            var outboard = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 2, Name = "Pump outboard" };
+            store.AddMany(new Record[] { module, inboard, outboard });
+            // The AllChannels screen of SetupModule, shown.
+            var screen = new ChannelSetupModel("AllChannels", store, null, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false) { FilteringActive = true };
+            screen.Active = true;
+            WaitFor(() => screen.Items.Count == 2);
+
+            TextFilter.Apply(new IFilterable[] { screen }, "OUTBOARD");
+
+            WaitFor(() => screen.Items.Count == 1);
+            Assert.Same(outboard, ((ChannelRecordView)screen.Items.Single()).Channel);
+
+            TextFilter.Apply(new IFilterable[] { screen }, string.Empty);
+
+            WaitFor(() => screen.Items.Count == 2);
+        }
+
+        [Fact]
+        public void AChangeOnTheRackTakesTheConfigurationPasswordTypedAtThePromptAndNotAWrongOneOrACancel()
+        {
+            var security = Security();
+            security.SetPasswords(new[] { Tuple.Create(PasswordType.Configuration, "secret") }, false);
+            SelectDevice(ConnectionType.Direct, security);
+            DeviceSelector.Selector.IsConnected = true;
+
+            Assert.True(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "secret" }));
+            Assert.False(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "Secret" }));
+            Assert.False(security.UserMayChangeResource(Resource.ServerPasswordsSet, new PasswordEntry { Password = "secret", Cancel = true }));
+        }
+
+        [WindowsFact("System.Windows.Visibility")]
+        public void TheRelayScreensAddMenuIsTheOneTheApplicationsAddButtonReads()
+        {
+            var relays = new RelayViewModel("AllRelays", ReadStore(), null, null, true);
+            // The Relays layout of SetupModule; the application's CurrentAddable reads the add menu
+            // of the layout part chosen as a ViewModel.
+            var layout = new LayoutViewModel(false) { NameId = "Relays", Layouts = new List<ViewModel> { relays } };
+            layout.Active = true;
+
+            var menu = layout.Selected.Addable;
+
+            Assert.Same(relays.Addable, menu);
+            Assert.Equal(7, menu.Items.Count);
+            Assert.All(menu.Items, row => Assert.NotNull(((HierarchicalRecordView)row).SelectAddableMeasurement));
+        }
+
         [WindowsFact("System.Windows.Visibility")]
         public void TruthTableShowsAGridForAnInputBlockAndOnlyHelpForAnOperatorBlock()
         {

@@ -211,6 +211,7 @@ namespace Normevex.Client.Modules
             StringTable.Resolver = key => Strings.ResourceManager.GetString(key, Strings.Culture);
             UI.RegisterDialog<IProgressViewer, ProgressViewer>();
             UI.RegisterDialog<ISetPasswordsViewer, SetPasswordsViewer>();
+            UI.RegisterDialog<IPasswordViewer, PasswordViewer>();
             using (var container = BuildContainer())
             {
                 // The splash is shown while the services start. No application exists yet (UI

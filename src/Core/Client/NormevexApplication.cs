@@ -113,7 +113,7 @@ namespace Normevex.Core.Client
         public PaneLayoutViewModel PaneLayout { get; private set; }
 
         /// <summary>
-        /// The view models offered in the application's menu.
+        /// The view models offered in the application's menu, active while the application runs.
         /// </summary>
         public List<ViewModel> Menus { get; set; }
 
@@ -333,7 +333,8 @@ namespace Normevex.Core.Client
 
         #region Startup
         /// <summary>
-        /// Makes the application the data context of its main window.
+        /// Makes the application the data context of its main window, shows the first screen, lets
+        /// the side panes follow the record the user chooses and loads what the menus show.
         /// </summary>
         protected override void OnStartup(StartupEventArgs e)
         {
@@ -345,6 +346,14 @@ namespace Normevex.Core.Client
             if (SelectedView == null)
             {
                 SelectedView = Screens.FirstOrDefault();
+            }
+            if (PaneLayout != null)
+            {
+                PaneLayout.Active = true;
+            }
+            foreach (var menu in Menus)
+            {
+                menu.Active = true;
             }
         }
         #endregion
@@ -566,25 +575,7 @@ namespace Normevex.Core.Client
         #region Filtering
         private void ApplyFilter(string text)
         {
-            foreach (var filterable in Filterables.Where(f => f.FilteringActive))
-            {
-                if (text.Length == 0)
-                {
-                    filterable.SetWhere(r => true);
-                }
-                else
-                {
-                    filterable.SetWhere(r => Matches(r, text));
-                }
-            }
-        }
-
-        private static bool Matches(Record record, string text)
-        {
-            return record.GetType().GetProperties()
-                .Where(p => p.GetIndexParameters().Length == 0 && (p.PropertyType == typeof(string) || p.PropertyType.IsPrimitive || p.PropertyType.IsEnum))
-                .Select(p => p.GetValue(record))
-                .Any(v => v != null && v.ToString().IndexOf(text, StringComparison.OrdinalIgnoreCase) >= 0);
+            TextFilter.Apply(Filterables, text);
         }
         #endregion
 
