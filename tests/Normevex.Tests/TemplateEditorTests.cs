@@ -50,6 +50,41 @@ namespace Normevex.Tests
             }
         }
 
+        [Fact]
+        public void ARecordAddedFromAnEditorsDefaultReachesTheStoreOnItsFirstEditAndPassesThatEditorsFilter()
+        {
+            var builder = new ContainerBuilder();
+            var store = TemplateStore();
+            builder.RegisterInstance(store).Keyed<IStore>(Stores.Domain);
+            builder.RegisterInstance(TemplateStore(Stores.Recorder)).Keyed<IStore>(Stores.Recorder);
+            builder.Register(c => new ValidationService(c.ResolveKeyed<IStore>(Stores.Domain), ValidationIn.Server)).As<IValidationEngine>();
+            using (var container = builder.Build())
+            {
+                var editors = BuildCatalogue(new TemplateEditorModule(), container);
+                var associations = (ViewModel<RelationshipType>)editors.Layouts.Single(v => v.NameId == "AssociationRelationshipTypes");
+                var others = (ViewModel<RelationshipType>)editors.Layouts.Single(v => v.NameId == "RelationshipTypes");
+                associations.UseAsyncQuery = false;
+                associations.Active = true;
+
+                // As TemplateApplication's Add does for the editor shown.
+                associations.AddHidden();
+                var added = (RelationshipType)associations.Items.Single();
+                Assert.Empty(store.All(new RelationshipType()));
+                added.Name = "Coupled";
+
+                Assert.True(StandInServer.WaitFor(() => store.All(new RelationshipType()).Any(), 10));
+                var stored = store.All(new RelationshipType()).Single();
+                Assert.Equal(added.Id, stored.Id);
+                Assert.True(stored.CanHaveRelationshipAssociation);
+                associations.Active = false;
+                associations.Active = true;
+                Assert.Equal(new[] { added.Id }, associations.Items.Select(r => r.Id));
+                others.UseAsyncQuery = false;
+                others.Active = true;
+                Assert.Empty(others.Items);
+            }
+        }
+
         /// <summary>
         /// Runs the registration of TemplateEditorModule that builds the "Editors" catalogue. Mono
         /// cannot compile the module's Load, which names the WPF application and window types,

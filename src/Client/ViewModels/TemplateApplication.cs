@@ -28,6 +28,10 @@ namespace Normevex.Client.ViewModels
 		public ICommand StartMfgTest { get; set; }
 		public ICommand EraseEventLists { get; set; }
 		public ICommand OpenInMemory { get; set; }
+		/// <summary>
+		/// Adds a record to the editor shown, made from that editor's default record.
+		/// </summary>
+		public ICommand Add { get; set; }
 		public bool NewOnly { get; set; }
 
 		public TemplateApplication(string[] resources, IDeviceSelector deviceSelector, IEnumerable<ViewModel> viewModels, IStore store, 
@@ -41,6 +45,7 @@ namespace Normevex.Client.ViewModels
 			Duplicate = new DelegateCommand<string>(s => true, ExecuteDuplicateBranch);
 			ClearFilter = new DelegateCommand<string>(s => true, ExecuteClearFilter);
 			FilterToSelected = new DelegateCommand<string>(s => true, ExecuteFilterToSelected);
+			Add = new DelegateCommand<string>(s => true, ExecuteAdd);
 			NewOnly = false;
 		}
 
@@ -316,6 +321,20 @@ namespace Normevex.Client.ViewModels
 
 				// Narrows the grids to the new copies.
 				FilterViewModels(branch);
+			}
+		}
+
+		/// <summary>
+		/// The editor of the catalogue that is shown adds a copy of its default record (a new
+		/// record of its type where it has none) after its rows; the record reaches the store at
+		/// the user's first edit of it.
+		/// </summary>
+		private void ExecuteAdd(string nothing)
+		{
+			var editors = SelectedView as LayoutViewModel;
+			if (editors != null && editors.Selected != null)
+			{
+				editors.Selected.AddHidden();
 			}
 		}
 

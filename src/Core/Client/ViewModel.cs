@@ -176,6 +176,14 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
+        /// Adds a new record for the user to fill in, as ViewModel&lt;T&gt; does from its default
+        /// record; nothing for a view model that shows no records of a store.
+        /// </summary>
+        public virtual void AddHidden()
+        {
+        }
+
+        /// <summary>
         /// Raises PropertyChanged for the property.
         /// </summary>
         public void Notify(string propertyName)

@@ -408,7 +408,7 @@ namespace Normevex.Core.Client
         /// user to fill in (the application calls it for its Add); it goes to the store at its
         /// first change. Nothing when adds are disabled.
         /// </summary>
-        public virtual void AddHidden()
+        public override void AddHidden()
         {
             if (!EnableAdds) return;
             var record = defaultRecord != null ? defaultRecord.Clone<T>() : (T)Activator.CreateInstance(typeof(T));
