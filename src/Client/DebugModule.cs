@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using System.Linq;
 using Autofac;
@@ -43,6 +44,7 @@ namespace Normevex.Client
                     c =>
                         new CSVDataLogger(c.Resolve<IActiveDisplayConfig>()))
                             .As<IClientService>();
+                LoadLoggedData(builder);
             }
             // ShowDebug is always true here and the device selector is the only status object.
             builder.Register(c => new NormevexApplication(ConfigModule.CommonResources.ToArray(),
@@ -64,6 +66,23 @@ namespace Normevex.Client
                         Title = title
                     })
                     .As<DebugWindow>().Named<Window>("Debug").As<Window>() ;
+        }
+
+        /// <summary>
+        /// The rack's values for the CSV logger: a data service polls the active device on the
+        /// fast poller and hands every poll's values to the display configuration, whose
+        /// DataUpdated the logger writes.
+        /// </summary>
+        private void LoadLoggedData(ContainerBuilder builder)
+        {
+            builder.Register<DataService>(LoggedData).As<IClientService>().As<IDataService>().SingleInstance();
+        }
+
+        private DataService LoggedData(IComponentContext c)
+        {
+            var data = new DataService(c.Resolve<IDeviceSelector>(), c.ResolveNamed<IPoller>(Pollers.Fast), c.ResolveKeyed<IStore>(Stores.Conditions), false, true);
+            data.Subscribe(c.Resolve<IActiveDisplayConfig>().UpdateData, Guid.Empty);
+            return data;
         }
     }
 }

@@ -2,13 +2,15 @@
 using System.Collections.Generic;
 using System.ServiceModel;
 using Normevex.Core;
+using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
 
 namespace Normevex.StandIn
 {
     /// <summary>
     /// The repository ("Repository" endpoint): each store's records kept in memory as the
-    /// protobuf bytes the client sent, nothing written to disk.
+    /// protobuf bytes the client sent; only the simulator's store is also written to disk, to the
+    /// simulator's files (SimulatorFiles).
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class RepositoryService : IRepositoryService
@@ -35,6 +37,10 @@ namespace Normevex.StandIn
             lock (stores)
             {
                 stores[store] = records ?? new byte[0];
+                if (store == Stores.SimulatorMeasurement)
+                {
+                    SimulatorFiles.Write(records);
+                }
             }
             Log.AtInfo(GetType().Name + ": store " + store + " now " + (records ?? new byte[0]).Length + " bytes");
             SubscribersOf(store).Notify(callback => callback.RecordsChanged(store));

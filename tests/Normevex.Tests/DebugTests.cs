@@ -1,15 +1,22 @@
 using System;
 using System.Diagnostics;
+using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
+using Autofac;
 using Normevex.Client;
+using Normevex.Client.Modules;
 using Normevex.Client.ViewModels;
 using Normevex.Core;
+using Normevex.Core.Client;
+using Normevex.Core.Interfaces;
+using Normevex.Core.Repository;
 using Xunit;
 
 namespace Normevex.Tests
 {
-    public class DebugTests
+    public class DebugTests : IClassFixture<StandInServer>
     {
         [Fact]
         public void ALoggedLineReachesTheDebugViewModelsLogSplitIntoTimeLevelAndMessage()
@@ -42,6 +49,61 @@ namespace Normevex.Tests
                 {
                     Trace.Listeners.Remove(listener);
                 }
+            }
+        }
+
+        /// <summary>
+        /// Debug --log against the stand-in's rack, whose first value is 12.5. DebugModule's Load
+        /// names the WPF application and window, so its logging parts are registered as it
+        /// registers them: the first commit's CSV logger, and the polled data that reaches it.
+        /// </summary>
+        [Fact]
+        public void WithLogEachPollOfTheRackAddsItsValuesAsRowsToTheCsvFile()
+        {
+            var folder = Path.Combine(RepositoryService.ApplicationDataPath, "DataLogs");
+            var before = Directory.Exists(folder) ? Directory.GetFiles(folder) : new string[0];
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ClientModule());
+            builder.Register(c => new CSVDataLogger(c.Resolve<IActiveDisplayConfig>())).As<IClientService>();
+            typeof(DebugModule).GetMethod("LoadLoggedData", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(new DebugModule { UseLogging = true }, new object[] { builder });
+            string file = null;
+            try
+            {
+                using (var container = builder.Build())
+                {
+                    ConfigModule.StartServices(container);
+                    Assert.True(StandInServer.WaitFor(() =>
+                    {
+                        file = Directory.GetFiles(folder).Except(before).SingleOrDefault();
+                        return file != null && Lines(file).Length > 1;
+                    }), "no row logged");
+                }
+                var lines = Lines(file);
+                var value = Array.IndexOf(lines[0].Split(','), "Value");
+                Assert.Contains(lines.Skip(1), l => l.Split(',')[value] == "12.5");
+            }
+            finally
+            {
+                if (file != null)
+                {
+                    File.Delete(file);
+                }
+            }
+        }
+
+        /// <summary>
+        /// The lines of the CSV file; none while the logger is writing it.
+        /// </summary>
+        private static string[] Lines(string file)
+        {
+            try
+            {
+                return File.ReadAllLines(file);
+            }
+            catch (IOException)
+            {
+                return new string[0];
             }
         }
 

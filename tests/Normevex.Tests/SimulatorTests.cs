@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,14 +11,104 @@ using Normevex.Core.Domain;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Repository;
 using Xunit;
 using Module = Normevex.Core.Domain.Module;
 using Record = Normevex.Core.Model.Record;
 
 namespace Normevex.Tests
 {
-    public class SimulatorTests
+    /// <summary>
+    /// The simulator application's store, against the stand-in server, which keeps that store in
+    /// the simulator's files in the machine's common application data folder: each test leaves
+    /// those files as it found them.
+    /// </summary>
+    public class SimulatorTests : IClassFixture<StandInServer>, IDisposable
     {
+        private static readonly string[] SimulatorFiles =
+        {
+            Normevex.Client.Windows.Simulator.FullRackModuleInfo,
+            Normevex.Client.Windows.Simulator.Measurements,
+            Normevex.Client.Windows.Simulator.RackConfiguration,
+            Normevex.Client.Windows.Simulator.RackModuleInfo
+        };
+
+        private readonly Dictionary<string, byte[]> filesBefore = new Dictionary<string, byte[]>();
+        private readonly bool folderBefore = Directory.Exists(RepositoryService.CommonApplicationDataPath);
+
+        public SimulatorTests()
+        {
+            foreach (var file in SimulatorFiles.Select(SimulatorFile))
+            {
+                filesBefore[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
+            }
+        }
+
+        public void Dispose()
+        {
+            foreach (var file in filesBefore)
+            {
+                if (file.Value != null)
+                {
+                    File.WriteAllBytes(file.Key, file.Value);
+                }
+                else if (File.Exists(file.Key))
+                {
+                    File.Delete(file.Key);
+                }
+            }
+            var folder = RepositoryService.CommonApplicationDataPath;
+            if (!folderBefore && Directory.Exists(folder) && !Directory.EnumerateFileSystemEntries(folder).Any())
+            {
+                Directory.Delete(folder);
+            }
+        }
+
+        /// <summary>
+        /// The image update (Simulator window) copies the four files from where the server keeps
+        /// them; together they hold the records of the simulator's store.
+        /// </summary>
+        [Fact]
+        public void TheStandInKeepsTheSimulatorsStoreInTheFilesThatTheImageUpdateCopies()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ClientModule());
+            using (var container = builder.Build())
+            {
+                var store = (Store)container.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
+                store.Retrieve();
+                store.AddMany(NewRack().All);
+
+                Assert.True(StandInServer.WaitFor(() => Describe(FileRecords(Normevex.Client.Windows.Simulator.FullRackModuleInfo)
+                        .Concat(FileRecords(Normevex.Client.Windows.Simulator.Measurements))
+                        .Concat(FileRecords(Normevex.Client.Windows.Simulator.RackConfiguration)))
+                    .SequenceEqual(Describe(store.All(new Record())))), "the files do not hold the store");
+                Assert.Equal(Describe(store.All(new ModuleInformation()).Where(i => i.Number > 0)),
+                    Describe(FileRecords(Normevex.Client.Windows.Simulator.RackModuleInfo)));
+                Assert.Equal(new[] { typeof(SimulatorMeasurement) }, FileRecords(Normevex.Client.Windows.Simulator.Measurements).Select(r => r.GetType()).Distinct());
+            }
+        }
+
+        private static string SimulatorFile(string name)
+        {
+            return Path.Combine(RepositoryService.CommonApplicationDataPath, name);
+        }
+
+        /// <summary>
+        /// The records of the simulator file; none while it is missing or being written.
+        /// </summary>
+        private static List<Record> FileRecords(string name)
+        {
+            try
+            {
+                return RecordSerializer.FromBytes(File.ReadAllBytes(SimulatorFile(name)));
+            }
+            catch (IOException)
+            {
+                return new List<Record>();
+            }
+        }
+
         [Fact]
         public void ChoosingAModuleTemplateForASlotClearsItsModuleAndMeasurementsAndSetsItsType()
         {
@@ -72,7 +163,12 @@ namespace Normevex.Tests
 
         private static string[] Describe(IStore store)
         {
-            return store.All(new Record())
+            return Describe(store.All(new Record()));
+        }
+
+        private static string[] Describe(IEnumerable<Record> records)
+        {
+            return records
                 .Select(r => r.GetType().Name + " " + r.Id + " " + Convert.ToBase64String(RecordSerializer.ToBytes(new[] { r })))
                 .OrderBy(s => s, StringComparer.Ordinal)
                 .ToArray();

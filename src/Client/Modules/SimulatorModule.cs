@@ -47,7 +47,7 @@ namespace Normevex.Client.Modules
                 c.Resolve<IEnumerable<ViewModel>>(),
                 null,
                 c.ResolveKeyed<IStore>(Core.Interfaces.Stores.SimulatorMeasurement),
-                null,null,null,null) { SingleSelect = false, FileType = Core.Model.MetFileType.Simulator, SaveAsTitle = "Save Simulator File", ShowDebug = IsDebug }).As<Application>();
+                null,null,null,null) { Notifier = c.Resolve<Notifier>(), SingleSelect = false, FileType = Core.Model.MetFileType.Simulator, SaveAsTitle = "Save Simulator File", ShowDebug = IsDebug }).As<Application>();
 
             // Registered as ViewModel so that IEnumerable<ViewModel> in the application factory
             // picks up both.

@@ -35,7 +35,8 @@ namespace Normevex.Client.ViewModels
         private IDeviceSelector deviceSelector;
         public IDeviceSelector DeviceSelector { get { return deviceSelector; } set { deviceSelector = value; } }
 
-        public string Error { get; set; }
+        private string error;
+        public string Error { get { return error; } set { error = value; ChangeProperty("Error"); } }
         public string Title { get; set; }
         public Visibility ConnectionVisibility { get; set; }
         private RunOnceViewModel serviceModel { get; set; }

@@ -19,6 +19,7 @@ namespace Normevex.Client.Windows
     using Core.Updates;
     using System.Xml.XPath;
     using System.Linq.Expressions;
+    using System.Linq;
 
     public partial class Simulator
     {
@@ -42,6 +43,34 @@ namespace Normevex.Client.Windows
         public Simulator()
         {
             this.InitializeComponent();
+        }
+
+        /// <summary>
+        /// Shows the simulator measurements: the "Measurements" screen of SimulatorModule.
+        /// </summary>
+        private void Display_Click(object sender, RoutedEventArgs e)
+        {
+            ShowScreen("Measurements");
+        }
+
+        /// <summary>
+        /// Shows the virtual rack's modules: the "VirtualRack" screen of SimulatorModule.
+        /// </summary>
+        private void Setup_Click(object sender, RoutedEventArgs e)
+        {
+            ShowScreen("VirtualRack");
+        }
+
+        /// <summary>
+        /// Makes the application's screen of that name the one shown (and so the one active).
+        /// </summary>
+        private void ShowScreen(string nameId)
+        {
+            var application = DataContext as NormevexApplication;
+            if (application != null)
+            {
+                application.SelectedView = application.Screens.FirstOrDefault(v => v.NameId == nameId);
+            }
         }
 
         /// <summary>

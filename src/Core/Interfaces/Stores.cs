@@ -41,10 +41,11 @@ namespace Normevex.Core.Interfaces
         public const string DeviceConfig = Diagnostics;
 
         /// <summary>
-        /// The configuration the Setup application edits and sends to the rack: the
-        /// Configuration store.
+        /// The configuration that the debug screen's test upload sends to the rack, in the front
+        /// panel and maintenance applications that show that screen: the configuration they hold
+        /// of the rack (the Diagnostics store).
         /// </summary>
-        public const string Config = Configuration;
+        public const string Config = Diagnostics;
 
         /// <summary>
         /// The configuration that the Setup application edits: the Configuration store under the
