@@ -98,13 +98,35 @@ namespace Normevex.Tests
             Assert.Equal(1, clock.Asked);
         }
 
+        [WindowsFact("System.Windows.Application")]
+        public void AClockThatCannotBeReadIsShownAsTheError()
+        {
+            var clock = new DeviceClock { Now = DateTime.Now, Silent = true };
+            var device = new Device { Status = CommunicationStatus.Connected };
+            var selector = new Selector { ActiveDevice = device };
+            device.Service = new DeviceConnection(clock, selector);
+            var application = (RunOnceApplication)FormatterServices.GetUninitializedObject(typeof(RunOnceApplication));
+            var flags = BindingFlags.NonPublic | BindingFlags.Instance;
+            typeof(RunOnceApplication).GetField("deviceSelector", flags).SetValue(application, selector);
+            var changed = new List<string>();
+            application.PropertyChanged += (sender, e) => changed.Add(e.PropertyName);
+
+            typeof(RunOnceApplication).GetMethod("SetupClock", flags).Invoke(application, null);
+
+            Assert.Equal(1, clock.Asked);
+            Assert.False(string.IsNullOrEmpty(application.Error));
+            Assert.Contains("Error", changed);
+        }
+
         /// <summary>
-        /// A device service that answers the Clock resource with its time.
+        /// A device service that answers the Clock resource with its time, or with nothing when
+        /// silent.
         /// </summary>
         private class DeviceClock : IDeviceService, IFactory<IDeviceService>
         {
             public DateTime Now;
             public int Asked;
+            public bool Silent;
 
             public IDeviceService Get() { return this; }
             public bool IsAlive() { return true; }
@@ -116,7 +138,7 @@ namespace Normevex.Tests
             {
                 Assert.Equal(Resource.Clock, resource);
                 Asked++;
-                return RecordSerializer.ToBytes(new List<Record> { new Data { TimeStamp = Now } });
+                return RecordSerializer.ToBytes(Silent ? new List<Record>() : new List<Record> { new Data { TimeStamp = Now } });
             }
         }
 

@@ -18,13 +18,62 @@ using Record = Normevex.Core.Model.Record;
 
 namespace Normevex.Tests
 {
-    /// <summary>
-    /// The simulator application's store, against the stand-in server, which keeps that store in
-    /// the simulator's files in the machine's common application data folder: each test leaves
-    /// those files as it found them.
-    /// </summary>
-    public class SimulatorTests : IClassFixture<StandInServer>, IDisposable
+    public class SimulatorTests
     {
+        /// <summary>
+        /// The image update (Simulator window) copies the four files from the machine's common
+        /// application data folder, where the server keeps them; together they hold the records of
+        /// the simulator's store as a client retrieves it. The stand-in runs for this test only,
+        /// so that the other tests' stores keep to themselves, and the files are left as they were.
+        /// </summary>
+        [Fact]
+        public void TheStandInKeepsTheSimulatorsStoreInTheFilesThatTheImageUpdateCopies()
+        {
+            var folderBefore = Directory.Exists(RepositoryService.CommonApplicationDataPath);
+            var filesBefore = SimulatorFiles.ToDictionary(f => f, f => File.Exists(SimulatorFile(f)) ? File.ReadAllBytes(SimulatorFile(f)) : null);
+            try
+            {
+                using (new StandInServer())
+                using (var editing = ClientContainer())
+                using (var retrieving = ClientContainer())
+                {
+                    editing.ResolveKeyed<IStore>(Stores.SimulatorMeasurement).AddMany(NewRack().All);
+                    var store = (Store)retrieving.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
+
+                    Assert.True(StandInServer.WaitFor(() =>
+                    {
+                        store.Retrieve();
+                        return store.All(new Record()).Count() == 11 && Describe(store).SequenceEqual(Describe(
+                            FileRecords(Normevex.Client.Windows.Simulator.FullRackModuleInfo)
+                                .Concat(FileRecords(Normevex.Client.Windows.Simulator.Measurements))
+                                .Concat(FileRecords(Normevex.Client.Windows.Simulator.RackConfiguration))));
+                    }), "the files do not hold the store");
+                    Assert.Equal(Describe(store.All(new ModuleInformation()).Where(i => i.Number > 0)),
+                        Describe(FileRecords(Normevex.Client.Windows.Simulator.RackModuleInfo)));
+                    Assert.Equal(Describe(store.All(new SimulatorMeasurement())),
+                        Describe(FileRecords(Normevex.Client.Windows.Simulator.Measurements)));
+                }
+            }
+            finally
+            {
+                foreach (var file in filesBefore)
+                {
+                    if (file.Value != null)
+                    {
+                        File.WriteAllBytes(SimulatorFile(file.Key), file.Value);
+                    }
+                    else
+                    {
+                        File.Delete(SimulatorFile(file.Key));
+                    }
+                }
+                if (!folderBefore && Directory.Exists(RepositoryService.CommonApplicationDataPath) && !Directory.EnumerateFileSystemEntries(RepositoryService.CommonApplicationDataPath).Any())
+                {
+                    Directory.Delete(RepositoryService.CommonApplicationDataPath);
+                }
+            }
+        }
+
         private static readonly string[] SimulatorFiles =
         {
             Normevex.Client.Windows.Simulator.FullRackModuleInfo,
@@ -33,60 +82,11 @@ namespace Normevex.Tests
             Normevex.Client.Windows.Simulator.RackModuleInfo
         };
 
-        private readonly Dictionary<string, byte[]> filesBefore = new Dictionary<string, byte[]>();
-        private readonly bool folderBefore = Directory.Exists(RepositoryService.CommonApplicationDataPath);
-
-        public SimulatorTests()
-        {
-            foreach (var file in SimulatorFiles.Select(SimulatorFile))
-            {
-                filesBefore[file] = File.Exists(file) ? File.ReadAllBytes(file) : null;
-            }
-        }
-
-        public void Dispose()
-        {
-            foreach (var file in filesBefore)
-            {
-                if (file.Value != null)
-                {
-                    File.WriteAllBytes(file.Key, file.Value);
-                }
-                else if (File.Exists(file.Key))
-                {
-                    File.Delete(file.Key);
-                }
-            }
-            var folder = RepositoryService.CommonApplicationDataPath;
-            if (!folderBefore && Directory.Exists(folder) && !Directory.EnumerateFileSystemEntries(folder).Any())
-            {
-                Directory.Delete(folder);
-            }
-        }
-
-        /// <summary>
-        /// The image update (Simulator window) copies the four files from where the server keeps
-        /// them; together they hold the records of the simulator's store.
-        /// </summary>
-        [Fact]
-        public void TheStandInKeepsTheSimulatorsStoreInTheFilesThatTheImageUpdateCopies()
+        private static IContainer ClientContainer()
         {
             var builder = new ContainerBuilder();
             builder.RegisterModule(new ClientModule());
-            using (var container = builder.Build())
-            {
-                var store = (Store)container.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
-                store.Retrieve();
-                store.AddMany(NewRack().All);
-
-                Assert.True(StandInServer.WaitFor(() => Describe(FileRecords(Normevex.Client.Windows.Simulator.FullRackModuleInfo)
-                        .Concat(FileRecords(Normevex.Client.Windows.Simulator.Measurements))
-                        .Concat(FileRecords(Normevex.Client.Windows.Simulator.RackConfiguration)))
-                    .SequenceEqual(Describe(store.All(new Record())))), "the files do not hold the store");
-                Assert.Equal(Describe(store.All(new ModuleInformation()).Where(i => i.Number > 0)),
-                    Describe(FileRecords(Normevex.Client.Windows.Simulator.RackModuleInfo)));
-                Assert.Equal(new[] { typeof(SimulatorMeasurement) }, FileRecords(Normevex.Client.Windows.Simulator.Measurements).Select(r => r.GetType()).Distinct());
-            }
+            return builder.Build();
         }
 
         private static string SimulatorFile(string name)
