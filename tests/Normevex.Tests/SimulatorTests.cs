@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,6 +11,7 @@ using Normevex.Core.Domain;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
+using Normevex.Core.Repository;
 using Xunit;
 using Module = Normevex.Core.Domain.Module;
 using Record = Normevex.Core.Model.Record;
@@ -18,6 +20,95 @@ namespace Normevex.Tests
 {
     public class SimulatorTests
     {
+        /// <summary>
+        /// The image update (Simulator window) copies the four files from the machine's common
+        /// application data folder, where the server keeps them; together they hold the records of
+        /// the simulator's store as a client retrieves it. The stand-in runs for this test only,
+        /// so that the other tests' stores keep to themselves, and the files are left as they were.
+        /// </summary>
+        [Fact]
+        public void TheStandInKeepsTheSimulatorsStoreInTheFilesThatTheImageUpdateCopies()
+        {
+            var folderBefore = Directory.Exists(RepositoryService.CommonApplicationDataPath);
+            var filesBefore = SimulatorFiles.ToDictionary(f => f, f => File.Exists(SimulatorFile(f)) ? File.ReadAllBytes(SimulatorFile(f)) : null);
+            try
+            {
+                using (new StandInServer())
+                using (var editing = ClientContainer())
+                using (var retrieving = ClientContainer())
+                {
+                    editing.ResolveKeyed<IStore>(Stores.SimulatorMeasurement).AddMany(NewRack().All);
+                    var store = (Store)retrieving.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
+
+                    Assert.True(StandInServer.WaitFor(() =>
+                    {
+                        store.Retrieve();
+                        return store.All(new Record()).Count() == 11 && Describe(store).SequenceEqual(Describe(
+                            FileRecords(Normevex.Client.Windows.Simulator.FullRackModuleInfo)
+                                .Concat(FileRecords(Normevex.Client.Windows.Simulator.Measurements))
+                                .Concat(FileRecords(Normevex.Client.Windows.Simulator.RackConfiguration))));
+                    }), "the files do not hold the store");
+                    Assert.Equal(Describe(store.All(new ModuleInformation()).Where(i => i.Number > 0)),
+                        Describe(FileRecords(Normevex.Client.Windows.Simulator.RackModuleInfo)));
+                    Assert.Equal(Describe(store.All(new SimulatorMeasurement())),
+                        Describe(FileRecords(Normevex.Client.Windows.Simulator.Measurements)));
+                }
+            }
+            finally
+            {
+                foreach (var file in filesBefore)
+                {
+                    if (file.Value != null)
+                    {
+                        File.WriteAllBytes(SimulatorFile(file.Key), file.Value);
+                    }
+                    else
+                    {
+                        File.Delete(SimulatorFile(file.Key));
+                    }
+                }
+                if (!folderBefore && Directory.Exists(RepositoryService.CommonApplicationDataPath) && !Directory.EnumerateFileSystemEntries(RepositoryService.CommonApplicationDataPath).Any())
+                {
+                    Directory.Delete(RepositoryService.CommonApplicationDataPath);
+                }
+            }
+        }
+
+        private static readonly string[] SimulatorFiles =
+        {
+            Normevex.Client.Windows.Simulator.FullRackModuleInfo,
+            Normevex.Client.Windows.Simulator.Measurements,
+            Normevex.Client.Windows.Simulator.RackConfiguration,
+            Normevex.Client.Windows.Simulator.RackModuleInfo
+        };
+
+        private static IContainer ClientContainer()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ClientModule());
+            return builder.Build();
+        }
+
+        private static string SimulatorFile(string name)
+        {
+            return Path.Combine(RepositoryService.CommonApplicationDataPath, name);
+        }
+
+        /// <summary>
+        /// The records of the simulator file; none while it is missing or being written.
+        /// </summary>
+        private static List<Record> FileRecords(string name)
+        {
+            try
+            {
+                return RecordSerializer.FromBytes(File.ReadAllBytes(SimulatorFile(name)));
+            }
+            catch (IOException)
+            {
+                return new List<Record>();
+            }
+        }
+
         [Fact]
         public void ChoosingAModuleTemplateForASlotClearsItsModuleAndMeasurementsAndSetsItsType()
         {
@@ -72,7 +163,12 @@ namespace Normevex.Tests
 
         private static string[] Describe(IStore store)
         {
-            return store.All(new Record())
+            return Describe(store.All(new Record()));
+        }
+
+        private static string[] Describe(IEnumerable<Record> records)
+        {
+            return records
                 .Select(r => r.GetType().Name + " " + r.Id + " " + Convert.ToBase64String(RecordSerializer.ToBytes(new[] { r })))
                 .OrderBy(s => s, StringComparer.Ordinal)
                 .ToArray();
