@@ -25,6 +25,7 @@ namespace Normevex.Core.Model
         private readonly object locker = new object();
         private Task transactions = Task.FromResult(0);
         private int sending;
+        private int changes;
 
         public Store(ChannelWrapper<IRepositoryService> channel, IRepositoryServiceEvents events, string name, string path, List<Record> supportedRecordTypes,
                      string fileName = "", bool readOnly = false, List<ITemplateStrategy> templateStrategies = null)
@@ -117,6 +118,7 @@ namespace Normevex.Core.Model
 
         public void AddMany(IEnumerable<Record> added)
         {
+            System.Threading.Interlocked.Increment(ref changes);
             var list = Keep(added);
             Changed(Added, list);
         }
@@ -128,6 +130,7 @@ namespace Normevex.Core.Model
 
         public void UpdateMany(IEnumerable<Record> updated)
         {
+            System.Threading.Interlocked.Increment(ref changes);
             var list = Keep(updated);
             Changed(Updated, list);
         }
@@ -139,6 +142,7 @@ namespace Normevex.Core.Model
 
         public void DeleteMany(IEnumerable<Record> deleted)
         {
+            System.Threading.Interlocked.Increment(ref changes);
             var list = new List<Record>();
             lock (locker)
             {
@@ -166,6 +170,7 @@ namespace Normevex.Core.Model
 
         public void Send(Stream stream)
         {
+            System.Threading.Interlocked.Increment(ref changes);
             Replace(RecordSerializer.Read(stream));
             SendToRepository();
         }
@@ -177,6 +182,9 @@ namespace Normevex.Core.Model
         /// </summary>
         public void Retrieve()
         {
+            // A change made here while the repository answered is newer than the answer, and
+            // was sent after it: the answer is then dropped.
+            var seen = System.Threading.Volatile.Read(ref changes);
             List<Record> retrieved = null;
             if (channel != null)
             {
@@ -194,7 +202,7 @@ namespace Normevex.Core.Model
             {
                 retrieved = ReadFile(System.IO.Path.Combine(Path, FileName));
             }
-            if (retrieved != null)
+            if (retrieved != null && seen == System.Threading.Volatile.Read(ref changes))
             {
                 Replace(retrieved);
             }
