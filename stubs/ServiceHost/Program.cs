@@ -35,7 +35,7 @@ namespace Normevex.StandIn
             var repository = new RepositoryService();
             var memory = new MemoryRepositoryService();
             var cache = new CacheService();
-            var events = new EventCollectionService(cache);
+            var events = new EventCollectionService(cache, memory);
             var device = new DeviceService(repository, memory, events);
             SimulatedRack.Seed(repository, memory);
             device.Run(SimulatedRackName);

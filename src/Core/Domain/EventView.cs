@@ -59,5 +59,17 @@ namespace Normevex.Core.Domain
             get { return eventType; }
             set { Set(ref eventType, value); }
         }
+
+        private bool acknowledged;
+
+        /// <summary>
+        /// Whether the operator has acknowledged the event; the rack counts only the events not
+        /// acknowledged.
+        /// </summary>
+        public bool Acknowledged
+        {
+            get { return acknowledged; }
+            set { Set(ref acknowledged, value); }
+        }
     }
 }
