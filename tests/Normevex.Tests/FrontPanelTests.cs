@@ -124,9 +124,10 @@ namespace Normevex.Tests
             glance.Active = true;
             data.Poll();
 
-            var item = glance.Items.Single();
+            var item = (Tag)glance.Items.Single();
             Assert.Equal(train.Id, item.Id);
-            Assert.Equal(4.5f, display.GetData(item.Id).Value);
+            Assert.Equal(4.5f, item.Data.Value);
+            Assert.Equal(2u, item.Data.Status);
             Assert.Equal(Resource.Data, simulated.Requests.Single().Item1);
         }
 

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Data;
 using Normevex.Core.Domain;
 using Normevex.Core.Domain.DataRecords;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
@@ -15,8 +16,9 @@ namespace Normevex.Core.Client
     /// The configuration that the at-a-glance displays show, read from its store: the tags as the
     /// machine trains and the system records as the racks. It counts as loaded once the store has
     /// delivered its records, and is read again whenever tags or system records change. It holds
-    /// the newest data of each record by the record's Id. The last one made is StaticActive, for
-    /// the controls that cannot be handed one.
+    /// the newest data of each record by the record's Id, and hands it to the train or rack of
+    /// that Id (its Data), which the at-a-glance screens show. The last one made is StaticActive,
+    /// for the controls that cannot be handed one.
     /// </summary>
     public class ActiveDisplayConfig : IActiveDisplayConfig, IClientService
     {
@@ -77,6 +79,11 @@ namespace Normevex.Core.Client
                 {
                     this.data[item.Id] = item;
                 }
+                var ids = new HashSet<Guid>(list.Select(item => item.Id));
+                foreach (var record in Trains.Concat(Racks).Where(r => ids.Contains(r.Id)))
+                {
+                    Show(record);
+                }
             }
             DataUpdated?.Invoke(list);
         }
@@ -110,10 +117,25 @@ namespace Normevex.Core.Client
             {
                 Replace(Trains, trains);
                 Replace(Racks, racks);
+                trains.Concat(racks).ToList().ForEach(Show);
             }
             IsConfigurationLoaded = true;
             Log.AtDebug("Display configuration loaded: " + trains.Count + " trains, " + racks.Count + " racks");
             ConfigurationLoaded?.Invoke();
+        }
+
+        /// <summary>
+        /// Hands the train or rack the newest data of its Id, where there is some.
+        /// </summary>
+        private void Show(Record record)
+        {
+            Data found;
+            if (!data.TryGetValue(record.Id, out found))
+            {
+                return;
+            }
+            var shown = record is Tag ? ((Tag)record).Data : record is SystemRecord ? ((SystemRecord)record).Data : null;
+            shown.UpdateProperties(found);
         }
 
         private static void Replace(ObservableCollection<Record> collection, List<Record> records)

@@ -1,4 +1,8 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Runtime.Serialization;
+using Normevex.Core.Domain.DataRecords;
 using Normevex.Core.Model;
 
 namespace Normevex.Core.Domain
@@ -32,6 +36,28 @@ namespace Normevex.Core.Domain
         {
             get { return tagType; }
             set { Set(ref tagType, value); }
+        }
+
+        private readonly Data data = new Data();
+
+        /// <summary>
+        /// The live value and status of the tag, as the display configuration last received them
+        /// for its Id: what the at-a-glance screens show for it. Not stored.
+        /// </summary>
+        [IgnoreDataMember]
+        public Data Data
+        {
+            get { return data; }
+        }
+
+        /// <summary>
+        /// The channel the tag names (SourceId), from the tag's store, as the at-a-glance screens
+        /// draw it: none when the store holds no such channel.
+        /// </summary>
+        [IgnoreDataMember]
+        public List<Channel> Channels
+        {
+            get { return Store == null ? new List<Channel>() : Store.All(new Channel()).Where(c => c.Id == SourceId).ToList(); }
         }
     }
 }

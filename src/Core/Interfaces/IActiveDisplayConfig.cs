@@ -29,7 +29,8 @@ namespace Normevex.Core.Interfaces
         ObservableCollection<Record> Racks { get; }
 
         /// <summary>
-        /// Keeps the newest data of each record and passes the data on to DataUpdated.
+        /// Keeps the newest data of each record, hands it to the train or rack of that Id (the Data
+        /// that the at-a-glance screens show) and passes the data on to DataUpdated.
         /// </summary>
         void UpdateData(IEnumerable<Data> data);
     }

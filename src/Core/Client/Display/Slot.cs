@@ -26,5 +26,14 @@ namespace Normevex.Core.Client.Display
                     : Module.Store.All(new Channel()).Where(c => c.ModuleId == Module.Id).ToDictionary(c => c.Id);
             }
         }
+
+        /// <summary>
+        /// What each of the slot's diagnostics indicators (CMS, HD and SD) hands the details
+        /// screen when chosen: the slot with the name of the indicator.
+        /// </summary>
+        public List<object[]> Indicators
+        {
+            get { return new[] { "CMS_INDICATOR", "HD_INDICATOR", "SD_INDICATOR" }.Select(indicator => new object[] { this, indicator }).ToList(); }
+        }
     }
 }
