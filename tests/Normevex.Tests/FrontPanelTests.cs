@@ -132,6 +132,27 @@ namespace Normevex.Tests
         }
 
         [Fact]
+        public void TheBNCViewAssignsTheRacksChannelsOnceTheDevicesSignalsAreCarried()
+        {
+            var configuration = NewStore(new SystemRecord(), new Channel());
+            var channel = new Channel { Name = "Bearing 1X" };
+            configuration.AddMany(new Record[] { new SystemRecord(), channel });
+            var display = new ActiveDisplayConfig(configuration);
+            display.Start();
+            var selector = new ConnectedSelector();
+            var device = DeviceOf(new SimulatedDevice(), selector);
+            var stateMachine = new BNCStateMachine(new IdlePoller(), display, null, () => selector.ActiveDevice);
+            var bnc = new BNCViewModel(selector, stateMachine, display);
+
+            bnc.Active = true;
+            Assert.Empty(bnc.Assignments);
+
+            device.Status = CommunicationStatus.Connected;
+            stateMachine.Step();
+            Assert.Same(channel, bnc.Assignments.Single().Assignment);
+        }
+
+        [Fact]
         public void OnlyChangedValuesAreHandedOnAndADisconnectedDeviceLeavesNone()
         {
             var simulated = new SimulatedDevice();
