@@ -27,6 +27,7 @@ namespace Normevex.Client.ViewModels
             this.NameId = "Channel";
             // The toggle is only enabled while the active connection is not read-only.
             this.ToggleBypassChannelDetails = new DelegateCommand<string>(s => !this.IsConnectionReadOnly, this.ExecuteToggleBypassChannelDetails);
+            this.ForceWaveformChannelDetails = new DelegateCommand<string>(s => !this.IsConnectionReadOnly, this.ExecuteForceWaveformChannelDetails);
         }
 
         private Normevex.Core.Client.Helpers.BoolVisibilityConverter boolVisibilityConverter = new Normevex.Core.Client.Helpers.BoolVisibilityConverter();
@@ -106,6 +107,30 @@ namespace Normevex.Client.ViewModels
                 // Closes the busy window after the task ends.
                 UI.NotBusy(window);
             });
+        }
+
+        /// <summary>
+        /// Makes the channel's module collect the channel's waveforms now: a reference to the
+        /// channel goes to its module's slot, off the UI thread behind the busy window, as a bypass
+        /// change does. A failure is logged.
+        /// </summary>
+        public void ExecuteForceWaveformChannelDetails(string s)
+        {
+            var channel = ChannelContext;
+            var window = UI.Busy();
+            Task.Factory.StartAction(() =>
+            {
+                try
+                {
+                    var reference = new ChannelReference { ChannelId = channel.Id, Id = Guid.NewGuid() };
+                    DeviceSelector.Selector.ActiveDevice.SetStream(Core.CommunicationDevice.Resource.CollectWaveforms,
+                        new System.Collections.Generic.List<Core.Model.Record> { reference }.ToStream(), channel.Module.SlotNumber).Wait();
+                }
+                catch (Exception ex)
+                {
+                    ex.Log("Forcing the waveforms of channel " + channel.Name + " failed");
+                }
+            }).UIUpdate(() => UI.NotBusy(window));
         }
 
         public Visibility BypassButtonVisibility
