@@ -40,7 +40,7 @@ namespace Normevex.Client.Modules
         /// </summary>
         public static IEnumerable<string> DisplayResources
         {
-            get { return CommonResources.Concat(new[] { "/Setpoint.Core;component/Client/DisplayResources.xaml" }); }
+            get { return CommonResources.Concat(new[] { "/Setpoint.Core;component/Client/DisplayResources.xaml", "/Normevex.Client;component/Windows/DisplayScreens.xaml" }); }
         }
 
         public string[] Args { get; set; }

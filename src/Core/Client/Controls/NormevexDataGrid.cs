@@ -12,8 +12,15 @@ namespace Normevex.Core.Client.Controls
     {
         public NormevexDataGrid()
         {
+            Loaded += OnLoaded;
             Unloaded += OnUnloaded;
         }
+
+        /// <summary>
+        /// Whether the grid is UI.CurrentGrid as soon as it is shown, before the user works in it:
+        /// the front panel's event lists, which its scroll buttons page.
+        /// </summary>
+        public bool CurrentWhenShown { get; set; }
 
         protected override void OnSelectionChanged(SelectionChangedEventArgs e)
         {
@@ -31,6 +38,14 @@ namespace Normevex.Core.Client.Controls
         {
             UI.CurrentGrid = this;
             UI.CurrentGridItem = SelectedItem == System.Windows.Data.CollectionView.NewItemPlaceholder ? null : SelectedItem;
+        }
+
+        private void OnLoaded(object sender, RoutedEventArgs e)
+        {
+            if (CurrentWhenShown)
+            {
+                MakeCurrent();
+            }
         }
 
         private void OnUnloaded(object sender, RoutedEventArgs e)
