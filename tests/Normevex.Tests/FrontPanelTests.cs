@@ -124,10 +124,32 @@ namespace Normevex.Tests
             glance.Active = true;
             data.Poll();
 
-            var item = glance.Items.Single();
+            var item = (Tag)glance.Items.Single();
             Assert.Equal(train.Id, item.Id);
-            Assert.Equal(4.5f, display.GetData(item.Id).Value);
+            Assert.Equal(4.5f, item.Data.Value);
+            Assert.Equal(2u, item.Data.Status);
             Assert.Equal(Resource.Data, simulated.Requests.Single().Item1);
+        }
+
+        [Fact]
+        public void TheBNCViewAssignsTheRacksChannelsOnceTheDevicesSignalsAreCarried()
+        {
+            var configuration = NewStore(new SystemRecord(), new Channel());
+            var channel = new Channel { Name = "Bearing 1X" };
+            configuration.AddMany(new Record[] { new SystemRecord(), channel });
+            var display = new ActiveDisplayConfig(configuration);
+            display.Start();
+            var selector = new ConnectedSelector();
+            var device = DeviceOf(new SimulatedDevice(), selector);
+            var stateMachine = new BNCStateMachine(new IdlePoller(), display, null, () => selector.ActiveDevice);
+            var bnc = new BNCViewModel(selector, stateMachine, display);
+
+            bnc.Active = true;
+            Assert.Empty(bnc.Assignments);
+
+            device.Status = CommunicationStatus.Connected;
+            stateMachine.Step();
+            Assert.Same(channel, bnc.Assignments.Single().Assignment);
         }
 
         [Fact]
