@@ -14,9 +14,9 @@ using Normevex.Core.Model;
 namespace Normevex.StandIn
 {
     /// <summary>
-    /// The one simulated device. A simulator file that exists starts it; its records are the ones
-    /// held in the memory repository's store "SimulatedDevice" (send them there to give the
-    /// device data).
+    /// The one simulated device. Its records are the ones held in the memory repository's store
+    /// "SimulatedDevice" (send them there to give the device data). A simulator file starts it
+    /// with the file's records, which SimulatorPlayer plays.
     /// </summary>
     [ServiceBehavior(InstanceContextMode = InstanceContextMode.Single, ConcurrencyMode = ConcurrencyMode.Multiple)]
     public class DeviceService : IDeviceService
@@ -26,6 +26,7 @@ namespace Normevex.StandIn
         private readonly RepositoryService repository;
         private readonly RepositoryService memory;
         private readonly EventCollectionService events;
+        private readonly SimulatorPlayer player;
         private string simulator;
 
         public DeviceService(RepositoryService repository, RepositoryService memory, EventCollectionService events)
@@ -33,6 +34,7 @@ namespace Normevex.StandIn
             this.repository = repository;
             this.memory = memory;
             this.events = events;
+            player = new SimulatorPlayer(repository, memory);
         }
 
         public bool IsAlive()
@@ -40,7 +42,7 @@ namespace Normevex.StandIn
             return true;
         }
 
-        public bool ActivateSimulator(string file)
+        public bool ActivateSimulator(string file, int speed)
         {
             var progress = OperationContext.Current.GetCallbackChannel<IDeviceServiceEvents>();
             DeactivateSimulator();
@@ -50,8 +52,19 @@ namespace Normevex.StandIn
                 progress.ReportFinished("No simulator file " + file, false);
                 return false;
             }
+            List<Record> records;
+            try
+            {
+                records = SimulatorPlayer.Read(file);
+            }
+            catch (Exception ex) when (ex is IOException || ex is InvalidDataException || ex is ProtoBuf.ProtoException)
+            {
+                progress.ReportFinished("Not a simulator file: " + file + ": " + ex.Message, false);
+                return false;
+            }
+            progress.ReportProgress("Starting " + Path.GetFileNameWithoutExtension(file) + " at speed " + speed, 2, 2);
+            player.Play(records, speed);
             simulator = file;
-            progress.ReportProgress("Starting " + Path.GetFileNameWithoutExtension(file), 2, 2);
             progress.ReportFinished("Simulator " + Path.GetFileNameWithoutExtension(file) + " running", true);
             events.CollectSystemEvent("Simulator " + file + " started");
             return true;
@@ -69,6 +82,7 @@ namespace Normevex.StandIn
 
         public void DeactivateSimulator()
         {
+            player.Stop();
             var stopped = Interlocked.Exchange(ref simulator, null);
             if (stopped != null)
             {

@@ -203,7 +203,7 @@ namespace Normevex.Tests
 
             public IDeviceService Get() { return this; }
             public bool IsAlive() { return true; }
-            public bool ActivateSimulator(string file) { return true; }
+            public bool ActivateSimulator(string file, int speed) { return true; }
             public void DeactivateSimulator() { }
             public byte[] GetData() { return new byte[0]; }
 

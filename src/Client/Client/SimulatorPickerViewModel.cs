@@ -52,6 +52,7 @@ namespace Normevex.Client.Client
 		public SimulatorPickerViewModel(IRemovableDriveDetector detector, IStore onlineStore, IStore inMemoryStore, IFactory<IDeviceService> deviceService, string startupSimulator, int simulatorSpeed = 1)
 		{
 			this.deviceService = deviceService.Get();
+			SimulatorSpeed = simulatorSpeed;
 			
 			this.detector = detector;			
 
@@ -357,7 +358,7 @@ namespace Normevex.Client.Client
 			Boolean activateSimulator = false;
 			// The service is asked to activate first; its result only counts when the selector
 			// also holds a simulator-port device.
-			var deviceActivation = deviceService.ActivateSimulator(file.FullName);
+			var deviceActivation = deviceService.ActivateSimulator(file.FullName, SimulatorSpeed);
 			if (SimulatorDevice != null)
 			{				
 				if (deviceActivation)
@@ -442,6 +443,13 @@ namespace Normevex.Client.Client
 
 		public Tuple<String, FileInfo> SelectedSimulator { get { return selectedSimulator; } set { Set(ref selectedSimulator, value, () => SelectedSimulator); } }
 		private Tuple<String, FileInfo> selectedSimulator;
+
+		/// <summary>
+		/// How many times faster than recorded the simulator plays its values: --speed at start,
+		/// then as the picker sets it.
+		/// </summary>
+		public int SimulatorSpeed { get { return simulatorSpeed; } set { Set(ref simulatorSpeed, value, () => SimulatorSpeed); } }
+		private int simulatorSpeed;
 
 		// templates are defined within the window therefor during start the data template should
 		// remain disabled to prevent loading of any data template sources

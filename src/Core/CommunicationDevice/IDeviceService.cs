@@ -13,10 +13,12 @@ namespace Normevex.Core.CommunicationDevice
     {
         /// <summary>
         /// Starts simulating the device of the given simulator file (a path on the server's
-        /// machine), stopping any simulator that ran; true when it runs.
+        /// machine), stopping any simulator that ran: the file's records become the device's
+        /// configuration and values, its values played at speed times the pace they were
+        /// recorded at. True when it runs.
         /// </summary>
         [OperationContract]
-        bool ActivateSimulator(string file);
+        bool ActivateSimulator(string file, int speed);
 
         /// <summary>
         /// Stops the simulator, if one runs.
