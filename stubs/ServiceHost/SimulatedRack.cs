@@ -27,6 +27,8 @@ namespace Normevex.StandIn
             {
                 devices.Add(new ModuleInformation { Number = slot, ParentId = device.Id });
             }
+            // The device that the front panel shows an opened data file as, after the rack.
+            devices.Add(new Device { ConnectionType = ConnectionType.FileTransfer });
             memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
 
             var display = new List<Record> { new Tag(), new Tag(), new SystemRecord { SimulatorEnabled = true } };
