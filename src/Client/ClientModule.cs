@@ -319,7 +319,7 @@ namespace Normevex.Client
             // The remote rack connector of the Setup and front panel applications: connections are
             // remembered in the preferences, the rack's configuration is the Diagnostics store,
             // the devices are in the Csv store and the configuration edited (Setup only) is Read.
-            builder.Register(c => new RemoteConnectionService()).As<IFactory<IRemoteConnectionService>>().SingleInstance();
+            builder.Register(c => new RemoteConnectionService(c.Resolve<IEnumerable<IChannelWrapper>>())).As<IFactory<IRemoteConnectionService>>().SingleInstance();
             builder.Register(c => new RemoteRackConnectorViewModel(c.Resolve<IFactory<IRemoteConnectionService>>(),
                                                                    c.ResolveKeyed<IStore>(Stores.Preferences), c.ResolveKeyed<IStore>(Stores.Diagnostics),
                                                                    c.ResolveKeyed<IStore>(Stores.Csv), c.ResolveOptionalKeyed<IStore>(Stores.Read),

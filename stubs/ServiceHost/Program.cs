@@ -37,6 +37,7 @@ namespace Normevex.StandIn
             var cache = new CacheService();
             var events = new EventCollectionService(cache);
             var device = new DeviceService(repository, memory, events);
+            repository.Access = new RemoteAccess(repository, memory);
             SimulatedRack.Seed(repository, memory);
             device.Run(SimulatedRackName);
             var watchDogPoller = new Poller(500, "Watchdog poller");

@@ -45,6 +45,16 @@ namespace Normevex.StandIn
             SubscribersOf(store).AddCaller();
         }
 
+        /// <summary>
+        /// Checks the passwords of the clients of other machines; without it no one is admitted.
+        /// </summary>
+        public RemoteAccess Access { get; set; }
+
+        public bool LogOn(string userName, string password, bool isReadOnly)
+        {
+            return Access != null && Access.Admits(userName, password, isReadOnly);
+        }
+
         private Subscribers<IRepositoryServiceEvents> SubscribersOf(string store)
         {
             lock (subscribers)

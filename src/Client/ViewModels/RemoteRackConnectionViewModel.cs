@@ -143,7 +143,7 @@ namespace Normevex.Client.ViewModels
         {
             Canceled = false;
             // A new Id is made each time; a repeated rack is matched through equality, not by Id.
-            RemoteRackConnection connection = new RemoteRackConnection { Id = Guid.NewGuid(), IpAddress = ConnectionAddress, IsReadOnly = IsReadOnly, LastUsed = DateTime.UtcNow };
+            RemoteRackConnection connection = new RemoteRackConnection { Id = Guid.NewGuid(), IpAddress = ConnectionAddress, UserName = UserName, IsReadOnly = IsReadOnly, LastUsed = DateTime.UtcNow };
             String connectionString = GetRemoteConfigConnectionString();
             UI.Busy(() => Connect(connection, connectionString, Password), waitCursor: true);
         }

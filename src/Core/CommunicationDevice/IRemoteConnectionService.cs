@@ -6,8 +6,9 @@ namespace Normevex.Core.CommunicationDevice
     public interface IRemoteConnectionService
     {
         /// <summary>
-        /// Connects to the rack that the connection string names; false when it does not answer
-        /// (GetConnectionUserError then says why).
+        /// Connects to the rack that the connection string names, as the user with the password;
+        /// false when it does not answer or refuses the password (GetConnectionUserError then
+        /// says why).
         /// </summary>
         bool Connect(string connectionString, string domain, string userName, string password, bool isReadOnly);
 

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.ServiceModel;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
@@ -7,15 +8,23 @@ using Normevex.Core.Repository;
 namespace Normevex.Core.CommunicationDevice
 {
     /// <summary>
-    /// Connects to a remote rack by reaching its repository service: a connection string is the
-    /// address of that service (net.tcp://host:port/Repository). The rack is connected while its
-    /// repository answers.
+    /// Connects to a remote rack through its repository service: a connection string is the
+    /// address of that service (net.tcp://host:port/Repository). The rack admits the user by
+    /// the password; then the client's channels are pointed at that host, so that the stores and
+    /// the device selector work with the rack's server program, until Disconnect points them
+    /// back. The rack is connected while its repository answers.
     /// </summary>
     public class RemoteConnectionService : IRemoteConnectionService, IFactory<IRemoteConnectionService>
     {
         private readonly object locker = new object();
+        private readonly IEnumerable<IChannelWrapper> channels;
         private string connected;
         private string error = string.Empty;
+
+        public RemoteConnectionService(IEnumerable<IChannelWrapper> channels)
+        {
+            this.channels = channels;
+        }
 
         public IRemoteConnectionService Get()
         {
@@ -25,17 +34,20 @@ namespace Normevex.Core.CommunicationDevice
         public bool Connect(string connectionString, string domain, string userName, string password, bool isReadOnly)
         {
             string failure;
-            var alive = Answers(connectionString, out failure);
+            var admitted = Answers(connectionString, service => service.LogOn(userName, password, isReadOnly),
+                                   "The rack at " + connectionString + " refused the password.", out failure);
             lock (locker)
             {
-                connected = alive ? connectionString : null;
-                error = alive ? string.Empty : failure;
+                error = admitted ? string.Empty : failure;
+                if (!admitted)
+                {
+                    return false;
+                }
+                connected = connectionString;
             }
-            if (alive)
-            {
-                Log.AtInfo("Connected to the remote rack at " + connectionString + (isReadOnly ? " (view only)" : string.Empty));
-            }
-            return alive;
+            PointChannelsAt(new Uri(connectionString).Host);
+            Log.AtInfo("Connected to the remote rack at " + connectionString + " as " + userName + (isReadOnly ? " (view only)" : string.Empty));
+            return true;
         }
 
         public string GetConnectionUserError()
@@ -56,31 +68,50 @@ namespace Normevex.Core.CommunicationDevice
                 }
             }
             string failure;
-            return Answers(connectionString, out failure);
+            return Answers(connectionString, service => service.IsAlive(), "The rack at " + connectionString + " is not ready.", out failure);
         }
 
         public void Disconnect()
         {
             lock (locker)
             {
+                if (connected == null)
+                {
+                    return;
+                }
                 connected = null;
+            }
+            PointChannelsAt(null);
+            Log.AtInfo("Disconnected from the remote rack");
+        }
+
+        private void PointChannelsAt(string host)
+        {
+            foreach (var channel in channels)
+            {
+                channel.PointAt(host);
             }
         }
 
-        private static bool Answers(string connectionString, out string failure)
+        /// <summary>
+        /// Asks the repository service at the address; false, with the failure, when it does not
+        /// answer or answers no (the refusal given).
+        /// </summary>
+        private static bool Answers(string connectionString, Func<IRepositoryService, bool> ask, string refusal, out string failure)
         {
             failure = string.Empty;
             ChannelFactory<IRepositoryService> factory = null;
             try
             {
                 var binding = new NetTcpBinding(SecurityMode.None) { OpenTimeout = TimeSpan.FromSeconds(5), SendTimeout = TimeSpan.FromSeconds(10) };
-                factory = new ChannelFactory<IRepositoryService>(binding, new EndpointAddress(connectionString));
-                var alive = factory.CreateChannel().IsAlive();
-                if (!alive)
+                // The contract has callbacks: WCF makes its channels only through a duplex factory.
+                factory = new DuplexChannelFactory<IRepositoryService>(new InstanceContext(new RepositoryServiceEvents()), binding, new EndpointAddress(connectionString));
+                var yes = ask(factory.CreateChannel());
+                if (!yes)
                 {
-                    failure = "The rack at " + connectionString + " is not ready.";
+                    failure = refusal;
                 }
-                return alive;
+                return yes;
             }
             catch (Exception ex)
             {

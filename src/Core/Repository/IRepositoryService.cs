@@ -29,5 +29,13 @@ namespace Normevex.Core.Repository
         /// </summary>
         [OperationContract]
         void Subscribe(string store);
+
+        /// <summary>
+        /// Admits a client of another machine as the user: true when the password is the rack's
+        /// password for the access asked (PasswordType.Remoting to view only, RemotingConfig to
+        /// configure). A rack without that password admits no one to it.
+        /// </summary>
+        [OperationContract]
+        bool LogOn(string userName, string password, bool isReadOnly);
     }
 }

@@ -17,7 +17,8 @@ namespace Normevex.Core.Wcf
     {
         private readonly object locker = new object();
         private readonly object events;
-        private readonly string name;
+        private readonly EndpointAddress configured;
+        private string name;
         private ChannelFactory<T> factory;
         private volatile T channel;
         private bool? reachable;
@@ -32,6 +33,7 @@ namespace Normevex.Core.Wcf
             }
             this.factory = factory;
             this.events = events;
+            configured = factory.Endpoint.Address;
             name = typeof(T).Name + " (" + factory.Endpoint.Address + ")";
             poller.Loop(Check);
         }
@@ -84,6 +86,22 @@ namespace Normevex.Core.Wcf
         public void Dispose()
         {
             Close();
+        }
+
+        public void PointAt(string host)
+        {
+            lock (locker)
+            {
+                if (closed) return;
+                // Renew drops the old factory with its channel at once; a close would wait for the
+                // server's answer.
+                channel = null;
+                factory.Endpoint.Address = host == null ? configured : new EndpointAddress(new UriBuilder(configured.Uri) { Host = host }.Uri);
+                Renew();
+                name = typeof(T).Name + " (" + factory.Endpoint.Address + ")";
+                reachable = null;
+            }
+            Check();
         }
 
         /// <summary>
