@@ -196,7 +196,7 @@ namespace Normevex.Client
                     // The Diagnostics store is always opened read-only (the last argument is
                     // true), whatever the readOnly flag says.
                     var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
-                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, new List<Record>(SupportedEditRecordTypes) { new Data(), new DataView() }, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
+                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, new List<Record>(SupportedEditRecordTypes) { new Data(), new DataView(), new PasswordRecord() }, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
                     return store;
                 }).Keyed<IStore>(Stores.Diagnostics).SingleInstance().As<IStore>();
 
