@@ -8,8 +8,9 @@ namespace Normevex.Core.Updates
 {
     /// <summary>
     /// Takes a client update from a removable drive: when the drive detector finds the update
-    /// package, it is copied into the client's Updates folder (which the panel installs from on
-    /// its next start), with the LED lights showing the update meanwhile.
+    /// package (a zip archive of the image's folder, as ImageUtilities unpacks images), it is
+    /// unpacked over the primary image that the panel's boot loader starts from, so that the
+    /// panel runs it from its next start, with the LED lights showing the update meanwhile.
     /// </summary>
     public class FrontPanelClientUpdateService : IClientService
     {
@@ -27,14 +28,6 @@ namespace Normevex.Core.Updates
             this.lights = lights;
         }
 
-        /// <summary>
-        /// The folder the packages are copied to.
-        /// </summary>
-        public static string UpdatesFolder
-        {
-            get { return Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Updates"); }
-        }
-
         public void Start()
         {
             detector.RemovableDriveSearchFiles.Add(UpdatePackage);
@@ -50,13 +43,10 @@ namespace Normevex.Core.Updates
             lights.State = LEDLightsStateService.LightsState.Updating;
             try
             {
-                Directory.CreateDirectory(UpdatesFolder);
-                File.Copy(file, Path.Combine(UpdatesFolder, UpdatePackage), true);
-                Log.AtInfo("Client update copied from " + file);
-            }
-            catch (Exception ex)
-            {
-                Log.AtError("Client update from " + file + " failed: " + ex.Message);
+                if (new ImageUtilities().UnPackImage(file, ImageUtilities.PrimaryImageFolder, true))
+                {
+                    Log.AtInfo("Client update installed from " + file);
+                }
             }
             finally
             {
