@@ -37,6 +37,7 @@ namespace Normevex.StandIn
             var cache = new CacheService();
             var events = new EventCollectionService(cache, memory);
             var device = new DeviceService(repository, memory, events);
+            repository.Access = new RemoteAccess(repository, memory);
             SimulatedRack.Seed(repository, memory);
             StandardTemplates.Seed(repository);
             device.Run(SimulatedRackName);

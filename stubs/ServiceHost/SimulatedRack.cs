@@ -45,6 +45,8 @@ namespace Normevex.StandIn
                     FirmwareBuildNumber = 0
                 });
             }
+            // The device that the front panel shows an opened data file as, after the rack.
+            devices.Add(new Device { ConnectionType = ConnectionType.FileTransfer });
             memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
 
             var display = new List<Record> { new Tag(), new Tag(), new SystemRecord { SimulatorEnabled = true } };
