@@ -35,12 +35,6 @@ namespace Normevex.Tests
 
         private const string RemoteRepository = "net.tcp://" + RemoteAddress + ":8701/Repository";
 
-        private static IContainer ClientContainer()
-        {
-            var builder = new ContainerBuilder();
-            builder.RegisterModule(new ClientModule());
-            return builder.Build();
-        }
 
         [Fact]
         public void ASimulatorFileActivatedWithASpeedBecomesTheRacksConfigurationAndPlaysItsValuesAtThatSpeed()
@@ -57,7 +51,7 @@ namespace Normevex.Tests
                     new Data { Id = train.Id, Value = 2, TimeStamp = recorded.AddSeconds(30) }
                 }.ToStream());
             }
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 var selector = container.Resolve<IDeviceSelector>();
                 ConfigModule.StartServices(container);
@@ -79,7 +73,7 @@ namespace Normevex.Tests
         [Fact]
         public void ARemoteRackRefusesAWrongPasswordAndTheRightOneBringsItsDatabase()
         {
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 // The client's channels open before its stores are made, so that no store takes a
                 // database until a channel opens anew.
@@ -115,7 +109,7 @@ namespace Normevex.Tests
         [Fact]
         public void PasswordsInTheRacksConfigurationReachTheRuleThatKeepsTheRemoteAccounts()
         {
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 var security = container.Resolve<SecurityManager>();
                 string read = null;

@@ -31,7 +31,7 @@ namespace Normevex.Tests
         [Fact]
         public void AnImageInTheFirmwareFolderIsOfferedForAModuleOfTheRackAndTheUpgradeReachesIt()
         {
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 ConfigModule.StartServices(container);
                 var selector = container.Resolve<IDeviceSelector>();
@@ -73,7 +73,7 @@ namespace Normevex.Tests
         [Fact]
         public void AWriteToOneSlotLeavesTheRestOfTheConfiguration()
         {
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 ConfigModule.StartServices(container);
                 var selector = container.Resolve<IDeviceSelector>();
@@ -210,12 +210,6 @@ namespace Normevex.Tests
 
         private static readonly Guid ModuleType = Guid.NewGuid();
 
-        private static IContainer ClientContainer()
-        {
-            var builder = new ContainerBuilder();
-            builder.RegisterModule(new ClientModule());
-            return builder.Build();
-        }
 
         /// <summary>
         /// The modules the rack reports, slots 2 to 4, in the store the service reads.

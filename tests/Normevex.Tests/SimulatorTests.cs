@@ -34,8 +34,8 @@ namespace Normevex.Tests
             try
             {
                 using (new StandInServer())
-                using (var editing = ClientContainer())
-                using (var retrieving = ClientContainer())
+                using (var editing = StandInServer.ClientContainer())
+                using (var retrieving = StandInServer.ClientContainer())
                 {
                     editing.ResolveKeyed<IStore>(Stores.SimulatorMeasurement).AddMany(NewRack().All);
                     var store = (Store)retrieving.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
@@ -82,12 +82,6 @@ namespace Normevex.Tests
             Normevex.Client.Windows.Simulator.RackModuleInfo
         };
 
-        private static IContainer ClientContainer()
-        {
-            var builder = new ContainerBuilder();
-            builder.RegisterModule(new ClientModule());
-            return builder.Build();
-        }
 
         private static string SimulatorFile(string name)
         {

@@ -3,6 +3,8 @@ using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using Autofac;
+using Normevex.Client;
 
 namespace Normevex.Tests
 {
@@ -51,6 +53,16 @@ namespace Normevex.Tests
                 Dispose();
                 throw new InvalidOperationException("The stand-in server did not start: " + exe);
             }
+        }
+
+        /// <summary>
+        /// A container of the client's own registrations, whose channels reach the server.
+        /// </summary>
+        public static IContainer ClientContainer()
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterModule(new ClientModule());
+            return builder.Build();
         }
 
         /// <summary>

@@ -17,18 +17,12 @@ namespace Normevex.Tests
     /// </summary>
     public class StandInTests : IClassFixture<StandInServer>
     {
-        private static IContainer ClientContainer()
-        {
-            var builder = new ContainerBuilder();
-            builder.RegisterModule(new ClientModule());
-            return builder.Build();
-        }
 
         [Fact]
         public void EditsOfARepositoryStoreReachTheServerWithoutWaitingAndStay()
         {
-            using (var first = ClientContainer())
-            using (var second = ClientContainer())
+            using (var first = StandInServer.ClientContainer())
+            using (var second = StandInServer.ClientContainer())
             {
                 var store = (Store)first.ResolveKeyed<IStore>(Stores.Setpoint);
                 store.Retrieve();
@@ -56,7 +50,7 @@ namespace Normevex.Tests
         [Fact]
         public void TheStartedApplicationsDeviceSelectorFindsTheRackThatTheRackCommandsNeed()
         {
-            using (var container = ClientContainer())
+            using (var container = StandInServer.ClientContainer())
             {
                 var selector = container.Resolve<IDeviceSelector>();
 
