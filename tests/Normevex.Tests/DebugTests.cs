@@ -73,7 +73,7 @@ namespace Normevex.Tests
                 using (var container = builder.Build())
                 {
                     ConfigModule.StartServices(container);
-                    Assert.True(StandInServer.WaitFor(() =>
+                    Assert.True(Wait.For(() =>
                     {
                         file = Directory.GetFiles(folder).Except(before).SingleOrDefault();
                         return file != null && Lines(file).Length > 1;

@@ -29,12 +29,12 @@ namespace Normevex.Tests
                 systemEvents.Active = true;
 
                 // The simulated rack started with the server: its event is listed, unacknowledged.
-                Assert.True(StandInServer.WaitFor(() => systemEvents.Items.OfType<EventView>().Any(e => e.EventType == Resource.System && !e.Acknowledged)));
-                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && selector.ActiveDevice != null));
+                Assert.True(Wait.For(() => systemEvents.Items.OfType<EventView>().Any(e => e.EventType == Resource.System && !e.Acknowledged)));
+                Assert.True(Wait.For(() => selector.IsConnected && selector.ActiveDevice != null));
 
                 selector.ActiveDevice.Set(Resource.AcknowlegeEventLogRetrieve);
 
-                Assert.True(StandInServer.WaitFor(() => systemEvents.Items.Count > 0 && systemEvents.Items.OfType<EventView>().All(e => e.Acknowledged) && systemEvents.Count == 0));
+                Assert.True(Wait.For(() => systemEvents.Items.Count > 0 && systemEvents.Items.OfType<EventView>().All(e => e.Acknowledged) && systemEvents.Count == 0));
             }
         }
     }

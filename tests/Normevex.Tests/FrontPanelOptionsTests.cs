@@ -55,17 +55,17 @@ namespace Normevex.Tests
             {
                 var selector = container.Resolve<IDeviceSelector>();
                 ConfigModule.StartServices(container);
-                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && selector.ActiveDevice != null));
+                Assert.True(Wait.For(() => selector.IsConnected && selector.ActiveDevice != null));
                 Func<float?> value = () => selector.ActiveDevice.Get(Resource.Data).OfType<Data>().Where(d => d.Id == train.Id).Select(d => (float?)d.Value).FirstOrDefault();
                 var watch = Stopwatch.StartNew();
 
                 Assert.True(container.Resolve<ChannelWrapper<IDeviceService>>().Get().ActivateSimulator(file, 10));
 
                 Assert.Equal(1f, value());
-                Assert.True(StandInServer.WaitFor(() => value() == 2f, 10), "the second value, 30 s on at speed 10, came not within 10 s");
+                Assert.True(Wait.For(() => value() == 2f, 10), "the second value, 30 s on at speed 10, came not within 10 s");
                 Assert.True(watch.Elapsed > TimeSpan.FromSeconds(2.5), "the second value came after " + watch.Elapsed);
                 var rack = container.ResolveKeyed<IStore>(Stores.Diagnostics);
-                Assert.True(StandInServer.WaitFor(() => rack.Single<Tag>(train.Id) != null));
+                Assert.True(Wait.For(() => rack.Single<Tag>(train.Id) != null));
             }
             File.Delete(file);
         }
@@ -89,16 +89,16 @@ namespace Normevex.Tests
 
                 // Each attempt runs behind the busy indicator.
                 connector.ExecuteConnectDirectRemote(RemoteAddress, "wrong");
-                Assert.True(StandInServer.WaitFor(() => !UI.IsBusy, 60), "the refused attempt still runs");
+                Assert.True(Wait.For(() => !UI.IsBusy, 60), "the refused attempt still runs");
 
                 Assert.Contains("refused", service.GetConnectionUserError());
                 Assert.False(service.IsConnected(RemoteRepository));
 
                 connector.ExecuteConnectDirectRemote(RemoteAddress, "view");
-                Assert.True(StandInServer.WaitFor(() => !UI.IsBusy, 60), "the admitted attempt still runs");
+                Assert.True(Wait.For(() => !UI.IsBusy, 60), "the admitted attempt still runs");
 
                 Assert.True(service.IsConnected(RemoteRepository), service.GetConnectionUserError());
-                Assert.True(StandInServer.WaitFor(() =>
+                Assert.True(Wait.For(() =>
                 {
                     preferences.Retrieve();
                     return preferences.All(new RemoteRackConnection()).Any(c => c.IpAddress == RemoteAddress && c.UserName == "RackRemoteUser");
@@ -121,7 +121,7 @@ namespace Normevex.Tests
                 // The server program reports the rack's configuration with its passwords.
                 server.Send(Stores.Diagnostics, RecordSerializer.ToBytes(configuration));
 
-                Assert.True(StandInServer.WaitFor(() => read == "configure"));
+                Assert.True(Wait.For(() => read == "configure"));
             }
         }
     }

@@ -1,10 +1,8 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
-using System.Threading;
 using Normevex.Client.Client;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Cache;
@@ -95,15 +93,6 @@ namespace Normevex.Tests
             return device;
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting.");
-                Thread.Sleep(10);
-            }
-        }
 
         [Fact]
         public void TheSimulatedDevicesValuesReachTheAtAGlanceItems()
@@ -195,9 +184,9 @@ namespace Normevex.Tests
 
             alarms.Active = true;
 
-            WaitFor(() => alarms.Items.Count == 1);
+            Wait.Until(() => alarms.Items.Count == 1);
             Assert.Equal(3, alarms.Count);
-            WaitFor(() => alarms.Items.Count == 3);
+            Wait.Until(() => alarms.Items.Count == 3);
             Assert.All(alarms.Items, r => Assert.Equal(Resource.Alarm, ((EventView)r).EventType));
         }
 

@@ -1,11 +1,9 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceModel;
-using System.Threading;
 using Autofac;
 using Normevex.Client;
 using Normevex.Client.Client;
@@ -39,7 +37,7 @@ namespace Normevex.Tests
                 var screen = new FirmwareUpgradeViewModel(container.ResolveKeyed<IStore>(Stores.LicenseStore), selector,
                     new FirmwareUpdater(selector, new AvailableRevision(), true), container.Resolve<ITimeZoneService>());
                 screen.Active = true;
-                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && screen.Items.Count == 3));
+                Assert.True(Wait.For(() => selector.IsConnected && screen.Items.Count == 3));
                 var module = screen.Items.Cast<ModuleInformation>().Single(m => m.Number == 2);
                 var revision = new Version(module.FirmwareMajorRevision + 1, 0, 0);
                 var folder = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, AvailableRevision.FirmwareFolder);
@@ -55,9 +53,9 @@ namespace Normevex.Tests
                     screen.Upgrade.Execute(null);
 
                     var device = container.Resolve<ChannelWrapper<IDeviceService>>();
-                    Assert.True(StandInServer.WaitFor(() => RecordSerializer.FromBytes(device.Get().GetData()).OfType<FirmwareImage>()
+                    Assert.True(Wait.For(() => RecordSerializer.FromBytes(device.Get().GetData()).OfType<FirmwareImage>()
                         .Any(f => f.PartNumber == module.FirmwarePartNumber && f.Revision == revision.ToString() && f.Image.SequenceEqual(new byte[] { 7, 8, 9 }))));
-                    Assert.True(StandInServer.WaitFor(() => screen.Result != null && screen.Result.EndsWith("FirmwareUpgradeSuccess".Translate())), screen.Result);
+                    Assert.True(Wait.For(() => screen.Result != null && screen.Result.EndsWith("FirmwareUpgradeSuccess".Translate())), screen.Result);
                 }
                 finally
                 {
@@ -79,7 +77,7 @@ namespace Normevex.Tests
                 var selector = container.Resolve<IDeviceSelector>();
                 var modules = container.ResolveKeyed<IStore>(Stores.Csv);
                 var configuration = container.ResolveKeyed<IStore>(Stores.Diagnostics);
-                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && modules.All(new ModuleInformation()).Count() == 3 && configuration.All(new Tag()).Count() == 2));
+                Assert.True(Wait.For(() => selector.IsConnected && modules.All(new ModuleInformation()).Count() == 3 && configuration.All(new Tag()).Count() == 2));
                 var before = modules.All(new ModuleInformation()).ToDictionary(m => m.Number);
                 // Slot 2's module as the rack reports it, changed, and a configuration record of the slot.
                 var information = before[2].Clone<ModuleInformation>();
@@ -88,7 +86,7 @@ namespace Normevex.Tests
 
                 selector.ActiveDevice.SetStream(Resource.Config, new List<Record> { module, information }.ToStream(), 2).Wait();
 
-                Assert.True(StandInServer.WaitFor(() => configuration.All(new Module()).Any(m => m.Id == module.Id)
+                Assert.True(Wait.For(() => configuration.All(new Module()).Any(m => m.Id == module.Id)
                                                         && modules.All(new ModuleInformation()).Single(m => m.Number == 2).BNCSupported));
                 Assert.Equal(2, configuration.All(new Tag()).Count());
                 Assert.Single(configuration.All(new SystemRecord()));
@@ -163,9 +161,9 @@ namespace Normevex.Tests
             var viewModel = new DataViewModel("Data", dataService, store);
 
             viewModel.Active = true;
-            WaitFor(() => viewModel.Items.Count == 2);
+            Wait.Until(() => viewModel.Items.Count == 2);
             var shown = viewModel.Items.Cast<DataView>().ToDictionary(v => v.Id);
-            WaitFor(() => shown[first.Id].Data.Value == 1.5f && shown[first.Id].Data.Status == 4u);
+            Wait.Until(() => shown[first.Id].Data.Value == 1.5f && shown[first.Id].Data.Status == 4u);
 
             // Later values reach the rows they belong to.
             dataService.Set(new[] { new Data { Id = second.Id, Value = 7f }, new Data { Id = Guid.NewGuid(), Value = 9f } });
@@ -310,14 +308,5 @@ namespace Normevex.Tests
             }
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting for the view model.");
-                Thread.Sleep(10);
-            }
-        }
     }
 }

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
@@ -55,7 +54,7 @@ namespace Normevex.Tests
             details.Active = true;
             all.Active = true;
 
-            WaitFor(() => temperatures.Items.Count == 1 && details.Items.Count == 1 && all.Items.Count == 2);
+            Wait.Until(() => temperatures.Items.Count == 1 && details.Items.Count == 1 && all.Items.Count == 2);
             Assert.Same(temperature, ((ChannelRecordView)temperatures.Items.Single()).Channel);
             var row = (ChannelRecordView)details.Items.Single();
             Assert.Same(vibration, row.Channel);
@@ -63,7 +62,7 @@ namespace Normevex.Tests
 
             row.Transducer.ScaleFactor = 100;
 
-            WaitFor(() => { lock (updated) return updated.Contains(probe); });
+            Wait.Until(() => { lock (updated) return updated.Contains(probe); });
             Assert.Equal(100, store.Single<Transducer>(probe.Id).ScaleFactor);
         }
 
@@ -102,13 +101,13 @@ namespace Normevex.Tests
             var screen = new BearingSetupModel("Bearings", store, null, b => b.Bearing.Name != "Spare");
             screen.Active = true;
 
-            WaitFor(() => screen.Items.Count == 1);
+            Wait.Until(() => screen.Items.Count == 1);
             var row = (BearingRecordView)screen.Items.Single();
             Assert.Same(shown, row.Bearing);
 
             row.Bearing.Name = "Non-drive end";
 
-            WaitFor(() => { lock (updated) return updated.Contains(shown); });
+            Wait.Until(() => { lock (updated) return updated.Contains(shown); });
             Assert.Equal("Non-drive end", store.Single<Bearing>(shown.Id).Name);
             Assert.Equal(sam.Id, store.Single<Bearing>(shown.Id).ModuleId);
         }
@@ -122,11 +121,11 @@ namespace Normevex.Tests
             store.AddMany(new Record[] { new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 3 }, bearing });
             var screen = new BearingSetupModel("Bearings", store, null, null);
             screen.Active = true;
-            WaitFor(() => screen.Items.Count == 1);
+            Wait.Until(() => screen.Items.Count == 1);
 
             ((BearingRecordView)screen.Items.Single()).Bearing.FirstChannelId = Guid.NewGuid();
 
-            WaitFor(() => store.Single<Bearing>(bearing.Id).FirstChannelId != Guid.Empty);
+            Wait.Until(() => store.Single<Bearing>(bearing.Id).FirstChannelId != Guid.Empty);
             Thread.Sleep(100);
             Assert.Equal(previous, store.Single<Bearing>(bearing.Id).ModuleId);
         }
@@ -140,7 +139,7 @@ namespace Normevex.Tests
 
             row.SelectAddableMeasurement.Execute(row);
 
-            WaitFor(() => store.All(new Bearing()).Any());
+            Wait.Until(() => store.All(new Bearing()).Any());
             var bearing = store.All(new Bearing()).Single();
             Assert.Equal(Guid.Empty, bearing.FirstChannelId);
             Assert.Equal(Guid.Empty, bearing.SecondChannelId);
@@ -159,7 +158,7 @@ namespace Normevex.Tests
             add.ForAnyXYPairDependentInputBlock.Execute(null);
             add.AllBlock.Execute(null);
 
-            WaitFor(() => store.All(new InputBlock()).Any() && store.All(new OperatorBlock()).Any());
+            Wait.Until(() => store.All(new InputBlock()).Any() && store.All(new OperatorBlock()).Any());
             var input = store.All(new InputBlock()).Single();
             Assert.Equal(module.Id, input.ModuleId);
             Assert.Equal(BlockInput.Source, input.InputType);
@@ -169,7 +168,7 @@ namespace Normevex.Tests
             var and = store.All(new OperatorBlock()).Single();
             Assert.Equal(module.Id, and.ModuleId);
             Assert.Equal(BlockOperator.And, and.Operator);
-            WaitFor(() => !UI.IsBusy);
+            Wait.Until(() => !UI.IsBusy);
         }
 
         [Fact]
@@ -254,16 +253,16 @@ namespace Normevex.Tests
             // The AllChannels screen of SetupModule, shown.
             var screen = new ChannelSetupModel("AllChannels", store, null, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false) { FilteringActive = true };
             screen.Active = true;
-            WaitFor(() => screen.Items.Count == 2);
+            Wait.Until(() => screen.Items.Count == 2);
 
             TextFilter.Apply(new IFilterable[] { screen }, "OUTBOARD");
 
-            WaitFor(() => screen.Items.Count == 1);
+            Wait.Until(() => screen.Items.Count == 1);
             Assert.Same(outboard, ((ChannelRecordView)screen.Items.Single()).Channel);
 
             TextFilter.Apply(new IFilterable[] { screen }, string.Empty);
 
-            WaitFor(() => screen.Items.Count == 2);
+            Wait.Until(() => screen.Items.Count == 2);
         }
 
         [Fact]
@@ -342,7 +341,7 @@ namespace Normevex.Tests
         {
             var module = new Module();
             var relays = new RelayScreen(ReadStore()) { Selected = module };
-            WaitFor(() => relays.EditItems != null);
+            Wait.Until(() => relays.EditItems != null);
             var blocks = Enumerable.Range(0, 19).Select(i => (Record)new OperatorBlock { ModuleId = module.Id })
                 .Concat(Enumerable.Range(0, 5).Select(i => (Record)new Relationship()));
             relays.EditItems = new System.Collections.ObjectModel.ObservableCollection<Record>(blocks);
@@ -403,14 +402,5 @@ namespace Normevex.Tests
             return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting for the screen.");
-                Thread.Sleep(10);
-            }
-        }
     }
 }

@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using Autofac;
 using Normevex.Client;
 using Normevex.Client.Modules;
@@ -40,7 +38,7 @@ namespace Normevex.Tests
                     editing.ResolveKeyed<IStore>(Stores.SimulatorMeasurement).AddMany(NewRack().All);
                     var store = (Store)retrieving.ResolveKeyed<IStore>(Stores.SimulatorMeasurement);
 
-                    Assert.True(StandInServer.WaitFor(() =>
+                    Assert.True(Wait.For(() =>
                     {
                         store.Retrieve();
                         return store.All(new Record()).Count() == 11 && Describe(store).SequenceEqual(Describe(
@@ -115,7 +113,7 @@ namespace Normevex.Tests
                 var rack = NewRack();
                 store.AddMany(rack.All);
                 var virtualRack = new ModuleInfoSetupModel("VirtualRack", store) { Active = true };
-                WaitFor(() => virtualRack.Items.Count == 2);
+                Wait.Until(() => virtualRack.Items.Count == 2);
 
                 var slot = virtualRack.Items.Cast<ModuleInformation>().Single(i => i.Number == 2);
                 slot.TemplateId = ConfigurationRetrieve.UMM_MODULE_TEMPLATE_ID;
@@ -204,14 +202,5 @@ namespace Normevex.Tests
             public SimulatorMeasurement OtherSimulated;
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting for the virtual rack.");
-                Thread.Sleep(10);
-            }
-        }
     }
 }

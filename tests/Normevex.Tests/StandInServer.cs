@@ -65,20 +65,6 @@ namespace Normevex.Tests
             return builder.Build();
         }
 
-        /// <summary>
-        /// Waits until the condition holds, for at most the seconds given; whether it held.
-        /// </summary>
-        public static bool WaitFor(Func<bool> condition, int seconds = 40)
-        {
-            var end = DateTime.Now.AddSeconds(seconds);
-            while (!condition())
-            {
-                if (DateTime.Now > end) return false;
-                Thread.Sleep(100);
-            }
-            return true;
-        }
-
         public void Dispose()
         {
             try

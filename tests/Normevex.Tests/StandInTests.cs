@@ -37,7 +37,7 @@ namespace Normevex.Tests
                 // callback's thread.
                 Assert.True(watch.Elapsed < TimeSpan.FromSeconds(25), "the edits took " + watch.Elapsed);
                 var other = (Store)second.ResolveKeyed<IStore>(Stores.Setpoint);
-                Assert.True(StandInServer.WaitFor(() =>
+                Assert.True(Wait.For(() =>
                 {
                     other.Retrieve();
                     return other.All(new Template()).Count() == 8;
@@ -56,7 +56,7 @@ namespace Normevex.Tests
 
                 ConfigModule.StartServices(container);
 
-                Assert.True(StandInServer.WaitFor(() => selector.IsConnected && selector.ActiveDevice != null));
+                Assert.True(Wait.For(() => selector.IsConnected && selector.ActiveDevice != null));
             }
         }
     }

@@ -25,12 +25,8 @@ namespace Normevex.Tests
         public void TheChannelEditorOfTheCatalogueListsTheDefaultChannelsTrainAndCaseTagsAgainstThatChannel()
         {
             var module = new TemplateEditorModule();
-            var builder = new ContainerBuilder();
             var store = TemplateStore();
-            builder.RegisterInstance(store).Keyed<IStore>(Stores.Domain);
-            builder.RegisterInstance(TemplateStore(Stores.Recorder)).Keyed<IStore>(Stores.Recorder);
-            builder.Register(c => new ValidationService(c.ResolveKeyed<IStore>(Stores.Domain), ValidationIn.Server)).As<IValidationEngine>();
-            using (var container = builder.Build())
+            using (var container = CatalogueContainer(store))
             {
                 var editors = BuildCatalogue(module, container);
                 var channels = (ViewModel<ChannelRecordView>)editors.Layouts.Single(v => v.NameId == "Channels");
@@ -53,12 +49,8 @@ namespace Normevex.Tests
         [Fact]
         public void ARecordAddedFromAnEditorsDefaultReachesTheStoreOnItsFirstEditAndPassesThatEditorsFilter()
         {
-            var builder = new ContainerBuilder();
             var store = TemplateStore();
-            builder.RegisterInstance(store).Keyed<IStore>(Stores.Domain);
-            builder.RegisterInstance(TemplateStore(Stores.Recorder)).Keyed<IStore>(Stores.Recorder);
-            builder.Register(c => new ValidationService(c.ResolveKeyed<IStore>(Stores.Domain), ValidationIn.Server)).As<IValidationEngine>();
-            using (var container = builder.Build())
+            using (var container = CatalogueContainer(store))
             {
                 var editors = BuildCatalogue(new TemplateEditorModule(), container);
                 var associations = (ViewModel<RelationshipType>)editors.Layouts.Single(v => v.NameId == "AssociationRelationshipTypes");
@@ -72,7 +64,7 @@ namespace Normevex.Tests
                 Assert.Empty(store.All(new RelationshipType()));
                 added.Name = "Coupled";
 
-                Assert.True(StandInServer.WaitFor(() => store.All(new RelationshipType()).Any(), 10));
+                Assert.True(Wait.For(() => store.All(new RelationshipType()).Any(), 10));
                 var stored = store.All(new RelationshipType()).Single();
                 Assert.Equal(added.Id, stored.Id);
                 Assert.True(stored.CanHaveRelationshipAssociation);
@@ -90,6 +82,19 @@ namespace Normevex.Tests
         /// cannot compile the module's Load, which names the WPF application and window types,
         /// but the catalogue's registration is a method of its own that needs none of them.
         /// </summary>
+        /// <summary>
+        /// What the catalogue resolves: the templates store given, the recorder store and the
+        /// validation engine.
+        /// </summary>
+        private static IContainer CatalogueContainer(Store store)
+        {
+            var builder = new ContainerBuilder();
+            builder.RegisterInstance(store).Keyed<IStore>(Stores.Domain);
+            builder.RegisterInstance(TemplateStore(Stores.Recorder)).Keyed<IStore>(Stores.Recorder);
+            builder.Register(c => new ValidationService(c.ResolveKeyed<IStore>(Stores.Domain), ValidationIn.Server)).As<IValidationEngine>();
+            return builder.Build();
+        }
+
         private static LayoutViewModel BuildCatalogue(TemplateEditorModule module, IComponentContext context)
         {
             var registration = typeof(TemplateEditorModule)

@@ -35,7 +35,7 @@ namespace Normevex.Tests
             Assert.Empty(viewModel.Items);
             viewModel.Active = true;
 
-            WaitFor(() => viewModel.Items.Count == 2);
+            Wait.Until(() => viewModel.Items.Count == 2);
             Assert.Equal(new[] { "B", "C" }, viewModel.Items.Cast<Sensor>().Select(s => s.Name).OrderBy(n => n));
         }
 
@@ -53,11 +53,11 @@ namespace Normevex.Tests
             store.Add(new Sensor { Name = "Filtered out", Slot = 0 });
             store.Add(new PlaceHolder());
 
-            WaitFor(() => viewModel.Items.Count == 2);
+            Wait.Until(() => viewModel.Items.Count == 2);
             Assert.Same(added, viewModel.Items.Last());
 
             store.Delete(added);
-            WaitFor(() => viewModel.Items.Count == 1);
+            Wait.Until(() => viewModel.Items.Count == 1);
 
             viewModel.Active = false;
             store.Add(new Sensor { Name = "After", Slot = 9 });
@@ -110,7 +110,7 @@ namespace Normevex.Tests
 
             sensor.Slot = 7;
 
-            WaitFor(() => updates() == 1);
+            Wait.Until(() => updates() == 1);
             Assert.Same(sensor, store.Single<Sensor>(sensor.Id));
             Assert.Equal(1, handled);
         }
@@ -215,15 +215,6 @@ namespace Normevex.Tests
             return () => count;
         }
 
-        private static void WaitFor(Func<bool> condition)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!condition())
-            {
-                Assert.True(watch.Elapsed < TimeSpan.FromSeconds(10), "Timed out waiting for the view model.");
-                Thread.Sleep(10);
-            }
-        }
 
         /// <summary>
         /// A record with two properties that raise PropertyChanged.

@@ -46,7 +46,7 @@ namespace Normevex.Core.Client
                 if (started) return;
                 started = true;
             }
-            if (AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationFramework"))
+            if (UI.IsWpfLoaded)
             {
                 HookGrids();
             }

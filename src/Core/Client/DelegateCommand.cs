@@ -1,5 +1,4 @@
 using System;
-using System.Linq;
 using System.Runtime.CompilerServices;
 using System.Windows.Input;
 
@@ -29,12 +28,12 @@ namespace Normevex.Core.Client
             add
             {
                 canExecuteChanged += value;
-                if (WpfLoaded()) Requery(value, true);
+                if (UI.IsWpfLoaded) Requery(value, true);
             }
             remove
             {
                 canExecuteChanged -= value;
-                if (WpfLoaded()) Requery(value, false);
+                if (UI.IsWpfLoaded) Requery(value, false);
             }
         }
 
@@ -57,14 +56,8 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
-        /// Whether WPF's input assembly is loaded: without it (under Mono) CommandManager is not
-        /// touched, so that the command loads there.
+        /// Touches CommandManager only where WPF is loaded, so that the command loads under Mono.
         /// </summary>
-        private static bool WpfLoaded()
-        {
-            return AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationCore");
-        }
-
         [MethodImpl(MethodImplOptions.NoInlining)]
         private static void Requery(EventHandler handler, bool add)
         {

@@ -25,6 +25,16 @@ namespace Normevex.Core.Client
         }
 
         /// <summary>
+        /// The properties of a record type that hold other records (as a record view holds the
+        /// channel and transducer it shows): the data properties only, since a computed one may
+        /// look records up on every read.
+        /// </summary>
+        public static IEnumerable<PropertyInfo> Parts(Type type)
+        {
+            return type.GetProperties().Where(p => typeof(Record).IsAssignableFrom(p.PropertyType) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0);
+        }
+
+        /// <summary>
         /// The values of the columns for the record, as culture-independent text.
         /// </summary>
         public static IEnumerable<string> Values(Record record, IEnumerable<PropertyInfo> columns)

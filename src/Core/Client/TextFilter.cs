@@ -43,8 +43,7 @@ namespace Normevex.Core.Client
         private static bool Matches(Record record, string text)
         {
             return Values(record)
-                .Concat(record.GetType().GetProperties()
-                    .Where(p => typeof(Record).IsAssignableFrom(p.PropertyType) && p.CanWrite && p.GetIndexParameters().Length == 0)
+                .Concat(RecordColumns.Parts(record.GetType())
                     .Select(p => p.GetValue(record) as Record)
                     .Where(r => r != null)
                     .SelectMany(Values))

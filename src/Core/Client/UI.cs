@@ -770,12 +770,23 @@ namespace Normevex.Core.Client
         /// </summary>
         private static bool HasUI()
         {
-            if (!wpfLoaded)
+            return IsWpfLoaded && DispatcherRuns();
+        }
+
+        /// <summary>
+        /// Whether WPF's assemblies are loaded in this program; only then may a WPF type be
+        /// touched (never under Mono).
+        /// </summary>
+        public static bool IsWpfLoaded
+        {
+            get
             {
-                wpfLoaded = AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationFramework");
-                if (!wpfLoaded) return false;
+                if (!wpfLoaded)
+                {
+                    wpfLoaded = AppDomain.CurrentDomain.GetAssemblies().Any(a => a.GetName().Name == "PresentationFramework");
+                }
+                return wpfLoaded;
             }
-            return DispatcherRuns();
         }
 
         [MethodImpl(MethodImplOptions.NoInlining)]

@@ -744,10 +744,8 @@ namespace Normevex.Core.Client
         private static List<Record> Parts(Record record)
         {
             var parts = new List<Record>();
-            foreach (var property in record.GetType().GetProperties())
+            foreach (var property in RecordColumns.Parts(record.GetType()))
             {
-                // Only the data properties: a computed one may look records up on every read.
-                if (!typeof(Record).IsAssignableFrom(property.PropertyType) || !property.CanRead || !property.CanWrite || property.GetIndexParameters().Length > 0) continue;
                 try
                 {
                     var part = property.GetValue(record) as Record;

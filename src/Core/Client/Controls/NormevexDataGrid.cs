@@ -112,7 +112,7 @@ namespace Normevex.Core.Client.Controls
             public RowProperties(Type type)
             {
                 var properties = RecordColumns.Of(type).Skip(1).Select(p => new ItemPropertyInfo(p.Name, p.PropertyType, p)).ToList();
-                foreach (var part in type.GetProperties().Where(p => typeof(Record).IsAssignableFrom(p.PropertyType) && p.CanRead && p.CanWrite && p.GetIndexParameters().Length == 0))
+                foreach (var part in RecordColumns.Parts(type))
                 {
                     properties.AddRange(RecordColumns.Of(part.PropertyType).Skip(1).Select(p => new ItemPropertyInfo(part.Name + "." + p.Name, p.PropertyType, p)));
                 }
