@@ -44,9 +44,10 @@ namespace Normevex.Core.CommunicationDevice
             get { return activeDevice; }
             set
             {
-                if (activeDevice != null && activeDevice != value)
+                var previous = activeDevice;
+                if (previous != null && previous != value)
                 {
-                    activeDevice.Status = CommunicationStatus.Disconnected;
+                    NotifyOnlyChange(previous, () => previous.Status = CommunicationStatus.Disconnected);
                 }
                 if (value != null)
                 {
@@ -83,7 +84,9 @@ namespace Normevex.Core.CommunicationDevice
             IsConnected = channel.IsConnected && device != null;
             if (device != null)
             {
-                device.Status = IsConnected ? CommunicationStatus.Connected : CommunicationStatus.Disconnected;
+                // The link's state is the client's own: it is shown, not written to the store,
+                // where a write would send the whole store over the server's newer records.
+                NotifyOnlyChange(device, () => device.Status = IsConnected ? CommunicationStatus.Connected : CommunicationStatus.Disconnected);
             }
         }
 

@@ -1,6 +1,9 @@
 using System;
 using System.IO;
 using System.Net.Sockets;
+using System.Reflection;
+using System.Runtime.Remoting.Messaging;
+using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
 using Normevex.Core.Interfaces;
 
@@ -15,7 +18,14 @@ namespace Normevex.Core.Wcf
     /// </summary>
     public class ChannelWrapper<T> : IFactory<T>, IChannelWrapper, IDisposable where T : class
     {
+        /// <summary>
+        /// Mono's duplex channel hands each reply to the call that waited longest, whatever request
+        /// it answers: there, the calls on one channel are made one at a time.
+        /// </summary>
+        private static readonly bool OneCallAtATime = Type.GetType("Mono.Runtime") != null;
+
         private readonly object locker = new object();
+        private readonly object calls = new object();
         private readonly object events;
         private readonly EndpointAddress configured;
         private string name;
@@ -63,13 +73,18 @@ namespace Normevex.Core.Wcf
             var current = channel;
             if (current != null && ((ICommunicationObject)current).State == CommunicationState.Opened)
             {
-                return current;
+                return InTurn(current);
             }
             lock (locker)
             {
                 if (closed) throw new InvalidOperationException(name + " is closed.");
-                return IsConnected ? channel : Connect();
+                return InTurn(IsConnected ? channel : Connect());
             }
+        }
+
+        private T InTurn(T current)
+        {
+            return OneCallAtATime ? (T)new CallsInTurn(current, calls).GetTransparentProxy() : current;
         }
 
         public void Close()
@@ -115,7 +130,10 @@ namespace Normevex.Core.Wcf
             {
                 if (current != null && ((ICommunicationObject)current).State == CommunicationState.Opened)
                 {
-                    Probe(current);
+                    lock (calls)
+                    {
+                        Probe(current);
+                    }
                 }
                 else
                 {
@@ -185,7 +203,10 @@ namespace Normevex.Core.Wcf
             try
             {
                 communication.Open();
-                Probe(created);
+                lock (calls)
+                {
+                    Probe(created);
+                }
             }
             catch
             {
@@ -254,6 +275,37 @@ namespace Normevex.Core.Wcf
             catch (Exception ex) when (ex is CommunicationException || ex is TimeoutException)
             {
                 communication.Abort();
+            }
+        }
+
+        /// <summary>
+        /// The channel, with each call made under the wrapper's lock of calls.
+        /// </summary>
+        private sealed class CallsInTurn : RealProxy
+        {
+            private readonly T channel;
+            private readonly object calls;
+
+            public CallsInTurn(T channel, object calls) : base(typeof(T))
+            {
+                this.channel = channel;
+                this.calls = calls;
+            }
+
+            public override IMessage Invoke(IMessage message)
+            {
+                var call = (IMethodCallMessage)message;
+                lock (calls)
+                {
+                    try
+                    {
+                        return new ReturnMessage(call.MethodBase.Invoke(channel, call.Args), null, 0, call.LogicalCallContext, call);
+                    }
+                    catch (TargetInvocationException ex)
+                    {
+                        return new ReturnMessage(ex.InnerException, call);
+                    }
+                }
             }
         }
     }
