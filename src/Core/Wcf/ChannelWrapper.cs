@@ -2,9 +2,11 @@ using System;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Runtime.ExceptionServices;
 using System.Runtime.Remoting.Messaging;
 using System.Runtime.Remoting.Proxies;
 using System.ServiceModel;
+using System.Threading.Tasks;
 using Normevex.Core.Interfaces;
 
 namespace Normevex.Core.Wcf
@@ -20,9 +22,11 @@ namespace Normevex.Core.Wcf
     {
         /// <summary>
         /// Mono's duplex channel hands each reply to the call that waited longest, whatever request
-        /// it answers: there, the calls on one channel are made one at a time.
+        /// it answers: there, the calls on one channel are made one at a time. Its channel also
+        /// waits for the server's answer to the opening with no time limit, while its listener can
+        /// lose a connection it accepted: there, an opening is given up after the binding's time.
         /// </summary>
-        private static readonly bool OneCallAtATime = Type.GetType("Mono.Runtime") != null;
+        private static readonly bool OnMono = Type.GetType("Mono.Runtime") != null;
 
         private readonly object locker = new object();
         private readonly object calls = new object();
@@ -84,7 +88,7 @@ namespace Normevex.Core.Wcf
 
         private T InTurn(T current)
         {
-            return OneCallAtATime ? (T)new CallsInTurn(current, calls).GetTransparentProxy() : current;
+            return OnMono ? (T)new CallsInTurn(current, calls).GetTransparentProxy() : current;
         }
 
         public void Close()
@@ -202,11 +206,24 @@ namespace Normevex.Core.Wcf
             var communication = (ICommunicationObject)created;
             try
             {
-                communication.Open();
+                if (!OnMono)
+                {
+                    communication.Open();
+                }
+                else if (!Task.Run(() => communication.Open()).Wait(factory.Endpoint.Binding.OpenTimeout))
+                {
+                    throw new TimeoutException(name + " did not open within " + factory.Endpoint.Binding.OpenTimeout + ".");
+                }
                 lock (calls)
                 {
                     Probe(created);
                 }
+            }
+            catch (AggregateException ex)
+            {
+                communication.Abort();
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
             }
             catch
             {
