@@ -134,10 +134,7 @@ namespace Normevex.Core.Wcf
             {
                 if (current != null && ((ICommunicationObject)current).State == CommunicationState.Opened)
                 {
-                    lock (calls)
-                    {
-                        Probe(current);
-                    }
+                    Probe(current);
                 }
                 else
                 {
@@ -214,10 +211,7 @@ namespace Normevex.Core.Wcf
                 {
                     throw new TimeoutException(name + " did not open within " + factory.Endpoint.Binding.OpenTimeout + ".");
                 }
-                lock (calls)
-                {
-                    Probe(created);
-                }
+                Probe(created);
             }
             catch (AggregateException ex)
             {
@@ -240,12 +234,15 @@ namespace Normevex.Core.Wcf
             factory = factory is DuplexChannelFactory<T> ? new DuplexChannelFactory<T>(new InstanceContext(events), endpoint) : new ChannelFactory<T>(endpoint);
         }
 
-        private static void Probe(T current)
+        private void Probe(T current)
         {
             var service = current as IService;
-            if (service != null && !service.IsAlive())
+            lock (calls)
             {
-                throw new CommunicationException("The server answered that it is not alive.");
+                if (service != null && !service.IsAlive())
+                {
+                    throw new CommunicationException("The server answered that it is not alive.");
+                }
             }
         }
 
