@@ -5,6 +5,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
+using Normevex.Core.Domain;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
 
@@ -61,6 +63,7 @@ namespace Normevex.Core.Client
             EventManager.RegisterClassHandler(typeof(DataGrid), UIElement.GotKeyboardFocusEvent, new KeyboardFocusChangedEventHandler(OnGridFocus));
             EventManager.RegisterClassHandler(typeof(DataGrid), Selector.SelectionChangedEvent, new SelectionChangedEventHandler(OnGridSelection));
             var binding = new CommandBinding(DataGrid.DeleteCommand);
+            binding.CanExecute += OnGridCanDelete;
             binding.PreviewExecuted += OnGridDelete;
             CommandManager.RegisterClassCommandBinding(typeof(DataGrid), binding);
         }
@@ -72,7 +75,8 @@ namespace Normevex.Core.Client
 
         public void Execute(object parameter)
         {
-            Delete(Selection(lastGrid.Target as DataGrid));
+            var grid = lastGrid.Target as DataGrid;
+            Delete(Selection(grid), RootOnly(grid));
         }
 
         private static void OnGridFocus(object sender, KeyboardFocusChangedEventArgs e)
@@ -96,7 +100,20 @@ namespace Normevex.Core.Client
 
         private static void DeleteSelection(string nothing)
         {
-            Delete(Selection(lastGrid.Target as DataGrid));
+            var grid = lastGrid.Target as DataGrid;
+            Delete(Selection(grid), RootOnly(grid));
+        }
+
+        /// <summary>
+        /// Whether the grid's Delete key deletes from the stores: when its selection is all stored
+        /// records. WPF runs OnGridDelete only when this answers true; else the grid removes the
+        /// rows itself.
+        /// </summary>
+        private static void OnGridCanDelete(object sender, CanExecuteRoutedEventArgs e)
+        {
+            var grid = (DataGrid)sender;
+            var selection = Selection(grid);
+            e.CanExecute = selection.Count > 0 && selection.Count == grid.SelectedItems.Count;
         }
 
         /// <summary>
@@ -108,9 +125,19 @@ namespace Normevex.Core.Client
             var selection = Selection(grid);
             if (selection.Count > 0 && selection.Count == grid.SelectedItems.Count)
             {
-                Delete(selection);
+                Delete(selection, RootOnly(grid));
                 e.Handled = true;
             }
+        }
+
+        /// <summary>
+        /// Whether the view model that the grid shows deletes only the selected records rather
+        /// than their branches (ViewModel.DeleteRootOnly).
+        /// </summary>
+        private static bool RootOnly(DataGrid grid)
+        {
+            var viewModel = grid == null ? null : grid.DataContext as ViewModel;
+            return viewModel != null && viewModel.DeleteRootOnly;
         }
 
         /// <summary>
@@ -122,14 +149,26 @@ namespace Normevex.Core.Client
             return grid.SelectedItems.OfType<Record>().Where(r => r.Store != null).ToList();
         }
 
-        private static void Delete(List<Record> records)
+        /// <summary>
+        /// Deletes the records of the rows from their stores: the record a row is, or for a record
+        /// view the stored record it stands for (the one it holds with its Id); with it its
+        /// branch, unless rootOnly.
+        /// </summary>
+        public static void Delete(List<Record> records, bool rootOnly)
         {
             foreach (var group in records.GroupBy(r => r.Store))
             {
-                var deleted = group.ToList();
-                Log.AtInfo("Deleting " + deleted.Count + " records from " + group.Key.Name, "DataGridDeleter");
-                group.Key.BeginTransaction(s => s.DeleteMany(deleted));
+                var rows = group.ToList();
+                Log.AtInfo("Deleting " + rows.Count + " records from " + group.Key.Name, "DataGridDeleter");
+                group.Key.BeginTransaction(s => s.DeleteMany(rows.Select(Stored).Where(r => r != null)
+                    .SelectMany(r => rootOnly ? new List<Record> { r } : s.RetrieveBranch(r)).ToList()));
             }
+        }
+
+        private static Record Stored(Record row)
+        {
+            if (!(row is RecordView)) return row;
+            return RecordColumns.Parts(row.GetType()).Select(p => p.GetValue(row) as Record).FirstOrDefault(r => r != null && r.Id == row.Id);
         }
     }
 }

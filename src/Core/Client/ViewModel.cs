@@ -22,6 +22,7 @@ namespace Normevex.Core.Client
         private bool enableAdds = true;
         private bool enableEditsAndUpdates;
         private bool enableDeletes;
+        private bool deleteRootOnly;
         private bool enableUpdates;
         private bool filteringActive;
         private bool hide;
@@ -108,6 +109,16 @@ namespace Normevex.Core.Client
         {
             get { return enableDeletes; }
             set { Set(ref enableDeletes, value, () => EnableDeletes); }
+        }
+
+        /// <summary>
+        /// Whether deleting a record deletes only that record rather than its branch (the Delete
+        /// key and button, DataGridDeleter).
+        /// </summary>
+        public bool DeleteRootOnly
+        {
+            get { return deleteRootOnly; }
+            set { Set(ref deleteRootOnly, value, () => DeleteRootOnly); }
         }
 
         /// <summary>

@@ -47,7 +47,6 @@ namespace Normevex.Core.Client
         private bool useAsyncQuery = true;
         private Record selected;
         private Record emptyRecord;
-        private bool deleteRootOnly;
         private int count;
         private int pageSize = 50;
         private int currentPage;
@@ -131,15 +130,6 @@ namespace Normevex.Core.Client
         {
             get { return emptyRecord; }
             set { Set(ref emptyRecord, value, () => EmptyRecord); }
-        }
-
-        /// <summary>
-        /// Whether deleting a record deletes only that record rather than its branch.
-        /// </summary>
-        public bool DeleteRootOnly
-        {
-            get { return deleteRootOnly; }
-            set { Set(ref deleteRootOnly, value, () => DeleteRootOnly); }
         }
 
         /// <summary>
