@@ -42,6 +42,15 @@ namespace Normevex.Core.Model
 
         internal static void Prepare(IList<Type> recordTypes)
         {
+            Prepare(model, recordTypes);
+            // protobuf-net's default model (ProtoBuf.Serializer) gets the same fields, so that a
+            // list of records it writes reads back here as the records.
+            Prepare(RuntimeTypeModel.Default, recordTypes);
+            model.Add(typeof(RecordList), true);
+        }
+
+        private static void Prepare(RuntimeTypeModel model, IList<Type> recordTypes)
+        {
             foreach (var type in recordTypes)
             {
                 var meta = model.Add(type, false);
@@ -62,7 +71,6 @@ namespace Normevex.Core.Model
                     model[type].AddSubType(FieldNumber(derived.FullName, FirstSubtypeField, SubtypeFields, used), derived);
                 }
             }
-            model.Add(typeof(RecordList), true);
         }
 
         /// <summary>
