@@ -246,6 +246,10 @@ namespace Normevex.Client.Modules
                 // Closed once the main window exists: closing the application's last window
                 // would shut it down before it runs.
                 splash?.Close();
+                // The program ends with its main window: hidden windows (the front panel's
+                // simulator picker and details window) would keep it running otherwise.
+                application.MainWindow = window;
+                application.ShutdownMode = ShutdownMode.OnMainWindowClose;
                 application.Run(window);
             }
         }
