@@ -70,6 +70,7 @@ namespace Normevex.Client.Windows
             if (application != null)
             {
                 application.SelectedView = application.Screens.FirstOrDefault(v => v.NameId == nameId);
+                moduleTemplates.Visibility = application.SelectedView is Modules.ModuleInfoSetupModel ? Visibility.Visible : Visibility.Collapsed;
             }
         }
 

@@ -84,6 +84,24 @@ namespace Normevex.Core.Domain
             }
         }
 
+        /// <summary>
+        /// The transducer templates the channel's transducer may take: the transducers of the
+        /// templates (the Post store).
+        /// </summary>
+        [IgnoreDataMember]
+        public List<Transducer> AvailableTransducerTemplates
+        {
+            get
+            {
+                IStore templates;
+                if (Transducer == null || !All.AllStores.TryGetValue(Stores.Post, out templates))
+                {
+                    return new List<Transducer>();
+                }
+                return templates.All(new Transducer()).ToList();
+            }
+        }
+
         public override IEnumerable<RecordView> Build(IStore store)
         {
             var modules = store.All(new Module()).ToDictionary(m => m.Id);

@@ -105,7 +105,7 @@ namespace Normevex.Core.Client.Controls
         /// <summary>
         /// The values of a row type that a grid shows: its own plain values (those Record itself
         /// has and the computed ones aside), then those of each record it holds, named
-        /// Part.Value.
+        /// Part.Value; its Id when it has none of these.
         /// </summary>
         private class RowProperties : IItemProperties
         {
@@ -115,6 +115,11 @@ namespace Normevex.Core.Client.Controls
                 foreach (var part in RecordColumns.Parts(type))
                 {
                     properties.AddRange(RecordColumns.Of(part.PropertyType).Skip(1).Select(p => new ItemPropertyInfo(part.Name + "." + p.Name, p.PropertyType, p)));
+                }
+                if (properties.Count == 0)
+                {
+                    // A record type with no values of its own (a simulator measurement) shows its Id.
+                    properties.AddRange(RecordColumns.Of(type).Select(p => new ItemPropertyInfo(p.Name, p.PropertyType, p)));
                 }
                 ItemProperties = new ReadOnlyCollection<ItemPropertyInfo>(properties);
             }
