@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -10,6 +11,7 @@ using Normevex.Client.Modules;
 using Normevex.Client.ViewModels;
 using Normevex.Core;
 using Normevex.Core.Client;
+using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
 using Xunit;
@@ -18,6 +20,26 @@ namespace Normevex.Tests
 {
     public class DebugTests : IClassFixture<StandInServer>
     {
+        /// <summary>
+        /// Send BFC writes the slot's records with protobuf-net's own Serializer; Device.SetStream,
+        /// where they are sent, reads them back as records.
+        /// </summary>
+        [Fact]
+        public void SendBFCsBytesReadBackAsTheRecordsSent()
+        {
+            var items = new List<Core.Model.Record> { new Core.Domain.Module { SlotNumber = 3 }, new Core.Domain.Channel() }.ToStream().ToObjects<Core.Model.Record>();
+            var bigConfig = new List<Core.Model.Record>(items) { new Core.Domain.ProcessVariable { Id = Guid.NewGuid() } };
+
+            var stream = new MemoryStream();
+            ProtoBuf.Serializer.Serialize(stream, bigConfig);
+            stream.Position = 0;
+            var read = stream.ToObjects<Core.Model.Record>();
+
+            Assert.Equal(bigConfig.Select(r => r.GetType()), read.Select(r => r.GetType()));
+            Assert.Equal(bigConfig.Select(r => r.Id), read.Select(r => r.Id));
+            Assert.Equal(3, ((Core.Domain.Module)read[0]).SlotNumber);
+        }
+
         [Fact]
         public void ALoggedLineReachesTheDebugViewModelsLogSplitIntoTimeLevelAndMessage()
         {

@@ -200,6 +200,36 @@ namespace Normevex.Tests
         /// The repository's store with no channel: it keeps the records in memory and raises its
         /// events at once.
         /// </summary>
+        /// <summary>
+        /// The Delete key and button (DataGridDeleter): a channel screen's row, a record view,
+        /// deletes the channel it shows with its branch; where the view model deletes the root
+        /// only, the record alone goes.
+        /// </summary>
+        [Fact]
+        public void DeletingARecordViewRowDeletesTheStoredRecordsBranchOrTheRootOnly()
+        {
+            var store = new Store(null, null, "Deletes", Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Transducer(), new Measurement() });
+            var module = new Module();
+            var channel = new Channel { ModuleId = module.Id };
+            var other = new Channel { ModuleId = module.Id };
+            var transducer = new Transducer { ChannelId = channel.Id };
+            var measurement = new Measurement { ChannelId = channel.Id };
+            var otherMeasurement = new Measurement { ChannelId = other.Id };
+            store.AddMany(new Record[] { module, channel, other, transducer, measurement, otherMeasurement });
+            var row = store.All(new ChannelRecordView()).Single(v => v.Id == channel.Id);
+
+            DataGridDeleter.Delete(new List<Record> { row }, false);
+
+            Wait.Until(() => store.All(new Channel()).Count() == 1);
+            Assert.Empty(store.All(new Transducer()));
+            Assert.Equal(new[] { otherMeasurement.Id }, store.All(new Measurement()).Select(m => m.Id));
+
+            DataGridDeleter.Delete(new List<Record> { module }, true);
+
+            Wait.Until(() => !store.All(new Module()).Any());
+            Assert.Equal(new[] { other.Id }, store.All(new Channel()).Select(c => c.Id));
+        }
+
         private static Store NewStore()
         {
             return new Store(null, null, "Test", Path.GetTempPath(), new List<Record> { new Sensor(), new SensorView(), new PlaceHolder() });
