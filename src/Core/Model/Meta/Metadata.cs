@@ -44,6 +44,7 @@ namespace Normevex.Core.Model.Meta
                     new Relationship(),
                     new Module(),
                     new Transducer(),
+                    new TransducerType(),
                     new Relay(),
                     new AnalogOutput(),
                     new PlaceHolder(),
