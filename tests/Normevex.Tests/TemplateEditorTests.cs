@@ -77,6 +77,48 @@ namespace Normevex.Tests
             }
         }
 
+        [Fact]
+        public void TheTransducerTypesEditorListsATransducerTypeThatTheTemplateStoreKeeps()
+        {
+            var store = TemplateStore();
+            using (var container = CatalogueContainer(store))
+            {
+                var types = (ViewModel<TransducerType>)BuildCatalogue(new TemplateEditorModule(), container).Layouts.Single(v => v.NameId == "TransducerTypes");
+                var type = new TransducerType { BarrierScaleFactorShift = 0.1 };
+                store.Add(type);
+
+                types.UseAsyncQuery = false;
+                types.Active = true;
+
+                Assert.Equal(new[] { type.Id }, types.Items.Select(r => r.Id));
+            }
+        }
+
+        [Fact]
+        public void AddInTheChannelsEditorStoresCopiesOfTheDefaultsChannelTrainAndCaseWhoseRowArrives()
+        {
+            var module = new TemplateEditorModule();
+            var store = TemplateStore();
+            using (var container = CatalogueContainer(store))
+            {
+                var channels = (ViewModel<ChannelRecordView>)BuildCatalogue(module, container).Layouts.Single(v => v.NameId == "Channels");
+                channels.UseAsyncQuery = false;
+                channels.Active = true;
+
+                // As TemplateApplication's Add does for the editor shown.
+                channels.AddHidden();
+
+                Assert.True(Wait.For(() => channels.Items.Count == 1));
+                var row = (ChannelRecordView)channels.Items.Single();
+                Assert.NotEqual(module.DefaultChannelId, row.Channel.Id);
+                Assert.Same(row.Channel, store.Single<Channel>(row.Id));
+                Assert.NotEqual(channels.DefaultRecord.Train.Id, row.Train.Id);
+                Assert.Equal(TagType.Train, row.Train.TagType);
+                Assert.Equal(TagType.Case, row.Case.TagType);
+                Assert.Equal(3, store.All(new Record()).Count());
+            }
+        }
+
         /// <summary>
         /// Runs the registration of TemplateEditorModule that builds the "Editors" catalogue. Mono
         /// cannot compile the module's Load, which names the WPF application and window types,

@@ -293,6 +293,13 @@ namespace Normevex.Client.ViewModels
 						view.SetWhere(r => true);
 						view.Active = false;
 					}
+
+					// The editor shown loads all its records again.
+					if (moduleLayout.Active)
+					{
+						moduleLayout.Active = false;
+						moduleLayout.Active = true;
+					}
 				}
 			}
 		}
@@ -303,7 +310,7 @@ namespace Normevex.Client.ViewModels
 			{
 				var current = (Record)UI.CurrentGridItem;
 
-				var branch = store.RetrieveBranch(current);
+				var branch = StoredBranch(current);
 				// Ids are reassigned before adding, so the copies form a separate branch beside
 				// the original.
 				branch = Record.ReassignIds(branch.Select(r => r.Clone<Record>()), false);
@@ -327,7 +334,8 @@ namespace Normevex.Client.ViewModels
 		/// <summary>
 		/// The editor of the catalogue that is shown adds a copy of its default record (a new
 		/// record of its type where it has none) after its rows; the record reaches the store at
-		/// the user's first edit of it.
+		/// the user's first edit of it. An editor of record views stores copies of the records its
+		/// default holds, and their row arrives from the store.
 		/// </summary>
 		private void ExecuteAdd(string nothing)
 		{
@@ -344,10 +352,31 @@ namespace Normevex.Client.ViewModels
 			{
 				var current = (Record)UI.CurrentGridItem;
 
-				var branch = store.RetrieveBranch(current);
+				var branch = StoredBranch(current);
 
 				FilterViewModels(branch);
 			}
+		}
+
+		/// <summary>
+		/// The stored records of the row's branch. A record view is never stored: it stands for
+		/// the branch of the record with its Id (its measurement or channel), with the records
+		/// the view holds that name that record (a channel's train and case tags).
+		/// </summary>
+		private List<Record> StoredBranch(Record current)
+		{
+			var view = current as RecordView;
+			if (view == null)
+			{
+				return store.RetrieveBranch(current);
+			}
+
+			var branch = store.RetrieveBranch(store.Single(view));
+			branch.AddRange(view.GetType().GetProperties().Where(p => typeof(Record).IsAssignableFrom(p.PropertyType) && p.CanWrite)
+				.Select(p => p.GetValue(view) as Record)
+				.Where(r => r != null && branch.All(b => b.Id != r.Id) && r.GetType().GetProperties()
+					.Any(p => p.PropertyType == typeof(Guid) && p.Name != "Id" && p.Name != "TemplateId" && Equals(p.GetValue(r), view.Id))).ToList());
+			return branch;
 		}
 
 		private void FilterViewModels(IEnumerable<Record> records)
@@ -365,7 +394,10 @@ namespace Normevex.Client.ViewModels
 
 							// Only layouts whose query type, or the type it derives from, appears
 							// in the branch are narrowed. The others keep their current filter.
-							if (records.Any(r => r.GetType() == view.Query.GetType() || r.GetType() == view.Query.Query.DerivedFrom))
+							// An editor of record views is narrowed when the records hold one that
+							// a row of it stands for (that has the row's Id).
+							if (records.Any(r => r.GetType() == view.Query.GetType() || r.GetType() == view.Query.Query.DerivedFrom)
+								|| (view.Query is RecordView && ((RecordView)view.Query).Build(store).Any(v => records.Any(r => r.Id == v.Id))))
 							{
 								view.Active = false;
 								view.SetWhere(r => records.Any(rec => rec.Id == r.Id));

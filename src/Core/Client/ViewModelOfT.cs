@@ -406,11 +406,22 @@ namespace Normevex.Core.Client
         /// <summary>
         /// Adds a new record, a copy of the default record or a new T, after the shown ones for the
         /// user to fill in (the application calls it for its Add); it goes to the store at its
-        /// first change. Nothing when adds are disabled.
+        /// first change. Of record views, the records the default holds are stored at once, with
+        /// new ids. Nothing when adds are disabled.
         /// </summary>
         public override void AddHidden()
         {
             if (!EnableAdds) return;
+            // A record view is never stored: copies of the records the default holds go to the
+            // store with new ids (linked to each other still), and the store's change brings the
+            // row that joins them.
+            var view = Prototype() as Normevex.Core.Domain.RecordView;
+            if (view != null)
+            {
+                var copies = Record.ReassignIds(Parts(view).Select(p => p.Clone<Record>()));
+                store.BeginTransaction(s => s.AddMany(copies));
+                return;
+            }
             var record = defaultRecord != null ? defaultRecord.Clone<T>() : (T)Activator.CreateInstance(typeof(T));
             record.Id = Guid.NewGuid();
             record.Store = store;
