@@ -57,6 +57,8 @@ namespace Normevex.Client.ViewModels
             {
                 this.channelContext = value;
                 this.Notify(PropertyExtension.PropertyName<ChannelDetailsViewModel>(p => p.ChannelContext));
+                // The reset held values button follows the channel shown.
+                this.Notify("ResetHeldValuesButtonVisibility");
             }
         }
 

@@ -402,6 +402,9 @@ namespace Normevex.Client.ViewModels
                 if (DeviceSelector.ActiveDevice != null && DeviceSelector.ActiveDevice.ConnectionType == ConnectionType.FileTransfer)
                 {
                     DeviceSelector.ActiveDevice.Service.ForceDisconnect(DeviceSelector.ActiveDevice.Id);
+                    // The rack active again shows its own configuration, not the one Open put in
+                    // the read-only store.
+                    ((Store)All.AllStores[Stores.ChannelStore]).Retrieve();
                 }
             }).UIUpdate(() => UI.NotBusy(busy, true));
         }

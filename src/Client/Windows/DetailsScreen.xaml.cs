@@ -56,7 +56,25 @@ namespace Normevex.Client.Windows
     {
       InitializeComponent();
       (DeviceSelector.Selector as System.ComponentModel.INotifyPropertyChanged).PropertyChanged += DeviceSelector_IsConnectedChanged;
+      Closing += DetailsScreen_Closing;
+    }
 
+    /// <summary>
+    /// Set by Dispose, whose Close ends the window.
+    /// </summary>
+    private bool disposed;
+
+    /// <summary>
+    /// A close by the title bar's × hides the window as the Close button does, so the details
+    /// screen can show it again; a closed window could not be shown again.
+    /// </summary>
+    void DetailsScreen_Closing(object sender, System.ComponentModel.CancelEventArgs e)
+    {
+      if (!disposed)
+      {
+        e.Cancel = true;
+        UI.RaiseCommandHandlers(NormevexCommands.DetailsClosed);
+      }
     }
 
 
@@ -175,6 +193,7 @@ namespace Normevex.Client.Windows
     public void Dispose()
     {
       (DeviceSelector.Selector as System.ComponentModel.INotifyPropertyChanged).PropertyChanged -= DeviceSelector_IsConnectedChanged;
+      disposed = true;
 
       Hide();
       Close();

@@ -15,6 +15,7 @@ namespace Normevex.Core.CommunicationDevice
         private readonly ChannelWrapper<IDeviceService> channel;
         private readonly DeviceConnection connection;
         private Device activeDevice;
+        private Device activeBefore;
         private bool isConnected;
 
         public DeviceSelector(ChannelWrapper<IDeviceService> channel, IStore store, IProgressEvents progressEvents, SecurityManager securityManager)
@@ -37,7 +38,9 @@ namespace Normevex.Core.CommunicationDevice
 
         /// <summary>
         /// The device the client works with. The device chosen gets the device service's
-        /// connection and this selector's security manager.
+        /// connection and this selector's security manager. Dropped (set to none: a file closed,
+        /// a simulator stopped), it gives way to the device that was active before it, where that
+        /// is still listed: the rack that was active before a file was opened.
         /// </summary>
         public Device ActiveDevice
         {
@@ -45,6 +48,16 @@ namespace Normevex.Core.CommunicationDevice
             set
             {
                 var previous = activeDevice;
+                if (value == null && previous != null)
+                {
+                    var before = activeBefore;
+                    value = before == null ? null : Items.OfType<Device>().FirstOrDefault(d => d.Id == before.Id && d.Id != previous.Id);
+                    activeBefore = null;
+                }
+                else if (previous != null && previous != value)
+                {
+                    activeBefore = previous;
+                }
                 if (previous != null && previous != value)
                 {
                     NotifyOnlyChange(previous, () => previous.Status = CommunicationStatus.Disconnected);
