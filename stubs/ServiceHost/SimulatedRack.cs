@@ -1,6 +1,7 @@
 // Stand-in for the server program that commands the racks: not the real server.
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using Normevex.Core.CommunicationDevice;
 using Normevex.Core.Domain;
 using Normevex.Core.Domain.DataRecords;
@@ -13,7 +14,8 @@ namespace Normevex.StandIn
     /// The one simulated rack that exists from start: its device and modules in the memory
     /// repository's "Csv" store (where the client's device selector looks), two machine trains and
     /// the rack's system record in the repository's "Diagnostics" store (what the at-a-glance
-    /// screens show), and a value for each of them in the device's own store.
+    /// screens show), a value for each of them in the device's own store, and a data item
+    /// (DataView) for each value among the rack's records.
     /// </summary>
     public static class SimulatedRack
     {
@@ -50,7 +52,6 @@ namespace Normevex.StandIn
             memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
 
             var display = new List<Record> { new Tag(), new Tag(), new SystemRecord { SimulatorEnabled = true } };
-            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(display));
 
             var values = new List<Record>();
             var value = 12.5f;
@@ -60,6 +61,15 @@ namespace Normevex.StandIn
                 value *= 2;
             }
             memory.Send(DeviceService.DataStore, RecordSerializer.ToBytes(values));
+
+            // The rack's data items, which the maintenance data screen lists and edits: one for
+            // each value, the value of the module in the slot of the same order.
+            var rows = new List<Record>();
+            foreach (var held in values)
+            {
+                rows.Add(new DataView { Id = held.Id, Slot = rows.Count % Modules + 1 });
+            }
+            repository.Send(Stores.Diagnostics, RecordSerializer.ToBytes(display.Concat(rows).ToList()));
         }
     }
 }
