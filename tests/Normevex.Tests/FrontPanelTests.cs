@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
+using Autofac;
+using Normevex.Client.Modules;
 using Normevex.Client.Client;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Cache;
@@ -18,7 +20,7 @@ using Record = Normevex.Core.Model.Record;
 
 namespace Normevex.Tests
 {
-    public class FrontPanelTests
+    public class FrontPanelTests : IClassFixture<StandInServer>
     {
         private const string AlarmCountId = "EventCollectionService.UnacknowledgedAlarmEvents";
 
@@ -118,6 +120,27 @@ namespace Normevex.Tests
             Assert.Equal(4.5f, item.Data.Value);
             Assert.Equal(2u, item.Data.Status);
             Assert.Equal(Resource.Data, simulated.Requests.Single().Item1);
+        }
+
+        [Fact]
+        public void ClosingAFileMakesTheRackThatWasActiveBeforeOpenActiveAgain()
+        {
+            using (var container = StandInServer.ClientContainer())
+            {
+                var selector = container.Resolve<IDeviceSelector>();
+                ConfigModule.StartServices(container);
+                Assert.True(Wait.For(() => selector.IsConnected && selector.ActiveDevice != null
+                                           && selector.Items.OfType<Device>().Any(d => d.ConnectionType == ConnectionType.FileTransfer)));
+                var rack = selector.ActiveDevice;
+                // Open shows the file as the file-transfer device; Close file disconnects it.
+                selector.ActiveDevice = selector.Items.OfType<Device>().Single(d => d.ConnectionType == ConnectionType.FileTransfer);
+
+                selector.ActiveDevice.Service.ForceDisconnect(selector.ActiveDevice.Id);
+
+                Assert.Same(rack, selector.ActiveDevice);
+                Assert.True(selector.IsConnected);
+                Assert.NotEmpty(selector.ActiveDevice.Get(Resource.Data));
+            }
         }
 
         [Fact]

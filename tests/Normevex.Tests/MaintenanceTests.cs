@@ -172,6 +172,32 @@ namespace Normevex.Tests
         }
 
         [Fact]
+        public void TheDataScreenListsTheRacksValuesAndAnEditReachesTheDevice()
+        {
+            using (var container = StandInServer.ClientContainer())
+            {
+                ConfigModule.StartServices(container);
+                var selector = container.Resolve<IDeviceSelector>();
+                var device = container.Resolve<ChannelWrapper<IDeviceService>>();
+                var rack = container.ResolveKeyed<IStore>(Stores.SystemConfiguration);
+                // The data screen and its data service as MaintenanceModule makes them with debug on.
+                var data = new DataService(selector, new IdlePoller(), rack, false, false, false);
+                var screen = new DataViewModel(MaintenanceModule.VmDebugData, data, rack);
+                Func<List<Data>> values = () => RecordSerializer.FromBytes(device.Get().GetData()).OfType<Data>().ToList();
+
+                screen.Active = true;
+
+                Assert.True(Wait.For(() => selector.IsConnected && screen.Items.Count == 3));
+                Assert.Equal(values().Select(v => v.Id).OrderBy(id => id), screen.Items.Select(r => r.Id).OrderBy(id => id));
+                var row = screen.Items.Cast<DataView>().Single(v => v.Slot == 2);
+                row.Value = 42.5f;
+                Assert.True(Wait.For(() => values().Single(v => v.Id == row.Id).Value == 42.5f));
+                data.Poll();
+                Assert.True(Wait.For(() => row.Data.Value == 42.5f));
+            }
+        }
+
+        [Fact]
         public void FirmwareUpdaterRefusesADowngradeWhenTold()
         {
             var folder = Path.Combine(Path.GetTempPath(), "FirmwareTest" + Guid.NewGuid().ToString("N"));
