@@ -32,8 +32,9 @@ namespace Normevex.Core.CommunicationDevice
 
         /// <summary>
         /// Drops the client's link to the device: it is no longer the active device (the selector
-        /// makes the one active before it active again) and counts as disconnected. With stopSimulator (or for the simulator's device) the device service
-        /// also stops simulating it.
+        /// makes the one active before it active again) and counts as disconnected. With
+        /// stopSimulator (or for the simulator's device) the device service also stops simulating
+        /// it.
         /// </summary>
         public void ForceDisconnect(Guid deviceId, bool stopSimulator = false)
         {
