@@ -10,10 +10,11 @@ using Normevex.Core.Model;
 namespace Normevex.StandIn
 {
     /// <summary>
-    /// The one simulated rack that exists from start: its device and modules in the memory
-    /// repository's "Csv" store (where the client's device selector looks), two machine trains and
-    /// the rack's system record in the repository's "Diagnostics" store (what the at-a-glance
-    /// screens show), and a value for each of them in the device's own store.
+    /// The one simulated rack that exists from start: its device, modules and remote-view password
+    /// in the memory repository's "Csv" store (where the client's device selector and security
+    /// manager look), two machine trains and the rack's system record in the repository's
+    /// "Diagnostics" store (what the at-a-glance screens show), and a value for each of them in
+    /// the device's own store.
     /// </summary>
     public static class SimulatedRack
     {
@@ -24,6 +25,12 @@ namespace Normevex.StandIn
         /// UMM_MAIN_FIRMWARE_MAJOR.MINOR.BUILD.bin in a Firmware folder is offered for them.
         /// </summary>
         public const string FirmwarePartNumber = "UMM_MAIN_FIRMWARE";
+
+        /// <summary>
+        /// The rack's remote-view password, among the passwords set from the clients: a client of
+        /// another machine that gives it is admitted, view only.
+        /// </summary>
+        public const string RemoteViewPassword = "view";
 
         public static void Seed(RepositoryService repository, RepositoryService memory)
         {
@@ -47,6 +54,7 @@ namespace Normevex.StandIn
             }
             // The device that the front panel shows an opened data file as, after the rack.
             devices.Add(new Device { ConnectionType = ConnectionType.FileTransfer });
+            devices.Add(new PasswordRecord { PasswordTypeEnum = PasswordType.Remoting, Password = RemoteViewPassword });
             memory.Send(Stores.Csv, RecordSerializer.ToBytes(devices));
 
             var display = new List<Record> { new Tag(), new Tag(), new SystemRecord { SimulatorEnabled = true } };

@@ -4,6 +4,7 @@ using System.Windows.Media.Effects;
 using Normevex.Core.Domain;
 using Fluent;
 using Normevex.Core.Interfaces;
+using Normevex.Core.Client.ViewModels;
 
 namespace Normevex.Core.Client
 {
@@ -30,6 +31,14 @@ namespace Normevex.Core.Client
         public bool Canceled
         {
             get { return false; }
+        }
+
+        /// <summary>
+        /// Hands the password typed on to the connection, which the rack admits by it.
+        /// </summary>
+        private void Password_PasswordChanged(object sender, RoutedEventArgs e)
+        {
+            (DataContext as RemoteConnectionViewModel).Password = Password.Password;
         }
     }
 }
