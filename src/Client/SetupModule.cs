@@ -94,7 +94,8 @@ namespace Normevex.Client
                 // The debug resource dictionary is added to the common resources only when IsDebug
                 // is true. The application resolves every registered ViewModel and IFilterable, so
                 // whatever is registered below, including the debug screens, becomes part of it.
-                var userInfo = new NormevexApplication(ConfigModule.CommonResources.AppendIf(IsDebug, "/Setpoint.Core;component/Client/DebugResources.xaml").ToArray(),
+                // With debug on, the debug screen's template (DebugScreens.xaml) comes as well.
+                var userInfo = new NormevexApplication(ConfigModule.CommonResources.AppendIf(IsDebug, "/Setpoint.Core;component/Client/DebugResources.xaml").AppendIf(IsDebug, "/Normevex.Client;component/Windows/DebugScreens.xaml").ToArray(),
                     c.Resolve<IDeviceSelector>(), 
                         c.Resolve<IEnumerable<ViewModel>>(), 
                         c.Resolve<IEnumerable<IFilterable>>(), 
@@ -133,10 +134,10 @@ namespace Normevex.Client
             // Named view models are SingleInstance, so a layout and the application share one
             // instance of each, together with its filtering state. The Named and As<IFilterable>
             // registrations both resolve to that same instance.
-            builder.Register<ViewModel<TagOrder>>(c => new ViewModel<TagOrder>("AssetLevel1", c.ResolveKeyed<IStore>(Stores.Read), false, null, t => t.TagType == TagType.AssetLevel1) { FilteringActive = true })
+            builder.Register<ViewModel<TagOrder>>(c => new ViewModel<TagOrder>("AssetLevel1", c.ResolveKeyed<IStore>(Stores.Read), false, null, t => t.TagType == TagType.AssetLevel1) { FilteringActive = true, EnableEditsAndUpdates = true })
                 .Named<ViewModel>("AssetLevel1")
                 .As<IFilterable>().SingleInstance();
-            builder.Register<ViewModel<TagOrder>>(c => new ViewModel<TagOrder>("AssetLevel2", c.ResolveKeyed<IStore>(Stores.Read), false, null, t => t.TagType == TagType.AssetLevel2) { FilteringActive = true })
+            builder.Register<ViewModel<TagOrder>>(c => new ViewModel<TagOrder>("AssetLevel2", c.ResolveKeyed<IStore>(Stores.Read), false, null, t => t.TagType == TagType.AssetLevel2) { FilteringActive = true, EnableEditsAndUpdates = true })
                 .Named<ViewModel>("AssetLevel2")
                 .As<IFilterable>().SingleInstance();
 
@@ -599,27 +600,7 @@ namespace Normevex.Client
                 }
             }).As<ViewModel>();
 
-            // Bearings: the bearings of the configuration, with the add menu that makes a new
-            // bearing as the screen's Addable (and the layout's, where the window looks for it).
-            builder.Register(c =>
-            {
-                var addBearing = new BearingAddViewModel(c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>());
-                return new LayoutViewModel(false)
-                {
-                    NameId = "Bearings",
-                    Addable = addBearing,
-                    Layouts = new List<ViewModel>
-                    {
-                        new BearingSetupModel("Bearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
-                        {
-                            EnableEditsAndUpdates = true,
-                            EnableDeletes = true,
-                            FilteringActive = true,
-                            Addable = addBearing
-                        }
-                    }
-                };
-            }).As<ViewModel>();
+            RegisterBearings(builder);
 
             // Registered without a name, and resolved directly by the pane layout.
             // AddableRelationshipViewModel is the constant key declared at the top of the class.
@@ -639,6 +620,39 @@ namespace Normevex.Client
             builder.RegisterType<SetupWindow>().Named<Window>("Setup").As<Window>();
 
             UI.RegisterDialog<Splash, Splash>();
+        }
+
+        /// <summary>
+        /// Bearings: the bearings of the configuration, registered as the other filtered screens
+        /// are (named, and as an IFilterable for the application's filter), with the add menu that
+        /// makes a new bearing as the screen's Addable (and the layout's, where the window looks
+        /// for it). A method of its own, which names no WPF type, so that Mono can run it.
+        /// </summary>
+        private static void RegisterBearings(ContainerBuilder builder)
+        {
+            builder.Register(c => new BearingSetupModel("Bearings", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>(), null)
+            {
+                EnableEditsAndUpdates = true,
+                EnableDeletes = true,
+                FilteringActive = true,
+                Addable = new BearingAddViewModel(c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>())
+            })
+                .Named<ViewModel>("Bearings")
+                .As<IFilterable>().SingleInstance();
+
+            builder.Register(c =>
+            {
+                var bearings = (BearingSetupModel)c.ResolveNamed<ViewModel>("Bearings");
+                return new LayoutViewModel(false)
+                {
+                    NameId = "Bearings",
+                    Addable = bearings.Addable,
+                    Layouts = new List<ViewModel>
+                    {
+                        bearings
+                    }
+                };
+            }).As<ViewModel>();
         }
 
     }

@@ -3,8 +3,11 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.ServiceModel;
 using System.Threading;
+using Autofac;
+using Normevex.Client;
 using Normevex.Client.ViewModels;
 using Normevex.Core.Client;
 using Normevex.Core.CommunicationDevice;
@@ -263,6 +266,33 @@ namespace Normevex.Tests
             TextFilter.Apply(new IFilterable[] { screen }, string.Empty);
 
             Wait.Until(() => screen.Items.Count == 2);
+        }
+
+        [Fact]
+        public void TheFilterTextNarrowsTheBearingsScreen()
+        {
+            var store = ReadStore();
+            var fan = new Bearing { Name = "Fan end" };
+            store.AddMany(new Record[] { fan, new Bearing { Name = "Motor end" } });
+            var builder = new ContainerBuilder();
+            builder.RegisterInstance(store).Keyed<IStore>(Stores.Read);
+            builder.Register(c => new ValidationService(store, ValidationIn.ConfigStore)).As<IValidationEngine>();
+            // The bearings' registrations of SetupModule: Mono cannot compile the module's Load,
+            // which names the WPF windows, but they are a method of their own that names none.
+            typeof(SetupModule).GetMethod("RegisterBearings", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { builder });
+            using (var container = builder.Build())
+            {
+                var layout = (LayoutViewModel)container.Resolve<IEnumerable<ViewModel>>().Single(v => v.NameId == "Bearings");
+                var screen = layout.Layouts.Single();
+                screen.Active = true;
+                Wait.Until(() => screen.Items.Count == 2);
+
+                // What the application's filter box does with the filterables it is given.
+                TextFilter.Apply(container.Resolve<IEnumerable<IFilterable>>(), "Fan");
+
+                Wait.Until(() => screen.Items.Count == 1);
+                Assert.Same(fan, ((BearingRecordView)screen.Items.Single()).Bearing);
+            }
         }
 
         [Fact]
