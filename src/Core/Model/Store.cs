@@ -26,6 +26,7 @@ namespace Normevex.Core.Model
         private Task transactions = Task.FromResult(0);
         private int sending;
         private int changes;
+        private int unsent;
 
         public Store(ChannelWrapper<IRepositoryService> channel, IRepositoryServiceEvents events, string name, string path, List<Record> supportedRecordTypes,
                      string fileName = "", bool readOnly = false, List<ITemplateStrategy> templateStrategies = null)
@@ -118,7 +119,7 @@ namespace Normevex.Core.Model
 
         public void AddMany(IEnumerable<Record> added)
         {
-            System.Threading.Interlocked.Increment(ref changes);
+            Changing();
             var list = Keep(added);
             Changed(Added, list);
         }
@@ -130,7 +131,7 @@ namespace Normevex.Core.Model
 
         public void UpdateMany(IEnumerable<Record> updated)
         {
-            System.Threading.Interlocked.Increment(ref changes);
+            Changing();
             var list = Keep(updated);
             Changed(Updated, list);
         }
@@ -142,7 +143,7 @@ namespace Normevex.Core.Model
 
         public void DeleteMany(IEnumerable<Record> deleted)
         {
-            System.Threading.Interlocked.Increment(ref changes);
+            Changing();
             var list = new List<Record>();
             lock (locker)
             {
@@ -170,9 +171,16 @@ namespace Normevex.Core.Model
 
         public void Send(Stream stream)
         {
-            System.Threading.Interlocked.Increment(ref changes);
-            Replace(RecordSerializer.Read(stream));
-            SendToRepository();
+            Changing();
+            try
+            {
+                Replace(RecordSerializer.Read(stream));
+                SendToRepository();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Decrement(ref unsent);
+            }
         }
 
         /// <summary>
@@ -183,8 +191,11 @@ namespace Normevex.Core.Model
         public void Retrieve()
         {
             // A change made here while the repository answered is newer than the answer, and
-            // was sent after it: the answer is then dropped.
+            // was sent after it; one not yet sent when the repository was asked may be missing
+            // from it: the answer is then dropped, and the store retrieves again once its
+            // changes are in, so that it ends with the repository's records.
             var seen = System.Threading.Volatile.Read(ref changes);
+            var pending = System.Threading.Volatile.Read(ref unsent);
             List<Record> retrieved = null;
             if (channel != null)
             {
@@ -202,9 +213,14 @@ namespace Normevex.Core.Model
             {
                 retrieved = ReadFile(System.IO.Path.Combine(Path, FileName));
             }
-            if (retrieved != null && seen == System.Threading.Volatile.Read(ref changes))
+            if (retrieved != null && seen == System.Threading.Volatile.Read(ref changes) && pending == 0)
             {
                 Replace(retrieved);
+            }
+            else if (retrieved != null)
+            {
+                System.Threading.SpinWait.SpinUntil(() => System.Threading.Volatile.Read(ref unsent) == 0);
+                Retrieve();
             }
         }
 
@@ -268,11 +284,27 @@ namespace Normevex.Core.Model
             NewDatabase?.Invoke();
         }
 
+        /// <summary>
+        /// Counts a change that starts; Changed, or Send, counts it in once it is sent.
+        /// </summary>
+        private void Changing()
+        {
+            System.Threading.Interlocked.Increment(ref changes);
+            System.Threading.Interlocked.Increment(ref unsent);
+        }
+
         private void Changed(Action<IEnumerable<Record>> handler, List<Record> list)
         {
-            if (list.Count == 0) return;
-            handler?.Invoke(list);
-            SendToRepository();
+            try
+            {
+                if (list.Count == 0) return;
+                handler?.Invoke(list);
+                SendToRepository();
+            }
+            finally
+            {
+                System.Threading.Interlocked.Decrement(ref unsent);
+            }
         }
 
         private void SendToRepository()
