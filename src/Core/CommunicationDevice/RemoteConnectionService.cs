@@ -4,6 +4,7 @@ using System.ServiceModel;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Repository;
+using Normevex.Core.Wcf;
 
 namespace Normevex.Core.CommunicationDevice
 {
@@ -106,7 +107,10 @@ namespace Normevex.Core.CommunicationDevice
                 var binding = new NetTcpBinding(SecurityMode.None) { OpenTimeout = TimeSpan.FromSeconds(5), SendTimeout = TimeSpan.FromSeconds(10) };
                 // The contract has callbacks: WCF makes its channels only through a duplex factory.
                 factory = new DuplexChannelFactory<IRepositoryService>(new InstanceContext(new RepositoryServiceEvents()), binding, new EndpointAddress(connectionString));
-                var yes = ask(factory.CreateChannel());
+                var channel = factory.CreateChannel();
+                // Opened as the client's other channels are, given up after the open timeout.
+                ChannelWrapper<IRepositoryService>.Open((ICommunicationObject)channel, binding.OpenTimeout, "The rack at " + connectionString);
+                var yes = ask(channel);
                 if (!yes)
                 {
                     failure = refusal;

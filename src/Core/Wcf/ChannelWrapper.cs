@@ -203,21 +203,8 @@ namespace Normevex.Core.Wcf
             var communication = (ICommunicationObject)created;
             try
             {
-                if (!OnMono)
-                {
-                    communication.Open();
-                }
-                else if (!Task.Run(() => communication.Open()).Wait(factory.Endpoint.Binding.OpenTimeout))
-                {
-                    throw new TimeoutException(name + " did not open within " + factory.Endpoint.Binding.OpenTimeout + ".");
-                }
+                Open(communication, factory.Endpoint.Binding.OpenTimeout, name);
                 Probe(created);
-            }
-            catch (AggregateException ex)
-            {
-                communication.Abort();
-                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
-                throw;
             }
             catch
             {
@@ -225,6 +212,34 @@ namespace Normevex.Core.Wcf
                 throw;
             }
             return created;
+        }
+
+        /// <summary>
+        /// Opens a channel; under Mono, gives the opening up after the time given. The opening runs
+        /// on a thread of its own, so that the time is the opening's and not also the wait for a
+        /// thread of the pool, which the client's other work can keep busy for seconds.
+        /// </summary>
+        public static void Open(ICommunicationObject communication, TimeSpan timeout, string name)
+        {
+            if (!OnMono)
+            {
+                communication.Open();
+                return;
+            }
+            var opening = Task.Factory.StartNew(communication.Open, System.Threading.CancellationToken.None, TaskCreationOptions.LongRunning, TaskScheduler.Default);
+            try
+            {
+                if (!opening.Wait(timeout))
+                {
+                    communication.Abort();
+                    throw new TimeoutException(name + " did not open within " + timeout + ".");
+                }
+            }
+            catch (AggregateException ex)
+            {
+                ExceptionDispatchInfo.Capture(ex.InnerException).Throw();
+                throw;
+            }
         }
 
         private void Renew()
