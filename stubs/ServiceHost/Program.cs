@@ -31,6 +31,10 @@ namespace Normevex.StandIn
         {
             Trace.Listeners.Add(new ConsoleTraceListener());
             Trace.AutoFlush = true;
+            // Mono's listener takes one connection at a time, each on a thread of the pool, which
+            // the calls and callbacks of many clients can keep busy: with threads at hand from the
+            // start, a client's channel opens within its open timeout on a busy machine.
+            ThreadPool.SetMinThreads(64, 64);
 
             var repository = new RepositoryService();
             var memory = new MemoryRepositoryService();
