@@ -70,6 +70,34 @@ namespace Normevex.Tests
         }
 
         [Fact]
+        public void PickingATransducerTemplateMakesTheTransducerAgainFromItOnceAndLeavesTheTemplateStoreAsItWas()
+        {
+            var channelType = new ChannelType { IsVirtual = false };
+            var template = new Transducer { ScaleFactor = 7 };
+            var templates = new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType(), new Transducer() });
+            templates.AddMany(new Record[] { channelType, template });
+            var store = new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Transducer() });
+            var module = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
+            var channel = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 1 };
+            var probe = new Transducer { ChannelId = channel.Id, ScaleFactor = 200 };
+            store.AddMany(new Record[] { module, channel, probe });
+            var picks = 0;
+            probe.PropertyChanged += (s, e) => { if (e.PropertyName == "TemplateId") Interlocked.Increment(ref picks); };
+            // The AllChannels screen of SetupModule, over the template store.
+            var screen = new ChannelSetupModel("AllChannels", store, templates, null, r => !(r.Channel.Meta as ChannelType).IsVirtual, false);
+            screen.Active = true;
+            Wait.Until(() => screen.Items.Count == 1);
+
+            // What the transducer template combo of the row does.
+            ((ChannelRecordView)screen.Items.Single()).Transducer.TemplateId = template.Id;
+
+            Wait.Until(() => probe.ScaleFactor == 7);
+            Assert.False(Wait.For(() => picks > 1, 1), "the pick applied itself again");
+            Assert.Same(store, probe.Store);
+            Assert.Equal(new Record[] { channelType, template }.OrderBy(r => r.Id), templates.All(new Record()).OrderBy(r => r.Id));
+        }
+
+        [Fact]
         public void ASetupFileReadsBackAsItsRecordsAndAReaderOfAnotherKindRefusesIt()
         {
             var module = new Module { TypeId = ConfigurationRetrieve.SAM_TYPE_ID, SlotNumberUI = 2 };

@@ -206,16 +206,18 @@ namespace Normevex.Tests
         /// only, the record alone goes.
         /// </summary>
         [Fact]
-        public void DeletingARecordViewRowDeletesTheStoredRecordsBranchOrTheRootOnly()
+        public void DeletingARecordViewRowDeletesTheStoredRecordsBranchAndItsTagsOrTheRootOnly()
         {
-            var store = new Store(null, null, "Deletes", Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Transducer(), new Measurement() });
+            var store = new Store(null, null, "Deletes", Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Transducer(), new Measurement(), new Tag() });
             var module = new Module();
             var channel = new Channel { ModuleId = module.Id };
             var other = new Channel { ModuleId = module.Id };
             var transducer = new Transducer { ChannelId = channel.Id };
             var measurement = new Measurement { ChannelId = channel.Id };
             var otherMeasurement = new Measurement { ChannelId = other.Id };
-            store.AddMany(new Record[] { module, channel, other, transducer, measurement, otherMeasurement });
+            var train = new Tag { SourceId = channel.Id, TagType = TagType.Train };
+            var otherTrain = new Tag { SourceId = other.Id, TagType = TagType.Train };
+            store.AddMany(new Record[] { module, channel, other, transducer, measurement, otherMeasurement, train, otherTrain });
             var row = store.All(new ChannelRecordView()).Single(v => v.Id == channel.Id);
 
             DataGridDeleter.Delete(new List<Record> { row }, false);
@@ -223,6 +225,7 @@ namespace Normevex.Tests
             Wait.Until(() => store.All(new Channel()).Count() == 1);
             Assert.Empty(store.All(new Transducer()));
             Assert.Equal(new[] { otherMeasurement.Id }, store.All(new Measurement()).Select(m => m.Id));
+            Assert.Equal(new[] { otherTrain.Id }, store.All(new Tag()).Select(t => t.Id));
 
             DataGridDeleter.Delete(new List<Record> { module }, true);
 

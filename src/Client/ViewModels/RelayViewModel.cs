@@ -69,7 +69,8 @@ namespace Normevex.Client.ViewModels
                 // The application's add button reads the add menu of ViewModel, which this
                 // screen's own Addable hides.
                 base.Addable = Addable;
-                DeleteButton = DataGridDeleter.DeleteButton;
+                // The block selected in the diagram leaves EditItems, and with it the store.
+                DeleteButton = new DelegateCommand<string>(s => EditItems.IsNotNull() && EditItems.Contains(EditSelected), s => EditItems.Remove(EditSelected));
                 AddTemplate = new DelegateCommand<string>(HasModules, OnAdd);
             }
             RegisterChangeHandler(typeof(InputBlock), BlockChangeHandler);

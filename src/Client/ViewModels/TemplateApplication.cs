@@ -310,7 +310,7 @@ namespace Normevex.Client.ViewModels
 			{
 				var current = (Record)UI.CurrentGridItem;
 
-				var branch = StoredBranch(current);
+				var branch = store.RetrieveRowBranch(current);
 				// Ids are reassigned before adding, so the copies form a separate branch beside
 				// the original.
 				branch = Record.ReassignIds(branch.Select(r => r.Clone<Record>()), false);
@@ -352,31 +352,10 @@ namespace Normevex.Client.ViewModels
 			{
 				var current = (Record)UI.CurrentGridItem;
 
-				var branch = StoredBranch(current);
+				var branch = store.RetrieveRowBranch(current);
 
 				FilterViewModels(branch);
 			}
-		}
-
-		/// <summary>
-		/// The stored records of the row's branch. A record view is never stored: it stands for
-		/// the branch of the record with its Id (its measurement or channel), with the records
-		/// the view holds that name that record (a channel's train and case tags).
-		/// </summary>
-		private List<Record> StoredBranch(Record current)
-		{
-			var view = current as RecordView;
-			if (view == null)
-			{
-				return store.RetrieveBranch(current);
-			}
-
-			var branch = store.RetrieveBranch(store.Single(view));
-			branch.AddRange(view.GetType().GetProperties().Where(p => typeof(Record).IsAssignableFrom(p.PropertyType) && p.CanWrite)
-				.Select(p => p.GetValue(view) as Record)
-				.Where(r => r != null && branch.All(b => b.Id != r.Id) && r.GetType().GetProperties()
-					.Any(p => p.PropertyType == typeof(Guid) && p.Name != "Id" && p.Name != "TemplateId" && Equals(p.GetValue(r), view.Id))).ToList());
-			return branch;
 		}
 
 		private void FilterViewModels(IEnumerable<Record> records)

@@ -146,13 +146,13 @@ namespace Normevex.Core.Client
         private static List<Record> Selection(DataGrid grid)
         {
             if (grid == null || grid.IsReadOnly) return new List<Record>();
-            return grid.SelectedItems.OfType<Record>().Where(r => r.Store != null).ToList();
+            return grid.SelectedItems.OfType<Record>().Where(r => r.Store != null && r.UseActiveRecord).ToList();
         }
 
         /// <summary>
         /// Deletes the records of the rows from their stores: the record a row is, or for a record
         /// view the stored record it stands for (the one it holds with its Id); with it its
-        /// branch, unless rootOnly.
+        /// branch and the records the view holds that name it (a channel's tags), unless rootOnly.
         /// </summary>
         public static void Delete(List<Record> records, bool rootOnly)
         {
@@ -160,8 +160,8 @@ namespace Normevex.Core.Client
             {
                 var rows = group.ToList();
                 Log.AtInfo("Deleting " + rows.Count + " records from " + group.Key.Name, "DataGridDeleter");
-                group.Key.BeginTransaction(s => s.DeleteMany(rows.Select(Stored).Where(r => r != null)
-                    .SelectMany(r => rootOnly ? new List<Record> { r } : s.RetrieveBranch(r)).ToList()));
+                group.Key.BeginTransaction(s => s.DeleteMany(rows
+                    .SelectMany(r => rootOnly ? new List<Record> { Stored(r) } : s.RetrieveRowBranch(r)).Where(r => r != null).ToList()));
             }
         }
 

@@ -46,6 +46,25 @@ namespace Normevex.Core.Extensions
         }
 
         /// <summary>
+        /// The stored records of a row's branch. A record view is never stored: it stands for the
+        /// branch of the record it holds with its Id (its measurement or channel), with the
+        /// records the view holds that name that record (a channel's train and case tags).
+        /// </summary>
+        public static List<Record> RetrieveRowBranch(this IStore store, Record row)
+        {
+            var view = row as RecordView;
+            if (view == null)
+            {
+                return store.RetrieveBranch(row);
+            }
+            var parts = Client.RecordColumns.Parts(view.GetType()).Select(p => p.GetValue(view) as Record).Where(r => r != null).ToList();
+            var branch = store.RetrieveBranch(parts.FirstOrDefault(r => r.Id == view.Id));
+            branch.AddRange(parts.Where(r => branch.All(b => b.Id != r.Id)
+                && GuidProperties(r).Any(p => p.Name != "Id" && p.Name != "TemplateId" && (Guid)p.GetValue(r) == view.Id)));
+            return branch;
+        }
+
+        /// <summary>
         /// Adds the record together with a copy of the branch beneath its template in the source
         /// store (the record whose Id is the record's TemplateId): the copies get new ids, and
         /// their links to the template name the record instead. The record keeps its own values.
@@ -98,13 +117,14 @@ namespace Normevex.Core.Extensions
             {
                 store.DeleteMany(old);
             }
-            var kept = GuidProperties(record).Where(p => p.Name != "TemplateId" && p.Name != "TypeId").ToDictionary(p => p, p => p.GetValue(record));
+            var kept = GuidProperties(record).Where(p => p.Name != "TemplateId" && p.Name != "TypeId").Select(p => p.Name).ToList();
             if (template.GetType() == record.GetType())
             {
-                record.UpdateProperties(template);
-                foreach (var link in kept)
+                // The template's stored values, each set once, so that only a value that differs
+                // is raised; the record keeps its store and validation.
+                foreach (var value in Client.RecordColumns.Of(record.GetType()).Where(p => p.CanWrite && !kept.Contains(p.Name)))
                 {
-                    link.Key.SetValue(record, link.Value);
+                    value.SetValue(record, value.GetValue(template));
                 }
             }
             record.TemplateId = templateId;

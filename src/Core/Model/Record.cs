@@ -34,7 +34,7 @@ namespace Normevex.Core.Model
         public Guid TemplateId
         {
             get { return templateId; }
-            set { templateId = value; OnPropertyChanged(); }
+            set { Set(ref templateId, value); }
         }
 
         /// <summary>
