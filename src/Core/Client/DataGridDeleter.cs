@@ -5,7 +5,6 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Controls.Primitives;
 using System.Windows.Input;
-using Normevex.Core.Domain;
 using Normevex.Core.Extensions;
 using Normevex.Core.Interfaces;
 using Normevex.Core.Model;
@@ -161,14 +160,8 @@ namespace Normevex.Core.Client
                 var rows = group.ToList();
                 Log.AtInfo("Deleting " + rows.Count + " records from " + group.Key.Name, "DataGridDeleter");
                 group.Key.BeginTransaction(s => s.DeleteMany(rows
-                    .SelectMany(r => rootOnly ? new List<Record> { Stored(r) } : s.RetrieveRowBranch(r)).Where(r => r != null).ToList()));
+                    .SelectMany(r => rootOnly ? new List<Record> { StoreExtensions.Stored(r) } : s.RetrieveRowBranch(r)).Where(r => r != null).ToList()));
             }
-        }
-
-        private static Record Stored(Record row)
-        {
-            if (!(row is RecordView)) return row;
-            return RecordColumns.Parts(row.GetType()).Select(p => p.GetValue(row) as Record).FirstOrDefault(r => r != null && r.Id == row.Id);
         }
     }
 }

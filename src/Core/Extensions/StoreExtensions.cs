@@ -46,22 +46,29 @@ namespace Normevex.Core.Extensions
         }
 
         /// <summary>
-        /// The stored records of a row's branch. A record view is never stored: it stands for the
-        /// branch of the record it holds with its Id (its measurement or channel), with the
-        /// records the view holds that name that record (a channel's train and case tags).
+        /// The stored records of a row's branch: the branch of the row's stored record (see
+        /// Stored), and of a record view also the records it holds that name that record (a
+        /// channel's train and case tags).
         /// </summary>
         public static List<Record> RetrieveRowBranch(this IStore store, Record row)
         {
-            var view = row as RecordView;
-            if (view == null)
+            var branch = store.RetrieveBranch(Stored(row));
+            if (row is RecordView)
             {
-                return store.RetrieveBranch(row);
+                branch.AddRange(Client.RecordColumns.Parts(row.GetType()).Select(p => p.GetValue(row) as Record).Where(r => r != null && branch.All(b => b.Id != r.Id)
+                    && GuidProperties(r).Any(p => p.Name != "Id" && p.Name != "TemplateId" && (Guid)p.GetValue(r) == row.Id)));
             }
-            var parts = Client.RecordColumns.Parts(view.GetType()).Select(p => p.GetValue(view) as Record).Where(r => r != null).ToList();
-            var branch = store.RetrieveBranch(parts.FirstOrDefault(r => r.Id == view.Id));
-            branch.AddRange(parts.Where(r => branch.All(b => b.Id != r.Id)
-                && GuidProperties(r).Any(p => p.Name != "Id" && p.Name != "TemplateId" && (Guid)p.GetValue(r) == view.Id)));
             return branch;
+        }
+
+        /// <summary>
+        /// The stored record a row stands for: the row itself, or for a record view (which is
+        /// never stored) the record it holds with its Id (its measurement or channel).
+        /// </summary>
+        internal static Record Stored(Record row)
+        {
+            if (!(row is RecordView)) return row;
+            return Client.RecordColumns.Parts(row.GetType()).Select(p => p.GetValue(row) as Record).FirstOrDefault(r => r != null && r.Id == row.Id);
         }
 
         /// <summary>
@@ -100,8 +107,8 @@ namespace Normevex.Core.Extensions
 
         /// <summary>
         /// Makes the record again from the template with the id, in the template store: the
-        /// records beneath the record are deleted, the record takes the template's values (its
-        /// Id, its links and the TemplateId stay), and a copy of the template's branch is added
+        /// records beneath the record are deleted, the record takes the template's stored values
+        /// (its Id, its links and the TemplateId stay), and a copy of the template's branch is added
         /// beneath it. Returns the record and the records added. Nothing changes when the
         /// template store does not hold the template.
         /// </summary>
