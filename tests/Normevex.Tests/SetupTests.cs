@@ -70,15 +70,17 @@ namespace Normevex.Tests
         }
 
         [Fact]
-        public void PickingATransducerTemplateMakesTheTransducerAgainFromItOnceAndLeavesTheTemplateStoreAsItWas()
+        public void PickingATransducerTemplateOrAChannelTemplateMakesItsBranchAgainFromItOnceAndLeavesTheTemplateStoreAsItWas()
         {
             var channelType = new ChannelType { IsVirtual = false };
             var template = new Transducer { ScaleFactor = 7 };
-            var templates = new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType(), new Transducer() });
-            templates.AddMany(new Record[] { channelType, template });
+            var housing = new Channel { TypeId = channelType.Id, Number = 0, Name = "Vibration, bearing housing" };
+            var housingProbe = new Transducer { ChannelId = housing.Id, ScaleFactor = 9 };
+            var templates = new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new ChannelType(), new Channel(), new Transducer() });
+            templates.AddMany(new Record[] { channelType, template, housing, housingProbe });
             var store = new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Transducer() });
             var module = new Module { TypeId = ConfigurationRetrieve.UMM_TYPE_ID, SlotNumberUI = 3 };
-            var channel = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 1 };
+            var channel = new Channel { ModuleId = module.Id, TypeId = channelType.Id, Number = 1, Name = "Pump outboard DE" };
             var probe = new Transducer { ChannelId = channel.Id, ScaleFactor = 200 };
             store.AddMany(new Record[] { module, channel, probe });
             var picks = 0;
@@ -94,7 +96,17 @@ namespace Normevex.Tests
             Wait.Until(() => probe.ScaleFactor == 7);
             Assert.False(Wait.For(() => picks > 1, 1), "the pick applied itself again");
             Assert.Same(store, probe.Store);
-            Assert.Equal(new Record[] { channelType, template }.OrderBy(r => r.Id), templates.All(new Record()).OrderBy(r => r.Id));
+            Assert.Equal(new Record[] { channelType, template, housing, housingProbe }.OrderBy(r => r.Id), templates.All(new Record()).OrderBy(r => r.Id));
+
+            // The channel template combo: the branch comes from the template, the channel keeps its own values.
+            var channelPicks = 0;
+            channel.PropertyChanged += (s, e) => { if (e.PropertyName == "TemplateId") Interlocked.Increment(ref channelPicks); };
+            ((ChannelRecordView)screen.Items.Single()).Channel.TemplateId = housing.Id;
+
+            Wait.Until(() => store.All(new Transducer()).Any(t => t.ChannelId == channel.Id && t.ScaleFactor == 9));
+            Assert.False(Wait.For(() => channelPicks > 1, 1), "the channel pick applied itself again");
+            Assert.Equal(new object[] { 1, "Pump outboard DE", housing.Id }, new object[] { channel.Number, channel.Name, channel.TemplateId });
+            Assert.DoesNotContain(store.All(new Transducer()), t => t.Id == probe.Id);
         }
 
         [Fact]

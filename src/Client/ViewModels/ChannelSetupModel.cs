@@ -70,7 +70,7 @@ namespace Normevex.Client.ViewModels
             var item = Items.OfType<ChannelRecordView>().FirstOrDefault(c => c.Channel.Id == channel.Id);
 
             if (item != null)
-                AddFromTemplate2(item, () => channel.Store.ReplaceBranchFromTemplate(channel.TemplateId, channel, templateStore));
+                AddFromTemplate2(item, () => channel.Store.ReplaceBranchFromTemplate(channel.TemplateId, channel, templateStore, false));
 
             return true;
         }

@@ -108,11 +108,11 @@ namespace Normevex.Core.Extensions
         /// <summary>
         /// Makes the record again from the template with the id, in the template store: the
         /// records beneath the record are deleted, the record takes the template's stored values
-        /// (its Id, its links and the TemplateId stay), and a copy of the template's branch is added
-        /// beneath it. Returns the record and the records added. Nothing changes when the
-        /// template store does not hold the template.
+        /// unless takeValues is false (its Id, its links and the TemplateId stay), and a copy of the
+        /// template's branch is added beneath it. Returns the record and the records added. Nothing
+        /// changes when the template store does not hold the template.
         /// </summary>
-        public static List<Record> ReplaceBranchFromTemplate(this IStore store, Guid templateId, Record record, IStore templateStore)
+        public static List<Record> ReplaceBranchFromTemplate(this IStore store, Guid templateId, Record record, IStore templateStore, bool takeValues = true)
         {
             var template = templateStore == null ? null : templateStore.Single<Record>(templateId);
             if (template == null || record == null)
@@ -125,7 +125,7 @@ namespace Normevex.Core.Extensions
                 store.DeleteMany(old);
             }
             var kept = GuidProperties(record).Where(p => p.Name != "TemplateId" && p.Name != "TypeId").Select(p => p.Name).ToList();
-            if (template.GetType() == record.GetType())
+            if (takeValues && template.GetType() == record.GetType())
             {
                 // The template's stored values, each set once, so that only a value that differs
                 // is raised; the record keeps its store and validation.
