@@ -58,15 +58,15 @@ namespace Normevex.Client.Windows
         }
 
         /// <summary>
-        /// Runs on every change of ZeroPositionGraph, either way. The left center line then reaches
-        /// x 57, across the whole scale, making index 6 a full-width zero line; the right one runs
-        /// back from 57 to nearly 0.
+        /// Runs on every change of ZeroPositionGraph. Turned on, the left center line reaches x 57,
+        /// across the whole scale, making index 6 a full-width zero line; the right one runs back
+        /// from 57 to nearly 0. Turned off, index 6 gets the normal-length ticks again.
         /// </summary>
         public static void OnGraphTypeChangedZeroPositionBargraph(DependencyObject source, DependencyPropertyChangedEventArgs e)
         {
             BarGraphScale bgs = source as BarGraphScale;
-            bgs.LeftCenterLineLength = 57;
-            bgs.RightCenterLineLength = .0001;
+            bgs.LeftCenterLineLength = (bool)e.NewValue ? 57 : 8;
+            bgs.RightCenterLineLength = (bool)e.NewValue ? .0001 : 48.9;
             bgs.DrawScale();
         }
 

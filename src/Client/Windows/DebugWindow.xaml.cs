@@ -14,6 +14,10 @@ namespace Normevex.Client.Windows
 {
     public partial class DebugWindow
     {
+        private readonly object listenerLock = new object();
+        private OutTraceListener traceListener;
+        private bool closed;
+
         public DebugWindow()
         {
             InitializeComponent();
@@ -23,8 +27,15 @@ namespace Normevex.Client.Windows
         protected override void OnClosed(EventArgs e)
         {
             base.OnClosed(e);
-            // Clears every trace listener, not just the one this window added.
-            System.Diagnostics.Trace.Listeners.Clear();
+            // Removes only the listener this window added; once closed, the window adds none.
+            lock (listenerLock)
+            {
+                closed = true;
+                if (traceListener != null)
+                {
+                    System.Diagnostics.Trace.Listeners.Remove(traceListener);
+                }
+            }
         }
 
         private void TraceListeners()
@@ -34,8 +45,15 @@ namespace Normevex.Client.Windows
                 // The listener is added after five seconds on a worker thread, so messages traced
                 // before then never appear here.
                 Thread.Sleep(5000);
-                var traceListener = new OutTraceListener(UpdateText);
-                System.Diagnostics.Trace.Listeners.Add(traceListener);
+                lock (listenerLock)
+                {
+                    if (closed)
+                    {
+                        return;
+                    }
+                    traceListener = new OutTraceListener(UpdateText);
+                    System.Diagnostics.Trace.Listeners.Add(traceListener);
+                }
                 Log.AtDebug(@"Debug Window is started");
             });
         }

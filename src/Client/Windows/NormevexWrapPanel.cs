@@ -55,6 +55,11 @@ namespace Normevex.Client.Windows
                     }
                 }
             }
+            // Until a panel is given a glance reference there is no control to scale.
+            if (glanceCtrlRef == null)
+            {
+                return base.MeasureOverride(availableSize);
+            }
             // For example, widths of 300 and 300 in 700 give 0.5, and adding a 200-wide child
             // gives 1.0.
             if (!resetToSmallerSize)

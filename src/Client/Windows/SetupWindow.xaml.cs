@@ -99,7 +99,7 @@ namespace Normevex.Client.Windows
       {
         // Opens the vendor site in the default handler. A failure is logged, and the event then
         // stays unhandled.
-        Process.Start(new ProcessStartInfo("http:\\\\www.vendor.example"));
+        Process.Start(new ProcessStartInfo("http://www.vendor.example"));
         e.Handled = true;
       }
       catch (Exception ex)
@@ -136,7 +136,8 @@ namespace Normevex.Client.Windows
     }
 
     /// <summary>
-    /// Only items whose parameter wraps a Template hide the menu; other items leave it open.
+    /// Only items whose parameter wraps a Template hide the menu, once the add button has opened
+    /// it; other items leave it open.
     /// </summary>
     private void MenuItem_Click(object sender, RoutedEventArgs e)
     {
@@ -146,7 +147,7 @@ namespace Normevex.Client.Windows
       HierarchicalRecordView view = menuItem.CommandParameter as HierarchicalRecordView;
       if (view == null) return;
 
-      if (view.EncapsulatedRecord is Template)
+      if (view.EncapsulatedRecord is Template && addableContextMenu != null)
       {
         addableContextMenu.Visibility = Visibility.Hidden;
       }

@@ -106,6 +106,9 @@ namespace Normevex.Client.Windows
                 else
                 {
                     Log.AtError("Failed Unpacking to Directory: ".AppendAfter(directory));
+                    // Nothing is packed over the user's image from a folder that did not unpack.
+                    UI.ShowMessage("Image failed to Build");
+                    return;
                 }
 
                 Log.AtDebug("FullRackModuleInfo: ");

@@ -27,11 +27,13 @@ namespace Normevex.Core.Client
     }
 
     /// <summary>
-    /// Subscribes on every DataContext change and never unsubscribes, so an earlier context can
-    /// still close this window.
+    /// Subscribes to each new DataContext and unsubscribes from the one it replaces, so only the
+    /// current context can close this window.
     /// </summary>
     private void ProgressViewer_DataContextChanged(object sender, DependencyPropertyChangedEventArgs e)
     {
+      if (e.OldValue is INotifyPropertyChanged)
+        (e.OldValue as INotifyPropertyChanged).PropertyChanged -= propertychanger_PropertyChanged;
       if (DataContext is INotifyPropertyChanged)
         (DataContext as INotifyPropertyChanged).PropertyChanged += propertychanger_PropertyChanged;
       

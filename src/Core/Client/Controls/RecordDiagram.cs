@@ -26,7 +26,7 @@ namespace Normevex.Core.Client.Controls
     /// When use_data is on, every assignment reloads Data from ActiveDisplayConfig.StaticActive by
     /// the new record's Id.
     /// </summary>
-    public Record Record { get => this.record; set { var old_value = value; this.record = value; this.RaisePropertyChanged("Record", old_value, this.record);
+    public Record Record { get => this.record; set { var old_value = this.record; this.record = value; this.RaisePropertyChanged("Record", old_value, this.record);
           if (this.use_data)
             this.Data = ActiveDisplayConfig.StaticActive.GetData(this.record.Id);
         } }
@@ -137,6 +137,9 @@ namespace Normevex.Core.Client.Controls
     {
       {
         var diagram = source as RecordDiagram;
+        // The collection that was replaced no longer drives the diagram.
+        if (e.OldValue.IsNotNull())
+          (e.OldValue as ObservableCollection<Record>).CollectionChanged -= new NotifyCollectionChangedEventHandler(diagram.ItemsSource_CollectionChanged);
         if (diagram.ItemsSource.IsNotNull())
         {
           diagram.GraphModel = new GraphLinksModel<NodeRecord, Guid, string, LinkData>();
@@ -155,20 +158,30 @@ namespace Normevex.Core.Client.Controls
           diagram.AllowCopy = false;
           diagram.AllowClipboard = false;
           diagram.ItemsSource.CollectionChanged += new NotifyCollectionChangedEventHandler(diagram.ItemsSource_CollectionChanged);
+          // Each diagram handler is taken off before it is added, so a later ItemsSource does not
+          // add it twice.
+          diagram.SelectionDeleting -= new EventHandler<DiagramEventArgs>(diagram.diagram_SelectionDeleted);
           diagram.SelectionDeleting += new EventHandler<DiagramEventArgs>(diagram.diagram_SelectionDeleted);
           diagram.AllowDelete = true;
           diagram.GraphModel.HasUndoManager = false;
           diagram.GraphModel.Changed += new EventHandler<ModelChangedEventArgs>(GraphModel_Changed);
           diagram.CommandHandler = new RecordCommandHandler();
+          diagram.DraggingTool.PreviewDrop -= new DragEventHandler(DraggingTool_PreviewDrop);
           diagram.DraggingTool.PreviewDrop += new DragEventHandler(DraggingTool_PreviewDrop);
+          diagram.DraggingTool.Drop -= new DragEventHandler(DraggingTool_PreviewDrop);
           diagram.DraggingTool.Drop += new DragEventHandler(DraggingTool_PreviewDrop);
           diagram.AllowDrop = true;
           diagram.DraggingTool.AllowDrop = true;
 
+          diagram.Drop -= new DragEventHandler(diagram_Drop);
           diagram.Drop += new DragEventHandler(diagram_Drop);
+          diagram.PreviewDrop -= new DragEventHandler(diagram_PreviewDrop);
           diagram.PreviewDrop += new DragEventHandler(diagram_PreviewDrop);
+          diagram.DragLeave -= new DragEventHandler(diagram_DragLeave);
           diagram.DragLeave += new DragEventHandler(diagram_DragLeave);
+          diagram.ExternalObjectsDropped -= new EventHandler<DiagramEventArgs>(diagram_ExternalObjectsDropped);
           diagram.ExternalObjectsDropped += new EventHandler<DiagramEventArgs>(diagram_ExternalObjectsDropped);
+          diagram.SelectionChanged -= new SelectionChangedEventHandler(diagram_SelectionChanged);
           diagram.SelectionChanged += new SelectionChangedEventHandler(diagram_SelectionChanged);
         }
         else
@@ -274,24 +287,24 @@ namespace Normevex.Core.Client.Controls
       if (this.SelectedNode.IsNotNull())
       {
         // If any selected part holds a Relay, the whole deletion is cancelled.
-        if (this.SelectedParts.Select(p => (p.Data as NodeRecord).Record is Relay).Contains(true))
+        if (this.SelectedParts.Select(p => (p.Data as NodeRecord)?.Record is Relay).Contains(true))
         {
           e.Handled = true;
           return;
         }
-        // The selection is copied first because each Remove below takes a node out of the model
-        // while looping.
+        // The selection is copied first because each Remove below takes a node or link out of the
+        // model while looping. A selected link's relationship leaves ItemsSource with the nodes.
         var nodes = this.SelectedParts.ToList();
         foreach (var node in nodes)
         {
           var node_record = node.Data as NodeRecord;
-          this.ItemsSource.Remove(node_record.Record);
+          this.ItemsSource.Remove(node_record.IsNotNull() ? node_record.Record : (node.Data as LinkData).Relationship);
         }
       }
       else if (this.SelectedLink.IsNotNull())
       {
-        var link_data = this.SelectedLink.Data as LinkData;
-        this.ItemsSource.Remove(link_data.Relationship);
+        foreach (var link in this.SelectedParts.OfType<Link>().ToList())
+          this.ItemsSource.Remove((link.Data as LinkData).Relationship);
       }
     }
 
@@ -365,8 +378,10 @@ namespace Normevex.Core.Client.Controls
         }
         else if (e.Action == NotifyCollectionChangedAction.Reset)
         {
-          // Reset replaces only the nodes; LinksSource is left as it is.
-          this.GraphModel.NodesSource = new ObservableCollection<NodeRecord>();
+          // ItemsSource was emptied, so the nodes and the links are too; their collections keep
+          // their handlers, so later additions still reach ItemsSource.
+          (this.GraphModel.NodesSource as ObservableCollection<NodeRecord>).Clear();
+          (this.GraphModel.LinksSource as ObservableCollection<LinkData>).Clear();
         }
       }
       catch (Exception ex)
