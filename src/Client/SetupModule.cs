@@ -426,13 +426,13 @@ namespace Normevex.Client
                 .Named<ViewModel>("SAM")
                 .As<IFilterable>().SingleInstance();
 
-            // Registered without SingleInstance, so each resolve builds a new Properties view
-            // model. The pane layout resolves its copy by name.
+            // The pane layout resolves the Properties view model by name, the same instance that
+            // the application filters.
             builder.Register(c => new PropertiesViewModel("Properties", c.ResolveKeyed<IStore>(Stores.Read), c.Resolve<IValidationEngine>())
             {
                 FilteringActive = true
             }).Named<ViewModel>("Properties")
-            .As<IFilterable>();
+            .As<IFilterable>().SingleInstance();
 
             //Layouts
             builder.Register(c => new LayoutViewModel(false)

@@ -472,5 +472,24 @@ namespace Normevex.Tests
             return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
         }
 
+        [WindowsFact("System.Windows.Window")]
+        public void TheApplicationFiltersThePropertiesPaneThatThePaneLayoutShows()
+        {
+            var store = ReadStore();
+            var builder = new ContainerBuilder();
+            builder.RegisterInstance(store).Keyed<IStore>(Stores.Read);
+            builder.RegisterInstance(store).Keyed<IStore>(Stores.Post);
+            builder.Register(c => new ValidationService(store, ValidationIn.ConfigStore)).As<IValidationEngine>();
+            // SetupModule as the program loads it; the filterables and the pane layout are what
+            // the application's registration resolves.
+            builder.RegisterModule(new SetupModule(false) { LoadApp = false });
+            using (var container = builder.Build())
+            {
+                var properties = container.Resolve<PaneLayoutViewModel>().Layouts.Single(v => v.NameId == "Properties");
+
+                Assert.Contains(container.Resolve<IEnumerable<IFilterable>>(), f => ReferenceEquals(f, properties));
+            }
+        }
+
     }
 }

@@ -26,7 +26,7 @@ namespace Normevex.Client.Client
         {
             get
             {
-                var deviceMode = new DEVMODE();
+                var deviceMode = new DEVMODE { dmSize = (short)Marshal.SizeOf(typeof(DEVMODE)) };
                 int i = 0;
                 bool XGA = false; 
 

@@ -74,7 +74,7 @@ namespace Normevex.Client.Client
             {
                 // This stops early once the window is hidden, so a closed dialog receives no more
                 // steps.
-                if (window.Visibility != Visibility.Visible)
+                if (window.Dispatcher.Invoke(() => window.Visibility) != Visibility.Visible)
                 {
                     break;
                 }
@@ -179,7 +179,7 @@ namespace Normevex.Client.Client
                         // This aborts if the dialog was cancelled, the file is gone from the
                         // drive, or the window is no longer showing.
                         if ((progress.IsCanceled) || (!File.Exists(calibrationUpdatefilePath)) ||
-                            (window.Visibility != Visibility.Visible))
+                            (window.Dispatcher.Invoke(() => window.Visibility) != Visibility.Visible))
                         {
                             PresentMessage("CannotAccessCalibrationFileClosingDialog".Translate(), true, 4000);
                             CloseDialog();
@@ -234,14 +234,11 @@ namespace Normevex.Client.Client
 
         void PresentMessage(string message, bool pause = true, int millisecondPause = 3000)
         {
-            UI.Update(() =>
-                {
-                    progress.Message = message;
-                    // The sleep runs inside the UI.Update callback, so it holds that call for the
-                    // given milliseconds.
-                    if (pause)
-                        Thread.Sleep(millisecondPause);
-                });
+            UI.Update(() => progress.Message = message);
+            // The pause holds the calling thread for the given milliseconds, after the message is
+            // shown, and not the UI thread.
+            if (pause)
+                Thread.Sleep(millisecondPause);
         }
     }
 }

@@ -211,7 +211,7 @@ namespace Normevex.Client.Client
 						{
 							toggleVisibility = Visibility.Hidden;
 							Notify("ToggleVisibility");
-							HandleToggleStateChanged(false);
+							SIMToggleStateChanged = false;
 						}
 						else
 						{			
@@ -319,6 +319,10 @@ namespace Normevex.Client.Client
 					{
 						wrongFileType = true;
 					}				
+					catch (Exception ex)
+					{
+						ex.Log("Failed To Start Simulator");
+					}
 
 					if (!success)
 					{
@@ -596,9 +600,8 @@ namespace Normevex.Client.Client
 		{
 			try
 			{
-				// Extensions match case-sensitively, so ".SET" falls through and returns false;
-				// ".cms" files skip the header check entirely.
-				switch (file.Extension)
+				// Extensions match whatever their case; ".cms" files skip the header check entirely.
+				switch (file.Extension.ToLowerInvariant())
 				{
 					case FileExtensionSDDemoStarter:
 					case FileExtensionSimFiles:
