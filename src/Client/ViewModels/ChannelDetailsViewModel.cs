@@ -98,11 +98,13 @@ namespace Normevex.Client.ViewModels
                     ChannelContext.Module.SlotNumber);
                     msg.Wait();
                 }
-                catch (Exception)
+                catch (Exception ex)
                 {
-                    // On failure the busy window is closed here and the error is dropped, so the
-                    // user sees no message.
+                    // On failure the busy window is closed here, the error is logged and the user
+                    // is told that the bypass did not change.
                     UI.NotBusy(window);
+                    ex.Log("Bypass of channel " + ChannelContext.Name + " failed");
+                    UI.Notifier?.NotifyUI("UpdateFailed".Translate());
                 }
             }).UIUpdate(() =>
             {

@@ -118,7 +118,7 @@ namespace Normevex.Client.ViewModels
           this.WindowState = WindowState.Normal;
           this.DetailsWindow.Visibility = Visibility.Hidden;
           this.DetailsWindow.Hide();
-          this.DetailsWindow.IsVisibleChanged -= (sender, e) => { };
+          this.DetailsWindow.IsVisibleChanged -= this.DetailsWindowIsVisibleChanged;
       }
 
     private string windowStateText = string.Empty;
@@ -773,15 +773,9 @@ namespace Normevex.Client.ViewModels
     }
     private void ShowDetailsWindow()
     {
-      // When the window becomes invisible through Hidden rather than Collapsed, the last shown
-      // item loses its ActiveItem flag.
-      this.DetailsWindow.IsVisibleChanged += (sender, e) =>
-       {
-         if (e.NewValue.Equals(false) && this.DetailsWindow.Visibility == Visibility.Hidden)
-         {
-           this.lastContext.IsNotNull().If(() => this.lastContext.ActiveItem = false);
-         }
-       };
+      // The handler is attached once, however often the window is shown, and closing detaches it.
+      this.DetailsWindow.IsVisibleChanged -= this.DetailsWindowIsVisibleChanged;
+      this.DetailsWindow.IsVisibleChanged += this.DetailsWindowIsVisibleChanged;
 
       // A window that is not showing is shown. A window that is already visible is only restored
       // to Normal size.
@@ -793,6 +787,16 @@ namespace Normevex.Client.ViewModels
       else
       {
         this.WindowState = WindowState.Normal;
+      }
+    }
+
+    private void DetailsWindowIsVisibleChanged(object sender, DependencyPropertyChangedEventArgs e)
+    {
+      // When the window becomes invisible through Hidden rather than Collapsed, the last shown
+      // item loses its ActiveItem flag.
+      if (e.NewValue.Equals(false) && this.DetailsWindow.Visibility == Visibility.Hidden)
+      {
+        this.lastContext.IsNotNull().If(() => this.lastContext.ActiveItem = false);
       }
     }
 

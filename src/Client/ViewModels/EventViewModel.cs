@@ -45,14 +45,14 @@ namespace Normevex.Client.ViewModels
             var queryItems = base.QueryData();
 
             // When the query returns more than a page, the last PageSize records are held back and
-            // added two seconds later through OnAdded. Example: 70 items with page size 50 show 20
-            // now and 50 later.
+            // added two seconds later through the base OnAdded, whatever page is shown then.
+            // Example: 70 items with page size 50 show 20 now and 50 later.
             if (queryItems.Count > this.PageSize)
             {
                 Task.Factory.StartAction(() =>
                 {
                     System.Threading.Thread.Sleep(2000);
-                    this.OnAdded(queryItems.Skip(queryItems.Count - this.PageSize));
+                    base.OnAdded(queryItems.Skip(queryItems.Count - this.PageSize));
                 });
 
                 return queryItems.Take(queryItems.Count - this.PageSize).ToList();

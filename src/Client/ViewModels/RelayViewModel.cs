@@ -150,12 +150,14 @@ namespace Normevex.Client.ViewModels
         {
             if (EditItems.IsNotNull() && engine.IsNotNull())
             {
-                // Runs off the UI thread over a snapshot list, so later edits to EditItems do not
-                // disturb the enumeration; each record's previous results are cleared first so
-                // stale errors do not survive.
+                // Runs off the UI thread over a snapshot list taken on the UI thread, which alone
+                // changes EditItems, so later edits or a module switch do not disturb the
+                // enumeration; each record's previous results are cleared first so stale errors
+                // do not survive.
                 Task.Factory.StartAction(() =>
                     {
-                        var list = EditItems.ToList();
+                        var list = new List<Record>();
+                        UI.Update(() => EditItems.IsNotNull().If(() => list.AddRange(EditItems)));
                         list.Each(r => r.Clear());
                         engine.Validate(list);
                     }
@@ -243,17 +245,19 @@ namespace Normevex.Client.ViewModels
 
         private void LoadEditData()
         {
-            // EditItems is cleared at once so the view does not show the previous module's blocks
-            // while the branch loads.
-            UI.Update(() => EditItems = null);
+            // EditItems is cleared at once and its records are detached, so the view does not show
+            // the previous module's blocks while the branch loads and their changes are no longer
+            // written to the store.
+            UI.Update(() => ClearEditItems());
 
-            Task.Factory.StartService(() => store.RetrieveBranch(Selected))
+            var loading = Selected;
+            Task.Factory.StartService(() => store.RetrieveBranch(loading))
                 .UIUpdate(list =>
                 {
-                    // The selection is read again when the load finishes; if it is no longer a
-                    // module, the loaded list is dropped.
+                    // The selection is read again when the load finishes; if it is no longer the
+                    // module whose branch was loaded, the loaded list is dropped.
                     var module = Selected as Module;
-                    if (module.IsNotNull())
+                    if (module.IsNotNull() && module == loading)
                     {
                         blockUpdate.Flush();
                         var blocks = list.Where(r => IsEditable(r)).ToList();
@@ -387,13 +391,16 @@ namespace Normevex.Client.ViewModels
             {
                 // Validation is rerun only when the batch contains a link and an engine is
                 // present; blocks alone do not trigger it.
+                // A failed transaction fails this task too, so the failure notice is shown and
+                // not the success one.
                 var task = store.BeginTransaction(s => s.AddMany(added))
                     .ContinueWith(t =>
-                         added.Any(r => r is Relationship)
-                             .And(() => engine.IsNotNull())
-                             .If(() => Revalidate())
-
-                    );
+                    {
+                        t.GetAwaiter().GetResult();
+                        added.Any(r => r is Relationship)
+                            .And(() => engine.IsNotNull())
+                            .If(() => Revalidate());
+                    });
 
                 task.UIUpdate(() =>
                 {
@@ -593,7 +600,9 @@ namespace Normevex.Client.ViewModels
                 RelationshipType = RelationshipTypes.PackagedBlock
             }));
 
-            Task.Factory.StartAction(() =>
+            // A failure leaves the task failed, so the failure notice is shown and not the success
+            // one.
+            Task.Factory.StartNew(() =>
             {
                 if (relationShipType.IsNull())
                 {
@@ -608,7 +617,7 @@ namespace Normevex.Client.ViewModels
             }).UIUpdate(() =>
             {
                 UI.Notifier.Notify = "Relay Template Added";
-            });
+            }).OnException(() => UI.Update(() => UI.Notifier.Notify = "UpdateFailed".Translate()));
         }
 
         protected override void OnAdded(IEnumerable<Record> added)

@@ -102,9 +102,9 @@ namespace Normevex.Client.ViewModels
 						// Limit the event history to 5000
 						if (existing.Count > 5000)
 						{
-							// Once more than 5000 are held, every stored event view is removed,
-							// not just the oldest.
-							Helpers.All.AllStores[Stores.EventViewStore].DeleteMany(existing);
+							// Once more than 5000 are held, the oldest (lowest sequence numbers)
+							// beyond 5000 are removed.
+							Helpers.All.AllStores[Stores.EventViewStore].DeleteMany(existing.OrderBy(e => e.SequenceNumber).Take(existing.Count - 5000).ToList());
 						}
 						newEvents.AddRange(events.Where(e => existing.Any(x => x.Id == e.Id).Not()));
 
@@ -130,6 +130,7 @@ namespace Normevex.Client.ViewModels
 				catch (Exception ex)
 				{
 					Log.AtError(ex.Message);
+					UI.Notifier.Notify = "Failed to erase event lists";
 				}
 			}
 
@@ -169,8 +170,6 @@ namespace Normevex.Client.ViewModels
 						}
 						catch (Exception ex)
 						{ 
-							// On any failure the store is reset to its default contents.
-							store.InitializeToDefaultStore();
 							ex.Log(ex.Message);
 							UI.Notifier.Notify = "Failed to open file";
 							UI.NotBusy(window, true);
