@@ -107,6 +107,22 @@ namespace Normevex.Tests
         }
 
         [Fact]
+        public void ReconnectingToARecentRackStoresItsNewUseOverTheStoresOwnCopy()
+        {
+            var preferences = new Store(null, null, "Preferences" + Guid.NewGuid().ToString("N"), Path.GetTempPath(), new List<Record> { new RemoteRackConnection() });
+            preferences.Add(new RemoteRackConnection { IpAddress = RemoteAddress, UserName = "RackRemoteUser", LastUsed = new DateTime(2020, 1, 1, 0, 0, 0, DateTimeKind.Utc) });
+            var connector = new RemoteRackConnectionViewModel(null, preferences, null);
+            // The store takes its records anew, as when it retrieves them from the repository.
+            preferences.Send(preferences.All(new Record()).ToStream());
+            var reconnected = new DateTime(2024, 5, 1, 0, 0, 0, DateTimeKind.Utc);
+
+            connector.RecordRecentConnection(new RemoteRackConnection { IpAddress = RemoteAddress, IsReadOnly = true, RackName = "Boiler feed", LastUsed = reconnected });
+
+            var stored = preferences.All(new RemoteRackConnection()).Single();
+            Assert.Equal(new object[] { reconnected, true, "Boiler feed" }, new object[] { stored.LastUsed, stored.IsReadOnly, stored.RackName });
+        }
+
+        [Fact]
         public void PasswordsInTheRacksConfigurationReachTheRuleThatKeepsTheRemoteAccounts()
         {
             using (var container = StandInServer.ClientContainer())

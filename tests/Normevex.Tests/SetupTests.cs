@@ -268,7 +268,7 @@ namespace Normevex.Tests
         }
 
         [Fact]
-        public void SetPasswordsAppliesAChangedViewOnlyPassword()
+        public void SetPasswordsAppliesAChangedViewOnlyPasswordWithOrWithoutAnActiveDevice()
         {
             var security = Security();
             SelectDevice(ConnectionType.Direct, security);
@@ -281,6 +281,14 @@ namespace Normevex.Tests
             model.SetPasswordsCommand.Execute(null);
 
             Assert.Equal("viewer", security.GetPassword(PasswordType.View));
+
+            // The command lets it run with no device active.
+            DeviceSelector.Selector.ActiveDevice = null;
+            model.ViewOnlyPassword = "reader";
+            Assert.True(model.SetPasswordsCommand.CanExecute(null));
+            model.SetPasswordsCommand.Execute(null);
+
+            Assert.Equal("reader", security.GetPassword(PasswordType.View));
         }
 
         [Fact]
@@ -470,6 +478,41 @@ namespace Normevex.Tests
                 UI.Notifier = new Notifier();
             }
             return new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Bearing(), new Channel(), new InputBlock(), new OperatorBlock() });
+        }
+
+        [Fact]
+        public void PickingAnInputForTwoMeasurementsOfOneTypeLinksEachAndLeavesTheTypesInputAsItWas()
+        {
+            if (UI.Notifier == null)
+            {
+                UI.Notifier = new Notifier();
+            }
+            var type = new MeasurementType { IsAddable = true };
+            var input = new Relationship { ParentId = type.Id, RelationshipType = RelationshipTypes.TMM2Measurement };
+            new Store(null, null, Stores.Post, Path.GetTempPath(), new List<Record> { new MeasurementType(), new Relationship() }).AddMany(new Record[] { type, input });
+            var store = new Store(null, null, Stores.Read, Path.GetTempPath(), new List<Record> { new Module(), new Channel(), new Measurement(), new Relationship() });
+            var tmm = new Module { TypeId = ConfigurationRetrieve.TMM_TYPE_ID, SlotNumberUI = 1 };
+            var channel = new Channel { ModuleId = tmm.Id, Number = 1 };
+            var first = new Measurement { ChannelId = channel.Id, TypeId = type.Id };
+            var second = new Measurement { ChannelId = channel.Id, TypeId = type.Id };
+            var source = new Measurement { ChannelId = channel.Id };
+            store.AddMany(new Record[] { tmm, channel, first, second, source });
+            var views = store.All(new MeasurementRecordView()).ToDictionary(v => v.Id);
+            var associations = new AssociationRelationshipsViewModel(store, "AddableRelationshipViewModel", new ValidationService(store, ValidationIn.ConfigStore));
+            // The side panes of SetupModule, showing the measurement the user chooses.
+            var panes = new PaneLayoutViewModel(store) { Layouts = new List<ViewModel> { associations }, Current = views[first.Id] };
+            panes.Active = true;
+            Wait.Until(() => associations.AvailableAssociations.Count == 1);
+            associations.AvailableAssociations.Single().Selected = source.Id;
+
+            panes.Current = views[second.Id];
+            Wait.Until(() => associations.AvailableAssociations.Count == 1);
+            associations.AvailableAssociations.Single().Selected = source.Id;
+
+            var links = store.All(new Relationship()).OrderBy(r => r.ParentId == first.Id ? 0 : 1).ToList();
+            Assert.Equal(new[] { first.Id, second.Id }, links.Select(r => r.ParentId));
+            Assert.All(links, r => Assert.Equal(source.Id, r.ChildId));
+            Assert.Equal(type.Id, input.ParentId);
         }
 
     }

@@ -185,8 +185,10 @@ namespace Normevex.Client.ViewModels
                     }
                     else
                     {
-                        //empty relationship setup as a continue
-                        rel_list.Add(new RelationshipAssociation(association_options, relationshipInput,
+                        //empty relationship setup as a continue, on a copy of the type's input with an Id of its own
+                        var relationship = relationshipInput.Clone<Relationship>();
+                        relationship.Id = Guid.NewGuid();
+                        rel_list.Add(new RelationshipAssociation(association_options, relationship,
                             current, association_options.EmptyRecord as MeasurementRecordView, store, Guid.Empty, validationEngine));
                     }
                 }

@@ -187,7 +187,8 @@ namespace Normevex.Client.ViewModels
             Task.Factory.StartNew(() =>
             {
                 attempted = SendAcknowledgeEvents();
-                attempted = ResetLatchedStatus();
+                var unlatched = ResetLatchedStatus();
+                attempted = attempted.Length > 0 ? attempted : unlatched;
             }).UIUpdate(() =>
             {
                 UI.NotBusy(busy, true);

@@ -135,7 +135,7 @@ namespace Normevex.Client.ViewModels
             preferencesStore.AddMany(addedConnections);
             var removedConnections = initialConnections.Except(RecentConnections).ToList();
             preferencesStore.DeleteMany(removedConnections);
-            var updatedConnections = initialConnections.Except(removedConnections);
+            var updatedConnections = RecentConnections.Intersect(initialConnections);
             preferencesStore.UpdateMany(updatedConnections);
         }
 

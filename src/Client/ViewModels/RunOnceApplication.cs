@@ -150,14 +150,14 @@ namespace Normevex.Client.ViewModels
             {
                 if (lastReboot.Year == 2050)
                 {
-                    sw.WriteLine("DELTA 0.00: " + DateTime.Now);
+                    sw.WriteLine("DELTA 0.00: " + DateTime.Now.ToString(System.Globalization.CultureInfo.GetCultureInfo("en-us")));
                 }
                 else
                 {
                     var timeSinceReboot = DateTime.Now.Subtract(lastReboot).TotalMinutes;
                     // This truncates rather than rounds: 12.3456 minutes becomes 12.34.
                     timeSinceReboot = Math.Truncate(timeSinceReboot * 100) / 100;
-                    sw.WriteLine("DELTA " + timeSinceReboot + ": " + DateTime.Now);
+                    sw.WriteLine("DELTA " + timeSinceReboot + ": " + DateTime.Now.ToString(System.Globalization.CultureInfo.GetCultureInfo("en-us")));
                 }
             }
 

@@ -140,7 +140,8 @@ namespace Normevex.Client.ViewModels
                 switch(result)
                 {
                     case ContinueResult.Continue:
-                        HandlePasswordChanges(); 
+                        if (!HandlePasswordChanges())
+                            return;
                         // The lock file is written after the passwords are handed to the security
                         // manager. A cancelled save dialog skips the file but the passwords stay
                         // applied.
@@ -154,7 +155,8 @@ namespace Normevex.Client.ViewModels
             }
             else
             {
-                HandlePasswordChanges();
+                if (!HandlePasswordChanges())
+                    return;
             }           
             
             UI.CloseDialog<ISetPasswordsViewer>();            
@@ -163,9 +165,9 @@ namespace Normevex.Client.ViewModels
         /// <summary>
         /// Builds the list of passwords to apply. Choosing Back on either blank-password prompt
         /// abandons the whole change, including an administrator password that was already
-        /// confirmed.
+        /// confirmed, and answers false.
         /// </summary>
-        private void HandlePasswordChanges()
+        private bool HandlePasswordChanges()
         {            
             IList<Tuple<PasswordType, string>> pwds = new List<Tuple<PasswordType, string>>();
             if (ChangeConfigPassword)
@@ -174,7 +176,7 @@ namespace Normevex.Client.ViewModels
                 {
                     var result = AskIfSure("Administrator");
                     if (result == ContinueResult.Back)
-                        return;
+                        return false;
                 }
                 pwds.Add(Tuple.Create(PasswordType.Configuration, ConfigPassword));
             }
@@ -184,16 +186,17 @@ namespace Normevex.Client.ViewModels
                 {
                     var result = AskIfSure("RemoteUserAccess");
                     if (result == ContinueResult.Back)
-                        return;
+                        return false;
                 }
                 pwds.Add(Tuple.Create(PasswordType.View, ViewOnlyPassword));
             }
-            // On a non-direct connection the security manager is told the change is still in
-            // progress.
-            bool isSetPasswordsInProgress = DeviceSelector.Selector.ActiveDevice.ConnectionType != ConnectionType.Direct;
+            // On a non-direct connection, or with no active device, the security manager is told
+            // the change is still in progress.
+            bool isSetPasswordsInProgress = DeviceSelector.Selector?.ActiveDevice?.ConnectionType != ConnectionType.Direct;
             securityManager.SetPasswords(pwds, isSetPasswordsInProgress);
 
             RunSAMModuleValidations(pwds);
+            return true;
         }
         /// <summary>
         /// Records whether a non-blank administrator password was applied, then revalidates the
