@@ -148,16 +148,18 @@ namespace Normevex.Client.ViewModels
             // Now write the time since the last reboot to the file
             using (var sw = System.IO.File.AppendText(bootlogfile))
             {
+                // Written in en-US, as the next run reads it.
+                var culture = System.Globalization.CultureInfo.GetCultureInfo("en-us");
                 if (lastReboot.Year == 2050)
                 {
-                    sw.WriteLine("DELTA 0.00: " + DateTime.Now.ToString(System.Globalization.CultureInfo.GetCultureInfo("en-us")));
+                    sw.WriteLine("DELTA 0.00: " + DateTime.Now.ToString(culture));
                 }
                 else
                 {
                     var timeSinceReboot = DateTime.Now.Subtract(lastReboot).TotalMinutes;
                     // This truncates rather than rounds: 12.3456 minutes becomes 12.34.
                     timeSinceReboot = Math.Truncate(timeSinceReboot * 100) / 100;
-                    sw.WriteLine("DELTA " + timeSinceReboot + ": " + DateTime.Now.ToString(System.Globalization.CultureInfo.GetCultureInfo("en-us")));
+                    sw.WriteLine("DELTA " + timeSinceReboot + ": " + DateTime.Now.ToString(culture));
                 }
             }
 
