@@ -54,9 +54,9 @@ namespace Normevex.Client.Windows
         {
             if (d.GetValue(ChannelsTemplateNameProperty).IsNotNull() && d.GetValue(ChannelsTemplateNameProperty).ToString() != string.Empty)
             {
-                string ss = d.GetValue(ChannelsTemplateNameProperty).ToString();
+                string templateName = d.GetValue(ChannelsTemplateNameProperty).ToString();
                 // Halt and Isolated show the danger line with horizontal bars.
-                if (ChannelViewTypes.Halt.Name() == ss)
+                if (ChannelViewTypes.Halt.Name() == templateName)
                 {
                     // DangerLineIsVisible and DangerLineVisibility are always set together, so
                     // bindings to either agree.
@@ -64,13 +64,13 @@ namespace Normevex.Client.Windows
                     d.SetValue(DangerLineVisibilityProperty, Visibility.Visible);
                     d.SetValue(ChannelViewOrientationProperty, Orientation.Horizontal);
                 }
-                else if (ChannelViewTypes.NoHalt.Name() == ss)
+                else if (ChannelViewTypes.NoHalt.Name() == templateName)
                 {
                     d.SetValue(DangerLineIsVisibleProperty, false);
                     d.SetValue(DangerLineVisibilityProperty, Visibility.Hidden);
                     d.SetValue(ChannelViewOrientationProperty, Orientation.Vertical);
                 }
-                else if (ChannelViewTypes.Isolated.Name() == ss)
+                else if (ChannelViewTypes.Isolated.Name() == templateName)
                 {
                     d.SetValue(DangerLineIsVisibleProperty, true);
                     d.SetValue(DangerLineVisibilityProperty, Visibility.Visible);

@@ -59,15 +59,15 @@ namespace Normevex.Client.Windows
     /// </summary>
     private void ScrollDown_Click(object sender, RoutedEventArgs e)
     {
-      var s = EventViewScroller;
+      var scroller = EventViewScroller;
 
-      if (s.IsNotNull()) s.PageDown();
+      if (scroller.IsNotNull()) scroller.PageDown();
     }
     private void ScrollUp_Click(object sender, RoutedEventArgs e)
     {
-      var s = EventViewScroller;
+      var scroller = EventViewScroller;
 
-      if (s.IsNotNull())s.PageUp();
+      if (scroller.IsNotNull())scroller.PageUp();
     }
   }
 }

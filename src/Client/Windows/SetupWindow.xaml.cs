@@ -119,15 +119,15 @@ namespace Normevex.Client.Windows
     /// </summary>
     private void AddableContextMenuButtonClick(object sender, RoutedEventArgs e)
     {
-      Button _sender = sender as Button;
+      Button button = sender as Button;
 
-      if (_sender != null)
+      if (button != null)
       {
-        addableContextMenu = _sender.ContextMenu;
+        addableContextMenu = button.ContextMenu;
         if (addableContextMenu == null) return;
 
         addableContextMenu.IsEnabled = true;
-        addableContextMenu.PlacementTarget = _sender;
+        addableContextMenu.PlacementTarget = button;
         addableContextMenu.Placement = System.Windows.Controls.Primitives.PlacementMode.Relative;
         addableContextMenu.IsOpen = true;
         addableContextMenu.Visibility = Visibility.Visible;
