@@ -14,8 +14,8 @@ namespace Normevex.Client.Windows
         /// <summary>
         /// Minimum and Maximum are degrees on the dial. Changing either redraws the good region.
         /// </summary>
-        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register("Minimum", typeof(float), typeof(SetpointRegion), new UIPropertyMetadata(0f, OnCellItemsSourcePropertyChanged));
-        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register("Maximum", typeof(float), typeof(SetpointRegion), new UIPropertyMetadata(0f, OnCellItemsSourcePropertyChanged));
+        public static readonly DependencyProperty MinimumProperty = DependencyProperty.Register("Minimum", typeof(float), typeof(SetpointRegion), new UIPropertyMetadata(0f, OnRangeChanged));
+        public static readonly DependencyProperty MaximumProperty = DependencyProperty.Register("Maximum", typeof(float), typeof(SetpointRegion), new UIPropertyMetadata(0f, OnRangeChanged));
         public static readonly DependencyProperty MethodProperty = DependencyProperty.Register("Method", typeof(SetpointMethod), typeof(SetpointRegion), new UIPropertyMetadata(SetpointMethod.MinMax, OnMethodChanged));
 
         public SetpointRegion()
@@ -59,7 +59,7 @@ namespace Normevex.Client.Windows
             }
         }
 
-        private static void OnCellItemsSourcePropertyChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
+        private static void OnRangeChanged(DependencyObject source, DependencyPropertyChangedEventArgs e)
         {
             var cell = source as SetpointRegion;
             // With Off or User, the region is not recomputed, and the last drawn shape stays.
