@@ -133,10 +133,9 @@ namespace Normevex.Client.Windows
         /// 16 pixels: index 2 gives 16, 6 gives 80, 10 gives 144. Index 1 sits at -0.5 and 11 at
         /// 159 so the end lines stay at the edges. Any other index returns 0.
         /// </summary>
-        private double GetTickBottomPosition(int value)
+        private double GetTickBottomPosition(int tickIndex)
         {
             int numTickMarks = 11;
-            int canvasTickBottomLocation = value;
             // Fixed here and separate from InitialWindowHeight, which sets the outer lines'
             // height. Both are 160, and changing one alone misaligns ticks and frame.
             double tickMarkHeights = 160; //the max height of the canvas graph in pixels
@@ -144,7 +143,7 @@ namespace Normevex.Client.Windows
             double tickGaps = tickMarkHeights / tickMarks;
 
           
-            switch (canvasTickBottomLocation)
+            switch (tickIndex)
             {
                 case 1:         //.5  
                     return -.5;

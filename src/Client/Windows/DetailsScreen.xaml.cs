@@ -173,10 +173,9 @@ namespace Normevex.Client.Windows
       set
       {
         initialDetailsWindowHeight = value;
-        var i = initialDetailsWindowHeight;
 
         // Half the height less 7; a height of 300 gives 143.
-        this.SetValue(halvedCanvasHeight, System.Convert.ToDouble(i / 2 - 7));
+        this.SetValue(halvedCanvasHeight, System.Convert.ToDouble(initialDetailsWindowHeight / 2 - 7));
       }
     }
     private double initialDetailsWindowHeight;
