@@ -48,35 +48,35 @@ namespace Normevex.Client.Windows
         public double ScaleYValue
         {
             get { return Convert.ToDouble(GetValue(ScaleYValueProperty)); }
-            set { SetValue(ScaleYValueProperty, Convert.ToDouble(value)); }
+            set { SetValue(ScaleYValueProperty, value); }
         }
 
         private static DependencyProperty initialWindowHeight = DependencyProperty.Register("InitialWindowHeight", typeof(Double), typeof(AtGlance));
         public double InitialWindowHeight
         {
             get { return Convert.ToDouble(GetValue(initialWindowHeight)); }
-            set { SetValue(initialWindowHeight, Convert.ToDouble(value)); }
+            set { SetValue(initialWindowHeight, value); }
         }
 
         private static DependencyProperty initialDetailsWindowHeight = DependencyProperty.Register("InitialDetailsWindowHeight", typeof(Double), typeof(AtGlance));
         public double InitialDetailsWindowHeight
         {
             get { return Convert.ToDouble(GetValue(initialDetailsWindowHeight)); }
-            set { SetValue(initialDetailsWindowHeight, Convert.ToDouble(value)); }
+            set { SetValue(initialDetailsWindowHeight, value); }
         }
 
         private static DependencyProperty initialWindowWidth = DependencyProperty.Register("InitialWindowWidth", typeof(Double), typeof(AtGlance));
         public double InitialWindowWidth
         {
             get { return Convert.ToDouble(GetValue(initialWindowWidth)); }
-            set { SetValue(initialWindowWidth, Convert.ToDouble(value)); }
+            set { SetValue(initialWindowWidth, value); }
         }
 
         private static DependencyProperty initialDetailsWindowWidth = DependencyProperty.Register("InitialDetailsWindowWidth", typeof(Double), typeof(AtGlance));
         public double InitialDetailsWindowWidth
         {
             get { return Convert.ToDouble(GetValue(initialDetailsWindowWidth)); }
-            set { SetValue(initialDetailsWindowWidth, Convert.ToDouble(value)); }
+            set { SetValue(initialDetailsWindowWidth, value); }
         }
 
         #endregion DependencyProperty

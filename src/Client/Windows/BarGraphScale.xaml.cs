@@ -47,14 +47,14 @@ namespace Normevex.Client.Windows
         public bool ZeroPositionGraph
         {
             get { return  (bool) GetValue(zeroPositionGraph); }
-            set { SetValue(zeroPositionGraph, Convert.ToBoolean(value)); }
+            set { SetValue(zeroPositionGraph, value); }
         }
 
         private static DependencyProperty zeroPositionGraph = DependencyProperty.Register("ZeroPositionGraph", typeof(Boolean), typeof(BarGraphScale), new UIPropertyMetadata(false, new PropertyChangedCallback(OnGraphTypeChangedZeroPositionBargraph)));
         public bool StandardPositionGraph
         {
             get { return (bool)GetValue(standardPositionGraph); }
-            set { SetValue(standardPositionGraph, Convert.ToBoolean(value)); }
+            set { SetValue(standardPositionGraph, value); }
         }
 
         /// <summary>
@@ -204,7 +204,7 @@ namespace Normevex.Client.Windows
         public double InitialWindowHeight
         {
             get { return Convert.ToDouble(GetValue(initialWindowHeight)); }
-            set { SetValue(initialWindowHeight, Convert.ToDouble(value)); }
+            set { SetValue(initialWindowHeight, value); }
         }
 
         private static DependencyProperty initialWindowHeight = DependencyProperty.Register("InitialWindowHeight", typeof(Double), typeof(BarGraphScale));

@@ -86,7 +86,7 @@ namespace Normevex.Client.Windows
         public double MaxBarGraphHeight
         {
             get { return (double)GetValue(maxBarGraphHeight); }
-            set { SetValue(maxBarGraphHeight, Convert.ToDouble(value)); }
+            set { SetValue(maxBarGraphHeight, value); }
         }
 
         /// <summary>
@@ -105,14 +105,14 @@ namespace Normevex.Client.Windows
                     double part = height * 0.33;
                     height -= part;
                 }
-                chart.SetValue(dangerLineCanvasBottom, Convert.ToDouble(height));
+                chart.SetValue(dangerLineCanvasBottom, height);
             }
         }
         private static DependencyProperty machineBorder = DependencyProperty.Register("MachineBorder", typeof(double), typeof(Channels), new PropertyMetadata(0.0,new PropertyChangedCallback(OnMachineBorderChanged)));
         public double MachineBorder
         {
             get { return (double)GetValue(machineBorder); }
-            set { SetValue(machineBorder, Convert.ToDouble(value)); }
+            set { SetValue(machineBorder, value); }
         }
 
         /// <summary>
@@ -124,7 +124,7 @@ namespace Normevex.Client.Windows
             var chart = d as Channels;
             if (chart is Channels)
             {
-                chart.SetValue(dangerLineX2Location, Convert.ToDouble(chart.MachineBorder.Minus(7)));
+                chart.SetValue(dangerLineX2Location, chart.MachineBorder.Minus(7));
             }
         }
 

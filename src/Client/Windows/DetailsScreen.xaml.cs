@@ -175,7 +175,7 @@ namespace Normevex.Client.Windows
         initialDetailsWindowHeight = value;
 
         // Half the height less 7; a height of 300 gives 143.
-        this.SetValue(halvedCanvasHeight, System.Convert.ToDouble(initialDetailsWindowHeight / 2 - 7));
+        this.SetValue(halvedCanvasHeight, initialDetailsWindowHeight / 2 - 7);
       }
     }
     private double initialDetailsWindowHeight;
