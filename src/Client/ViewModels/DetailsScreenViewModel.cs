@@ -299,7 +299,7 @@ namespace Normevex.Client.ViewModels
 
               SetMoreScreenMeasurements(diagnosticsChannel, screenType);
 
-              var cmsPercentLoggerMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.CMSAlarmStatus);
+              var cmsPercentLoggerMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.CMSAlarmStatus);
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement = cmsPercentLoggerMeasurement.MeasurementDisplay;
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.DisplayStringFormat = "0.##";
@@ -312,7 +312,7 @@ namespace Normevex.Client.ViewModels
               var primaryMeasurement = SetPrimaryMeasurement(diagnosticsChannel,
                 DiagnosticsDataType.HDUsage, 0f, 1000f, "0.##");
 
-              var hdAlarmStatusMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.DiskAlarmStatus);
+              var hdAlarmStatusMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.DiskAlarmStatus);
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement = hdAlarmStatusMeasurement.MeasurementDisplay;
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.UseActiveRecord = true;
@@ -321,15 +321,15 @@ namespace Normevex.Client.ViewModels
               this.MeasurementDisplay = primaryMeasurement.MeasurementDisplay;
               this.measurementDisplay.DisplayStringFormat = "0.##";
 
-              var hdDataStartMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.HDDataStart);
+              var hdDataStartMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.HDDataStart);
               // Start and end timestamps need the time zone service to display archive times in
               // local time.
               hdDataStartMeasurement.MeasurementDisplay.TimeZoneService = this.timeZoneService;
 
-              var hdDataEndMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.HDDataEnd);
+              var hdDataEndMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.HDDataEnd);
               hdDataEndMeasurement.MeasurementDisplay.TimeZoneService = this.timeZoneService;
 
-              var hdCapacity = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.HDCapacity);
+              var hdCapacity = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.HDCapacity);
               // Capacity is shown in gigabytes with up to two decimals.
               hdCapacity.MeasurementDisplay.DisplayUnit = CoreConfigurationHelper.GetUnit(Unit.GigabytesId);
               hdCapacity.MeasurementDisplay.UseActiveRecord = true;
@@ -347,7 +347,7 @@ namespace Normevex.Client.ViewModels
               var primaryMeasurement = SetPrimaryMeasurement(diagnosticsChannel,
                 DiagnosticsDataType.SDUsage, 0f, 1000f, "0.##");
 
-              var sdAlarmStatusMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.DiskAlarmStatus);
+              var sdAlarmStatusMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.DiskAlarmStatus);
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement = sdAlarmStatusMeasurement.MeasurementDisplay;
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.UseActiveRecord = true;
@@ -357,11 +357,11 @@ namespace Normevex.Client.ViewModels
 
               // The SD screen sets only a data end time. ArchiveRange keeps whatever value it last
               // had.
-              var sdDataEndMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.SDDataEnd);
+              var sdDataEndMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.SDDataEnd);
               sdDataEndMeasurement.MeasurementDisplay.TimeZoneService = this.timeZoneService;
               this.DiskDataRange = sdDataEndMeasurement.MeasurementDisplay;
 
-              var sdCapacity = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.SDCapacity);
+              var sdCapacity = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.SDCapacity);
               sdCapacity.MeasurementDisplay.DisplayUnit = CoreConfigurationHelper.GetUnit(Unit.GigabytesId);
               sdCapacity.MeasurementDisplay.DisplayStringFormat = "0.##";
               sdCapacity.MeasurementDisplay.UseActiveRecord = true;
@@ -455,7 +455,7 @@ namespace Normevex.Client.ViewModels
           var hdFreeSpaceMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.HDFree,
             0f, 0f, CoreConfigurationHelper.GetUnit(Unit.GigabytesId), "0.##");
 
-          var hdCapacityMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.HDTotalSpace);
+          var hdCapacityMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.HDTotalSpace);
           // Free space is shown against the total-space measurement as its maximum, with both in
           // gigabytes.
           hdFreeSpaceMeasurement.MeasurementDisplay.MaximumMeasurement = hdCapacityMeasurement.MeasurementDisplay;
@@ -467,7 +467,7 @@ namespace Normevex.Client.ViewModels
           var hdAllocationSpaceMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.HDAllocation,
             0f, 100f, null, "0.##");
 
-          var hdAlarmStatus = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.HDAlarmStatus);
+          var hdAlarmStatus = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.HDAlarmStatus);
           // The allocation percentage, scaled 0 to 100, uses the alarm-status measurement as its
           // maximum reference.
           hdAllocationSpaceMeasurement.MeasurementDisplay.MaximumMeasurement = hdAlarmStatus.MeasurementDisplay;
@@ -480,7 +480,7 @@ namespace Normevex.Client.ViewModels
           var sdMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.SDFree,
            0f, 0f, CoreConfigurationHelper.GetUnit(Unit.GigabytesId), "0.##");
 
-          var sdCapacity = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.SDTotalSpace);
+          var sdCapacity = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.SDTotalSpace);
           sdMeasurement.MeasurementDisplay.MaximumMeasurement = sdCapacity.MeasurementDisplay;
           sdMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayUnit = CoreConfigurationHelper.GetUnit(Unit.GigabytesId);
           sdMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
@@ -490,7 +490,7 @@ namespace Normevex.Client.ViewModels
           var sdAeroStorkReserveMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.SDAllocation,
             0f, 100f, null, "0.##");
 
-          var sdAlarmStatus = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.SDAlarmStatus);
+          var sdAlarmStatus = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.SDAlarmStatus);
           sdAeroStorkReserveMeasurement.MeasurementDisplay.MaximumMeasurement = sdAlarmStatus.MeasurementDisplay;
           sdAeroStorkReserveMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
           sdAeroStorkReserveMeasurement.MeasurementDisplay.UseActiveRecord = true;
@@ -502,7 +502,7 @@ namespace Normevex.Client.ViewModels
           var cmsPercentLoggerMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.CMSPercent,
               0f, 100f, null, "0.##");
 
-          var cmsMeasurement = diagnosticsChannel.Measurements.First(item => (int)item.Index == (int)DiagnosticsDataType.CMSPercentAlarmStatus);
+          var cmsMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.CMSPercentAlarmStatus);
           cmsPercentLoggerMeasurement.MeasurementDisplay.MaximumMeasurement = cmsMeasurement.MeasurementDisplay;
           cmsPercentLoggerMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
           cmsPercentLoggerMeasurement.MeasurementDisplay.UseActiveRecord = true;
