@@ -299,8 +299,8 @@ namespace Normevex.Client.ViewModels
 
               SetMoreScreenMeasurements(diagnosticsChannel, screenType);
 
-              var cmsPercentLoggerMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.CMSAlarmStatus);
-              primaryMeasurement.MeasurementDisplay.MaximumMeasurement = cmsPercentLoggerMeasurement.MeasurementDisplay;
+              var cmsAlarmStatusMeasurement = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.CMSAlarmStatus);
+              primaryMeasurement.MeasurementDisplay.MaximumMeasurement = cmsAlarmStatusMeasurement.MeasurementDisplay;
               primaryMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.DisplayStringFormat = "0.##";
               primaryMeasurement.MeasurementDisplay.UseActiveRecord = true;
@@ -633,18 +633,18 @@ namespace Normevex.Client.ViewModels
       }
     }
 
-    private MeasurementDisplay archiveEndTimeStamp;
+    private MeasurementDisplay archiveRange;
 
     public MeasurementDisplay ArchiveRange
     {
       get
       {
-        return this.archiveEndTimeStamp;
+        return this.archiveRange;
       }
 
       set
       {
-        this.archiveEndTimeStamp = value;
+        this.archiveRange = value;
         this.Notify("ArchiveRange");
       }
     }
@@ -665,18 +665,18 @@ namespace Normevex.Client.ViewModels
       }
     }
 
-    private MeasurementDisplay hdDataRange;
+    private MeasurementDisplay diskDataRange;
 
     public MeasurementDisplay DiskDataRange
     {
       get
       {
-        return this.hdDataRange;
+        return this.diskDataRange;
       }
 
       set
       {
-        this.hdDataRange = value;
+        this.diskDataRange = value;
         this.Notify("DiskDataRange");
       }
     }
