@@ -70,7 +70,7 @@ namespace Normevex.Client.ViewModels
             var item = Items.OfType<ChannelRecordView>().FirstOrDefault(c => c.Channel.Id == channel.Id);
 
             if (item != null)
-                AddFromTemplate2(item, () => channel.Store.ReplaceBranchFromTemplate(channel.TemplateId, channel, templateStore, false));
+                UpdateRowsFromTemplate(item, () => channel.Store.ReplaceBranchFromTemplate(channel.TemplateId, channel, templateStore, false));
 
             return true;
         }
@@ -80,7 +80,7 @@ namespace Normevex.Client.ViewModels
         /// blocks until it finishes. Rows whose transducer ChannelId matches the first new record
         /// of type TTemplate take on its properties, with Pair cleared first.
         /// </summary>
-        public void AddFromTemplate2<TTemplate>(TTemplate record, Func<Records> func) where TTemplate : Record, new()
+        public void UpdateRowsFromTemplate<TTemplate>(TTemplate record, Func<Records> func) where TTemplate : Record, new()
         {
             store.BeginTransaction(s => UI.Busy(() =>
             {
