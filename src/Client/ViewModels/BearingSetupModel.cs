@@ -40,7 +40,7 @@ namespace Normevex.Client.ViewModels
             var bearing = record as Bearing;
             // Looks up the module of type SAM_TYPE_ID in UI slot 2 on every change, even for
             // properties that are ignored below; it may be null.
-            var podid2 = store.All<Module>(new Module()).FirstOrDefault(m=>m.TypeId == ConfigurationRetrieve.SAM_TYPE_ID && m.SlotNumberUI ==2 );
+            var primarySam = store.All<Module>(new Module()).FirstOrDefault(m=>m.TypeId == ConfigurationRetrieve.SAM_TYPE_ID && m.SlotNumberUI ==2 );
             // Only name and channel changes are persisted here, because these properties do not
             // raise their own notifications. Any other property returns false and is left alone.
             if ((args.PropertyName == PropertyExtension.PropertyName<Bearing>(b => b.Name))
@@ -50,14 +50,14 @@ namespace Normevex.Client.ViewModels
             {
                 status = true;
                 // A bearing with no matching row in Items is not saved at all.
-                var brv = Items.FirstOrDefault(brv2 => (brv2 as BearingRecordView).Id == bearing.Id) as BearingRecordView;
+                var brv = Items.FirstOrDefault(r => (r as BearingRecordView).Id == bearing.Id) as BearingRecordView;
                 if (brv.IsNotNull())
                 {
-                    if (podid2.IsNotNull())
+                    if (primarySam.IsNotNull())
                     {
                         // When no slot-2 module exists, the bearing keeps whatever ModuleId it
                         // already had.
-                        bearing.ModuleId = podid2.Id;
+                        bearing.ModuleId = primarySam.Id;
                     }
                     // Checks the store rather than Items to decide between update and add, so a
                     // bearing shown in the grid but not yet stored gets added.
