@@ -218,22 +218,22 @@ namespace Normevex.Client.ViewModels
                     (current.Measurement.Meta as MeasurementType).IsAddable && measurement.Channel.IsActive))
                 {
                     //find cycles using the current record matching measurement
-                    RelationshipCycleFinder cf = new RelationshipCycleFinder();
+                    RelationshipCycleFinder cycleFinder = new RelationshipCycleFinder();
                     // Each candidate is checked against all stored relationships plus a trial link
                     // from the current record to the candidate. For example, with B→A already
                     // stored and A current, the trial link A→B closes A→B→A, so B is rejected.
                     var all = all_relationships;
 
-                    cf.ClearRelationships();
-                    cf.AddRelationships(all.ToList());
-                    cf.AddRelationship(new Relationship { ParentId = current.Id, ChildId = measurement.Id });
+                    cycleFinder.ClearRelationships();
+                    cycleFinder.AddRelationships(all.ToList());
+                    cycleFinder.AddRelationship(new Relationship { ParentId = current.Id, ChildId = measurement.Id });
 
                     // Only measurements with the same conversion unit and sub-unit as the current
                     // measurement can be inputs.
                     if (measurement.Measurement.IsNotNull() &&
                         measurement.Measurement.Unit.ConversionUnitId == current.Measurement.Unit.ConversionUnitId &&
                         measurement.Measurement.SubUnit == current.Measurement.SubUnit &&
-                        !cf.InCycle(measurement.Id))
+                        !cycleFinder.InCycle(measurement.Id))
                     {
                         if (restrict_to_first_channel)
                         {
