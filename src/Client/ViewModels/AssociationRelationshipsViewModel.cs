@@ -30,7 +30,7 @@ namespace Normevex.Client.ViewModels
             : base(name, store, false, null, r => true)
         {
             this.validationEngine = validationEngine;
-            UI.ApplicationViewChanged += new Action<object>(NormevexApplication_ViewChanged);
+            UI.ApplicationViewChanged += NormevexApplication_ViewChanged;
 
             this.AvailableAssociations = new ObservableCollection<RelationshipAssociation>();
 
@@ -222,10 +222,8 @@ namespace Normevex.Client.ViewModels
                     // Each candidate is checked against all stored relationships plus a trial link
                     // from the current record to the candidate. For example, with B→A already
                     // stored and A current, the trial link A→B closes A→B→A, so B is rejected.
-                    var all = all_relationships;
-
                     cycleFinder.ClearRelationships();
-                    cycleFinder.AddRelationships(all.ToList());
+                    cycleFinder.AddRelationships(all_relationships.ToList());
                     cycleFinder.AddRelationship(new Relationship { ParentId = current.Id, ChildId = measurement.Id });
 
                     // Only measurements with the same conversion unit and sub-unit as the current
