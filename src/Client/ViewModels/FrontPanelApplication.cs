@@ -107,15 +107,15 @@ namespace Normevex.Client.ViewModels
                 var value_flop = true;
                 for (var i = 0; i < 1000000; i++)
                 {
-                    foreach (var gc in groupedchannels)
+                    foreach (var moduleChannels in groupedchannels)
                     {
                         var data = new List<Data>();
-                        var slot = gc.First().Parent.SlotNumber;
+                        var slot = moduleChannels.First().Parent.SlotNumber;
                         if (tmm_slot != null && tmm_slot != slot)
                         {
                             continue;
                         }
-                        foreach (var c in gc)
+                        foreach (var c in moduleChannels)
                         {
                             if (c.Parent.TypeId.IsModuleOfTypeTMM())
                             {
@@ -154,8 +154,8 @@ namespace Normevex.Client.ViewModels
                                     {
                                         using (var f = File.Open(Guid.NewGuid().ToString() + ".met", FileMode.Create))
                                         {
-                                            var filefrag = new MetFile(MetFileType.Data);
-                                            filefrag.ToStream(f, store_data.ToStream());
+                                            var metFile = new MetFile(MetFileType.Data);
+                                            metFile.ToStream(f, store_data.ToStream());
                                         }
                                         event_count = store_data.Count();
                                     }
