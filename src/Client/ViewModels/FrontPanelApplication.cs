@@ -212,17 +212,17 @@ namespace Normevex.Client.ViewModels
             var attempted = String.Empty;
             try
             {
-                var moduleNumbers = All.AllStores[Stores.ModuleInformationStore].All(new ModuleInformation()).ToList();
-                foreach (var number in moduleNumbers)
+                var modules = All.AllStores[Stores.ModuleInformationStore].All(new ModuleInformation()).ToList();
+                foreach (var module in modules)
                 {
                     // These four module numbers are never sent an unlatch request.
-                    if (number.Number != 101 && number.Number != 102 && number.Number != 201 && number.Number != 202)
+                    if (module.Number != 101 && module.Number != 102 && module.Number != 201 && module.Number != 202)
                     {
                         try
                         {
                             // Blocks on each send, so modules are unlatched one at a time in store
                             // order.
-                            deviceSelector.ActiveDevice.SetStream(Resource.UnlatchStatus, new List<Record>().ToStream(),number.Number).Wait();
+                            deviceSelector.ActiveDevice.SetStream(Resource.UnlatchStatus, new List<Record>().ToStream(),module.Number).Wait();
                         }
                         catch (Exception e)
                         {
