@@ -57,16 +57,16 @@ namespace Normevex.Client.ViewModels
         {
             ICommand createSimulatedPhaseTriggerCommand = new DelegateCommand<Record>(s => true, AddSimulatedPhaseTrigger);
 
-            var modules = new List<Record>();
+            var rows = new List<Record>();
             var newRowItem = new HierarchicalRecordView
             {
                 Id = Guid.NewGuid(),
                 SelectAddableMeasurement = createSimulatedPhaseTriggerCommand,
                 Name = StringTable.Get(SimulatedPhaseTriggerNameId)
             };
-            modules.Add(newRowItem);
+            rows.Add(newRowItem);
 
-            Items = new ObservableCollection<Record>(modules);
+            Items = new ObservableCollection<Record>(rows);
             Change("Items");
         }
         
