@@ -220,15 +220,15 @@ namespace Normevex.Client.ViewModels
             {
                 connectorFactory.Get().Disconnect();
 
-                var device = DeviceSelector.Selector;
-                if (device != null)
+                var selector = DeviceSelector.Selector;
+                if (selector != null)
                 {
                     // The selector flag is cleared on the calling thread, while the forced
                     // disconnect of the active device is queued through UI.Update.
-                    device.IsConnected = false;
+                    selector.IsConnected = false;
 
                     // Update UI on UI Thread
-                    var selectedDevice = device.ActiveDevice;
+                    var selectedDevice = selector.ActiveDevice;
                     if (selectedDevice != null && selectedDevice.Service != null)
                     {
                         UI.Update(() =>
