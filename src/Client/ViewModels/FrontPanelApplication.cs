@@ -107,15 +107,15 @@ namespace Normevex.Client.ViewModels
                 var value_flop = true;
                 for (var i = 0; i < 1000000; i++)
                 {
-                    foreach (var gc in groupedchannels)
+                    foreach (var moduleChannels in groupedchannels)
                     {
                         var data = new List<Data>();
-                        var slot = gc.First().Parent.SlotNumber;
+                        var slot = moduleChannels.First().Parent.SlotNumber;
                         if (tmm_slot != null && tmm_slot != slot)
                         {
                             continue;
                         }
-                        foreach (var c in gc)
+                        foreach (var c in moduleChannels)
                         {
                             if (c.Parent.TypeId.IsModuleOfTypeTMM())
                             {
@@ -154,8 +154,8 @@ namespace Normevex.Client.ViewModels
                                     {
                                         using (var f = File.Open(Guid.NewGuid().ToString() + ".met", FileMode.Create))
                                         {
-                                            var filefrag = new MetFile(MetFileType.Data);
-                                            filefrag.ToStream(f, store_data.ToStream());
+                                            var metFile = new MetFile(MetFileType.Data);
+                                            metFile.ToStream(f, store_data.ToStream());
                                         }
                                         event_count = store_data.Count();
                                     }
@@ -212,17 +212,17 @@ namespace Normevex.Client.ViewModels
             var attempted = String.Empty;
             try
             {
-                var moduleNumbers = All.AllStores[Stores.ModuleInformationStore].All(new ModuleInformation()).ToList();
-                foreach (var number in moduleNumbers)
+                var modules = All.AllStores[Stores.ModuleInformationStore].All(new ModuleInformation()).ToList();
+                foreach (var module in modules)
                 {
                     // These four module numbers are never sent an unlatch request.
-                    if (number.Number != 101 && number.Number != 102 && number.Number != 201 && number.Number != 202)
+                    if (module.Number != 101 && module.Number != 102 && module.Number != 201 && module.Number != 202)
                     {
                         try
                         {
                             // Blocks on each send, so modules are unlatched one at a time in store
                             // order.
-                            deviceSelector.ActiveDevice.SetStream(Resource.UnlatchStatus, new List<Record>().ToStream(),number.Number).Wait();
+                            deviceSelector.ActiveDevice.SetStream(Resource.UnlatchStatus, new List<Record>().ToStream(),module.Number).Wait();
                         }
                         catch (Exception e)
                         {
