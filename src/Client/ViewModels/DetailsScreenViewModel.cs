@@ -487,14 +487,14 @@ namespace Normevex.Client.ViewModels
           sdMeasurement.MeasurementDisplay.UseActiveRecord = true;
           sdMeasurement.MeasurementDisplay.DisplayStringFormat = "0.##";
 
-          var sdAeroStorkReserveMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.SDAllocation,
+          var sdAllocationSpaceMeasurement = SetMoreScreenMeasurement(diagnosticsChannel, DiagnosticsDataType.SDAllocation,
             0f, 100f, null, "0.##");
 
           var sdAlarmStatus = diagnosticsChannel.Measurements.First(item => item.Index == (int)DiagnosticsDataType.SDAlarmStatus);
-          sdAeroStorkReserveMeasurement.MeasurementDisplay.MaximumMeasurement = sdAlarmStatus.MeasurementDisplay;
-          sdAeroStorkReserveMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
-          sdAeroStorkReserveMeasurement.MeasurementDisplay.UseActiveRecord = true;
-          sdAeroStorkReserveMeasurement.MeasurementDisplay.DisplayStringFormat ="0.##";
+          sdAllocationSpaceMeasurement.MeasurementDisplay.MaximumMeasurement = sdAlarmStatus.MeasurementDisplay;
+          sdAllocationSpaceMeasurement.MeasurementDisplay.MaximumMeasurement.DisplayStringFormat = "0.##";
+          sdAllocationSpaceMeasurement.MeasurementDisplay.UseActiveRecord = true;
+          sdAllocationSpaceMeasurement.MeasurementDisplay.DisplayStringFormat ="0.##";
 
           break;
 
