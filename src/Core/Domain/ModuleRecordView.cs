@@ -27,7 +27,7 @@ namespace Normevex.Core.Domain
                 Store = store,
                 UseActiveRecord = true,
                 Module = m
-            }).Cast<RecordView>().ToList();
+            }).ToList();
         }
     }
 }

@@ -41,7 +41,7 @@ namespace Normevex.Core.Domain
                     Relay = r,
                     Module = module
                 };
-            }).Cast<RecordView>().ToList();
+            }).ToList();
         }
     }
 }
