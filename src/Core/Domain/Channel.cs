@@ -115,6 +115,8 @@ namespace Normevex.Core.Domain
         /// Process-wide: the template editor sets it, because a channel template may have none.
         /// </summary>
         public static bool IncludeNoTransducerOption { get; set; }
+
+        /// <summary>
         /// The module the channel belongs to, from the channel's store; null when it is not there.
         /// </summary>
         [IgnoreDataMember]

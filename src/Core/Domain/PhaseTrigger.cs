@@ -12,7 +12,6 @@ namespace Normevex.Core.Domain
 
         /// <summary>
         /// The channel that carries the trigger.
-        /// The channel that gives the trigger.
         /// </summary>
         public Guid ChannelId
         {
