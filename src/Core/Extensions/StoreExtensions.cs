@@ -129,9 +129,9 @@ namespace Normevex.Core.Extensions
             {
                 // The template's stored values, each set once, so that only a value that differs
                 // is raised; the record keeps its store and validation.
-                foreach (var value in Client.RecordColumns.Of(record.GetType()).Where(p => p.CanWrite && !kept.Contains(p.Name)))
+                foreach (var property in Client.RecordColumns.Of(record.GetType()).Where(p => p.CanWrite && !kept.Contains(p.Name)))
                 {
-                    value.SetValue(record, value.GetValue(template));
+                    property.SetValue(record, property.GetValue(template));
                 }
             }
             record.TemplateId = templateId;
