@@ -21,7 +21,7 @@ namespace Normevex.Client
         {
             get
             {
-                if (object.ReferenceEquals((object) resourceMan, (object) null)) {
+                if (object.ReferenceEquals(resourceMan, null)) {
                     ResourceManager temp = new ResourceManager("Normevex.Client.Strings", typeof(Strings).Assembly);
                     resourceMan = temp;
                 }
