@@ -195,9 +195,8 @@ namespace Normevex.Client
                 {
                     // The Diagnostics store is always opened read-only (the last argument is
                     // true), whatever the readOnly flag says.
-                    var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
-                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, new List<Record>(SupportedEditRecordTypes) { new Data(), new DataView(), new PasswordRecord() }, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
-                    return store;
+                    return new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
+                                     c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Diagnostics, RepositoryService.ApplicationDataPath, new List<Record>(SupportedEditRecordTypes) { new Data(), new DataView(), new PasswordRecord() }, "", true) {GetDiagnosticInfo = UseDiagnosticInfo};
                 }).Keyed<IStore>(Stores.Diagnostics).SingleInstance().As<IStore>();
 
             builder.Register(c =>
@@ -217,19 +216,18 @@ namespace Normevex.Client
 
             builder.Register(c =>
             {
-                var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("MemoryRepositoryChannelWrapper"),
-                                      c.ResolveNamed<IRepositoryServiceEvents>("MemoryRepositoryEvents"), Stores.Csv, RepositoryService.ApplicationDataPath,
-                                      new List<Record>
-                                      {
-                                          new Device(),
-                                          new ModuleInformation(),
-                                          new PasswordRecord()
-                                      })
+                return new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("MemoryRepositoryChannelWrapper"),
+                                 c.ResolveNamed<IRepositoryServiceEvents>("MemoryRepositoryEvents"), Stores.Csv, RepositoryService.ApplicationDataPath,
+                                 new List<Record>
+                                 {
+                                     new Device(),
+                                     new ModuleInformation(),
+                                     new PasswordRecord()
+                                 })
                 {
                     UseWorkQueueTransactions = true,
                     GetDiagnosticInfo = UseDiagnosticInfo
                 };
-                return store;
             }).Keyed<IStore>(Stores.Csv).SingleInstance().As<IStore>();
 
             // This registration has no lifetime set, so every resolve creates a new logger.
@@ -347,21 +345,19 @@ namespace Normevex.Client
         {
             builder.Register(c =>
                 {
-                    var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
-                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Simulator, RepositoryService.ApplicationDataPath,
-                                          new List<Record>().Append(SupportedTestStoreRecordTypes).Append(Metadata.SupportedTemplateRecordTypes).Append(SupportedEditRecordTypes).Append(PreferenceModule.SupportedPreferenceRecordTypes)) {UseWorkQueueTransactions = true, GetDiagnosticInfo = UseDiagnosticInfo};
-                    return store;
+                    return new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
+                                     c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.Simulator, RepositoryService.ApplicationDataPath,
+                                     new List<Record>().Append(SupportedTestStoreRecordTypes).Append(Metadata.SupportedTemplateRecordTypes).Append(SupportedEditRecordTypes).Append(PreferenceModule.SupportedPreferenceRecordTypes)) {UseWorkQueueTransactions = true, GetDiagnosticInfo = UseDiagnosticInfo};
                 }).Keyed<IStore>(Stores.Simulator).SingleInstance().As<IStore>();
 
             builder.Register(c =>
                 {
-                    var store = new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
-                                          c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.MemorySimulator, RepositoryService.ApplicationDataPath,
-                                          new List<Record>().Append(SupportedTestStoreRecordTypes)
-                                              .Append(Metadata.SupportedTemplateRecordTypes)
-                                              .Append(SupportedEditRecordTypes)
-                                              .Append(PreferenceModule.SupportedPreferenceRecordTypes)) {UseWorkQueueTransactions = true, GetDiagnosticInfo = UseDiagnosticInfo};
-                    return store;
+                    return new Store(c.ResolveNamed<ChannelWrapper<IRepositoryService>>("RepositoryChannelWrapper"),
+                                     c.ResolveNamed<IRepositoryServiceEvents>("RepositoryEvents"), Stores.MemorySimulator, RepositoryService.ApplicationDataPath,
+                                     new List<Record>().Append(SupportedTestStoreRecordTypes)
+                                         .Append(Metadata.SupportedTemplateRecordTypes)
+                                         .Append(SupportedEditRecordTypes)
+                                         .Append(PreferenceModule.SupportedPreferenceRecordTypes)) {UseWorkQueueTransactions = true, GetDiagnosticInfo = UseDiagnosticInfo};
                 }).Keyed<IStore>(Stores.MemorySimulator).SingleInstance().As<IStore>();
 
             builder.Register(c =>

@@ -95,7 +95,7 @@ namespace Normevex.Client
                 // is true. The application resolves every registered ViewModel and IFilterable, so
                 // whatever is registered below, including the debug screens, becomes part of it.
                 // With debug on, the debug screen's template (DebugScreens.xaml) comes as well.
-                var userInfo = new NormevexApplication(ConfigModule.CommonResources.AppendIf(IsDebug, "/Setpoint.Core;component/Client/DebugResources.xaml").AppendIf(IsDebug, "/Normevex.Client;component/Windows/DebugScreens.xaml").ToArray(),
+                return new NormevexApplication(ConfigModule.CommonResources.AppendIf(IsDebug, "/Setpoint.Core;component/Client/DebugResources.xaml").AppendIf(IsDebug, "/Normevex.Client;component/Windows/DebugScreens.xaml").ToArray(),
                     c.Resolve<IDeviceSelector>(), 
                         c.Resolve<IEnumerable<ViewModel>>(), 
                         c.Resolve<IEnumerable<IFilterable>>(), 
@@ -118,7 +118,6 @@ namespace Normevex.Client
                         },
                         RemoteConnection = c.Resolve<RemoteRackConnectorViewModel>()
                 };
-                    return userInfo;
                 }).As<Application>();
             }
 
