@@ -30,10 +30,10 @@ namespace Normevex.Client.Modules
         /// Both view models resolve the same keyed simulator-measurement store, so the measurements
         /// list and the virtual rack edit the same data.
         /// </summary>
-        static Func<IComponentContext, ViewModel<SimulatorMeasurement>> vsimulatorm = (c) =>
+        static Func<IComponentContext, ViewModel<SimulatorMeasurement>> measurementsViewModel = (c) =>
             new ViewModel<SimulatorMeasurement>("Measurements", c.ResolveKeyed<IStore>(Core.Interfaces.Stores.SimulatorMeasurement)) { Active = true, EnableDeletes = true };
 
-        static Func<IComponentContext, ModuleInfoSetupModel> vrack = (c) => new ModuleInfoSetupModel("VirtualRack", c.ResolveKeyed<IStore>(Core.Interfaces.Stores.SimulatorMeasurement)) { Active = true };
+        static Func<IComponentContext, ModuleInfoSetupModel> virtualRackViewModel = (c) => new ModuleInfoSetupModel("VirtualRack", c.ResolveKeyed<IStore>(Core.Interfaces.Stores.SimulatorMeasurement)) { Active = true };
 
         protected override void Load(ContainerBuilder builder)
         {
@@ -51,8 +51,8 @@ namespace Normevex.Client.Modules
 
             // Registered as ViewModel so that IEnumerable<ViewModel> in the application factory
             // picks up both.
-            builder.Register(vsimulatorm).As<ViewModel>();
-            builder.Register(vrack).As<ViewModel>();
+            builder.Register(measurementsViewModel).As<ViewModel>();
+            builder.Register(virtualRackViewModel).As<ViewModel>();
 
             builder.RegisterType<Windows.Simulator>().Named<Window>("Simulator").As<Window>();
         }
