@@ -24,12 +24,12 @@ namespace Normevex.Client
             {
                 if (value is string)
                 {
-                    var val = LogAt.Debug;
+                    var level = LogAt.Debug;
                     // This overload is case-sensitive, so "error" is not recognised and stays
                     // black.
-                    if (Enum.TryParse((string) value, out val))
+                    if (Enum.TryParse((string) value, out level))
                     {
-                        switch (val)
+                        switch (level)
                         {
                             case LogAt.Debug:
                                 convertValue = new SolidColorBrush(Colors.Black);

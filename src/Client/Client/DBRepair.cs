@@ -31,9 +31,9 @@ namespace Normevex.Client.Client
                 store.Send(stream);
                 
                 // First throws if no template transducer name contains "385".
-                var t = store.All(new Transducer()).First(transducer => transducer.Name.Contains("385"));
+                var temperatureTransducer = store.All(new Transducer()).First(transducer => transducer.Name.Contains("385"));
 
-                All.AllStores[Stores.Standard].Add(t);
+                All.AllStores[Stores.Standard].Add(temperatureTransducer);
             }
         }
 

@@ -63,7 +63,7 @@ namespace Normevex.Client.Client
 
 			this.onlineStore = onlineStore;
 			this.onlineStore.NewDatabase += OnlineStore_NewDatabase;
-			this.detector.FileExistsNotification += (obj, filename) =>
+			this.detector.FileExistsNotification += (sender, filename) =>
 			{
 				// Path.Combine returns filename unchanged when it is already rooted, so the root
 				// prefix only matters for relative names.
