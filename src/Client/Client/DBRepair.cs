@@ -46,11 +46,11 @@ namespace Normevex.Client.Client
 
             // The record stored under goodId is replaced by a clone carrying badId as both Id and
             // TemplateId.
-            var bad = store.Single<Transducer>(goodId);
-            var newTransducer = bad.Clone<Transducer>();
+            var goodTransducer = store.Single<Transducer>(goodId);
+            var newTransducer = goodTransducer.Clone<Transducer>();
             newTransducer.Id = badId;
             newTransducer.TemplateId = badId;
-            store.Delete(bad);
+            store.Delete(goodTransducer);
             store.Add(newTransducer);
             Log.AtInfo("DB has been repaired");
         }
