@@ -51,7 +51,7 @@ namespace Normevex.Client.ViewModels
 					}
 				}
 					
-			}, system:DispatcherPriority.Normal);
+			}, priority:DispatcherPriority.Normal);
 		}
 
 		/// <summary>

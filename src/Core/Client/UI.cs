@@ -108,7 +108,7 @@ namespace Normevex.Core.Client
         /// or when there is no UI. An exception of the action is logged under the name and handed
         /// on to the caller.
         /// </summary>
-        public static void Update(Action action, string name = "", DispatcherPriority system = DispatcherPriority.Normal)
+        public static void Update(Action action, string name = "", DispatcherPriority priority = DispatcherPriority.Normal)
         {
             if (!HasUI())
             {
@@ -123,11 +123,11 @@ namespace Normevex.Core.Client
                 Run(action, name);
                 return;
             }
-            Invoke(() => Run(action, name), system);
+            Invoke(() => Run(action, name), priority);
         }
 
         /// <summary>
-        /// Update at the given priority, for the callers that name it priority.
+        /// Update at the given priority, for the callers that give a priority and no name.
         /// </summary>
         public static void Update(Action action, DispatcherPriority priority)
         {
@@ -138,7 +138,7 @@ namespace Normevex.Core.Client
         /// Queues the action on the UI thread and returns at once; inline when there is no UI.
         /// An exception of the action is logged.
         /// </summary>
-        public static void BeginUpdate(Action action, DispatcherPriority system = DispatcherPriority.Normal)
+        public static void BeginUpdate(Action action, DispatcherPriority priority = DispatcherPriority.Normal)
         {
             if (!HasUI())
             {
@@ -148,7 +148,7 @@ namespace Normevex.Core.Client
                 }
                 return;
             }
-            BeginInvoke(() => RunLogged(action, "BeginUpdate"), system);
+            BeginInvoke(() => RunLogged(action, "BeginUpdate"), priority);
         }
 
         /// <summary>
