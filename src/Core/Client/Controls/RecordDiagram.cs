@@ -241,10 +241,10 @@ namespace Normevex.Core.Client.Controls
         {
           foreach (var n in e.NewItems)
           {
-            var t_n = n as NodeRecord;
+            var node_record = n as NodeRecord;
             // Nodes added by the model, such as pasted ones, are pushed into ItemsSource. The
             // ItemsSource handler then finds the Id already present and adds nothing.
-            this.ItemsSource.Add(t_n.Record);
+            this.ItemsSource.Add(node_record.Record);
           }
         }
       }
@@ -262,10 +262,10 @@ namespace Normevex.Core.Client.Controls
         {
           foreach (var n in e.NewItems)
           {
-            var t_n = n as LinkData;
+            var link_data = n as LinkData;
             // Reading Relationship on a newly drawn link creates it, so the record list gets the
             // new relationship.
-            this.ItemsSource.Add(t_n.Relationship);
+            this.ItemsSource.Add(link_data.Relationship);
           }
         }
         else if (e.Action == NotifyCollectionChangedAction.Remove)
